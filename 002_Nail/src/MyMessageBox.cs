@@ -20,6 +20,14 @@ namespace elvetra
 		/// </summary>
 		public int result = 0;
 
+		/// <summary>
+		/// 按钮样式：确定和取消
+		/// </summary>
+		public class MessageBoxButton
+		{
+			public const int OK_Cancel = 1;
+		}
+
 		private bool isMouseDown = false;
 
 		public MyMessageBox()
@@ -255,6 +263,15 @@ namespace elvetra
             }
         }
 
+        private void lb_Caption_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                this.mouseOffset = new Point(this.Location.X - Control.MousePosition.X, this.Location.Y - Control.MousePosition.Y);
+                this.isMouseDown = true;
+            }
+        }
+
         private void lb_Caption_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
@@ -267,4 +284,12 @@ namespace elvetra
 
         }
     }
+
+	/// <summary>
+	/// 提示图标：警告（确定和取消）
+	/// </summary>
+	public class MyMessageBoxIcon
+	{
+		public const int Warning = 1;
+	}
 }

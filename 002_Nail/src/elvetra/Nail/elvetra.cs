@@ -832,14 +832,14 @@ namespace elvetra
 
             cscfig.setDbBackupFolder(ConfigurationSettings.AppSettings["DbBackupFolder"]);
             if (Directory.Exists("D:") == false)
-                cscfig.setDbBackupFolder("C:\\aldata");
+                cscfig.setDbBackupFolder("C:/aldata");
 
             #region 是否自动备份
             if (ml.iAutoBackDatabase == 1)
             {
                 string strbackupdir = csBasicConfig.strDbBackupFolder;
                 string strdbbackupfile = ConfigurationSettings.AppSettings["DbBackupFile"];
-                string strsrcdb = strbackupdir + "\\" + strdbbackupfile;
+                string strsrcdb = strbackupdir + "/" + strdbbackupfile;
                 strsrcdb  += DateTime.Now.ToString("yyyyMMdd");
                 strsrcdb  += "_1.mdb";
 
@@ -927,7 +927,7 @@ namespace elvetra
                 }
 			}
 		    tb_Date.Text = System.DateTime.Now.ToLongDateString();
-            this.lb_Caption.Image = Image.FromFile("pic\\logon.jpg");
+            this.lb_Caption.Image = Image.FromFile("pic/logon.jpg");
 
             lb_CopyRight.Text = "版权所有(C)2018-2020  " + System.Configuration.ConfigurationSettings.AppSettings["CompanyNameEn"] + " " + System.Configuration.ConfigurationSettings.AppSettings["CompanyNameCn"] + "保留所有权利";
             if (csBasicConfig.isAuthor)
@@ -2394,6 +2394,16 @@ namespace elvetra
                 Point mousePos = Control.MousePosition;
                 mousePos.Offset(mouseOffset.X, mouseOffset.Y);
                 Location = mousePos;
+            }
+        }
+
+        private void lb_Caption_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                //记录窗口相对鼠标的位置，开始拖动
+                mouseOffset = new Point(Location.X - Control.MousePosition.X, Location.Y - Control.MousePosition.Y);
+                isMouseDown = true;
             }
         }
 
