@@ -12,7 +12,8 @@ using Xunit;
 namespace elvetra.Tests
 {
 	/// <summary>
-	/// A fresh database for a test: call <c>TestDb.Fresh()</c> first (e.g. in the test class constructor).
+	/// A fresh database for a test: call <c>TestDb.Fresh()</c> first, in the test class constructor before
+	/// any csDataBaseOperator or form is made (not from a field initializer, which runs earlier).
 	/// It drops SQLite's pooled connections, deletes the data file App.config's DataSource names under
 	/// Application.StartupPath (the OleDb replacement makes it again from Nail.schema.sql at the next
 	/// Open: seed rows only, operator admin with an empty password) and puts back the shipped BasicSettings.xml.
