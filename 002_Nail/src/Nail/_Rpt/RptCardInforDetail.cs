@@ -1,0 +1,12 @@
+namespace elvetra.Rpt {
+	using CrystalDecisions.CrystalReports.Engine;
+
+
+	public class RptCardInforDetail : ReportClass {
+
+		public override string ResourceName {
+			get { return "RptCardInforDetail.rpt"; }
+			set { }
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace elvetra.Rpt {
+	using CrystalDecisions.CrystalReports.Engine;
+
+
+	public class RptSingleCollect : ReportClass {
+
+		public override string ResourceName {
+			get { return "RptSingleCollect.rpt"; }
+			set { }
+		}
+	}
+}
