@@ -40,6 +40,10 @@ namespace elvetra
 			{
 				return "";
 			}
+			catch (ArgumentException)
+			{
+				return "";
+			}
 		}
 	}
 }
