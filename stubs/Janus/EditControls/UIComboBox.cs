@@ -82,8 +82,8 @@ namespace Janus.Windows.EditControls
 					base.Items.Insert(boundCount++, new UIComboBoxItem(value, shown == null ? "" : shown.ToString()));
 				}
 			EndUpdate();
-			if (text != "" && (DropDownStyle != ComboBoxStyle.DropDownList || FindStringExact(text) >= 0)) Text = text;
-			else if (base.Items.Count > 0 && DropDownStyle == ComboBoxStyle.DropDownList) SelectedIndex = 0;
+			if (text != "") Text = text;
+			if (SelectedIndex < 0 && boundCount > 0) SelectedIndex = 0;
 		}
 
 		private static object Field(object row, PropertyDescriptorCollection props, string member)
