@@ -90,6 +90,7 @@ namespace elvetra.Tests
 			try
 			{
 				f.Show();
+				Assert.Equal("admin", Find<ComboBox>(f, "cb_Name").Text);
 				Assert.False(csBasicConfig.isAuthor);
 				Assert.EndsWith("【体验】", Find<Label>(f, "lb_Version").Text);
 				Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.Name == "TaskbarNotifier");
