@@ -14,7 +14,7 @@ namespace Janus.Windows.EditControls
 
 		public UIGroupBox()
 		{
-			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+			SetStyle(ControlStyles.ResizeRedraw, true);
 			UpdatePadding();
 		}
 

@@ -24,7 +24,23 @@ namespace Janus.Windows.GridEX
 			public bool Total;
 		}
 
-		private readonly DataGridView dgv = new DataGridView();
+		/// <summary>The inner grid; Enter outside editing goes to the GridEX's KeyDown, not to the next row.</summary>
+		private class GridView : DataGridView
+		{
+			internal GridEX Owner;
+
+			protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+			{
+				if (keyData == Keys.Enter && !IsCurrentCellInEditMode)
+				{
+					Owner.OnKeyDown(new KeyEventArgs(keyData));
+					return true;
+				}
+				return base.ProcessCmdKey(ref msg, keyData);
+			}
+		}
+
+		private readonly GridView dgv = new GridView();
 		private GridEXLayout layout;
 		private GridEXTable root;
 		private GridEXTableCollection tables = new GridEXTableCollection();
@@ -34,13 +50,14 @@ namespace Janus.Windows.GridEX
 		private IBindingList boundList;
 		private PropertyDescriptorCollection props;
 		private List<KeyValuePair<int, bool>> userSort;
-		private bool filling, syncing;
+		private bool filling, syncing, binding;
 		private InheritableBoolean allowEdit = InheritableBoolean.Default, totalRow = InheritableBoolean.Default,
 			columnHeaders = InheritableBoolean.Default;
 		private SelectionMode selectionMode = SelectionMode.SingleSelection;
 
 		public GridEX()
 		{
+			dgv.Owner = this;
 			dgv.Dock = DockStyle.Fill;
 			dgv.AllowUserToAddRows = false;
 			dgv.AllowUserToDeleteRows = false;
@@ -54,7 +71,8 @@ namespace Janus.Windows.GridEX
 			dgv.CurrentCellDirtyStateChanged += Dgv_CurrentCellDirtyStateChanged;
 			dgv.DataError += (s, e) => { e.ThrowException = false; };
 			dgv.ColumnHeaderMouseClick += Dgv_ColumnHeaderMouseClick;
-			dgv.CellDoubleClick += Dgv_CellDoubleClick;
+			dgv.CellPainting += Dgv_CellPainting;
+			dgv.MouseDoubleClick += Dgv_MouseDoubleClick;
 			dgv.MouseDown += Dgv_MouseDown;
 			dgv.MouseUp += (s, e) => OnMouseUp(e);
 			dgv.MouseMove += (s, e) => OnMouseMove(e);
@@ -201,9 +219,15 @@ namespace Janus.Windows.GridEX
 		/// <summary>Binds to the CurrencyManager of the form's BindingContext for (DataSource, DataMember).</summary>
 		private void Bind()
 		{
+			if (binding) return;
 			CurrencyManager newCm = null;
-			if (dataSource != null && BindingContext != null)
-				newCm = BindingContext[dataSource, dataMember] as CurrencyManager;
+			binding = true;
+			try
+			{
+				if (dataSource != null && BindingContext != null)
+					newCm = BindingContext[dataSource, dataMember] as CurrencyManager;
+			}
+			finally { binding = false; }
 			if (newCm != cm)
 			{
 				if (cm != null) cm.PositionChanged -= Cm_PositionChanged;
@@ -341,6 +365,16 @@ namespace Janus.Windows.GridEX
 			ShowPosition();
 		}
 
+		/// <summary>Group and total rows show no check boxes or pictures.</summary>
+		private void Dgv_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+		{
+			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+			var vr = dgv.Rows[e.RowIndex].Tag as ViewRow;
+			if (vr == null || vr.ListIndex >= 0 || dgv.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) return;
+			e.PaintBackground(e.ClipBounds, false);
+			e.Handled = true;
+		}
+
 		private string GroupText(int listIndex)
 		{
 			var parts = new List<string>();
@@ -364,9 +398,10 @@ namespace Janus.Windows.GridEX
 		private void SetCells(DataGridViewRow row, ViewRow vr)
 		{
 			bool first = true;
-			foreach (DataGridViewCell cell in row.Cells)
+			for (int k = 0; k < row.Cells.Count; k++)
 			{
-				var c = (GridEXColumn)dgv.Columns[cell.ColumnIndex].Tag;
+				DataGridViewCell cell = row.Cells[k];
+				var c = (GridEXColumn)dgv.Columns[k].Tag;
 				object v = null;
 				if (vr.ListIndex >= 0)
 					v = CellValue(GetValue(vr.ListIndex, c.Key), cell);
@@ -377,9 +412,7 @@ namespace Janus.Windows.GridEX
 					v = vr.GroupText;
 					first = false;
 				}
-				if (vr.ListIndex < 0 && !(cell is DataGridViewTextBoxCell))
-					v = null;
-				cell.Value = v;
+				cell.Value = vr.ListIndex < 0 && !(cell is DataGridViewTextBoxCell) ? null : v;
 			}
 		}
 
@@ -534,10 +567,12 @@ namespace Janus.Windows.GridEX
 			OnMouseDown(e);
 		}
 
-		private void Dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		private void Dgv_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			if (e.RowIndex < 0) return;
-			var vr = dgv.Rows[e.RowIndex].Tag as ViewRow;
+			OnMouseDoubleClick(e);
+			DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+			if (hit.RowIndex < 0 || hit.ColumnIndex < 0) return;
+			var vr = dgv.Rows[hit.RowIndex].Tag as ViewRow;
 			if (vr != null && vr.ListIndex >= 0)
 			{
 				var h = RowDoubleClick;

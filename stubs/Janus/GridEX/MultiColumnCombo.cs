@@ -15,14 +15,18 @@ namespace Janus.Windows.GridEX.EditControls
 	{
 		private readonly TextBox box = new TextBox();
 		private readonly Button button = new Button();
-		private readonly ListView listView = new ListView();
-		private readonly ToolStripDropDown popup = new ToolStripDropDown();
+		private readonly ListBox listBox = new ListBox();
+		private List<GridEXColumn> listColumns = new List<GridEXColumn>();
+		private readonly Form popup = new Form
+		{
+			FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, TopMost = true
+		};
+		private DateTime closedAt;
 		private object dataSource;
 		private IList list;
 		private string displayMember = "", valueMember = "";
 		private GridEXLayout layout;
 		private GridEXTable table;
-		private bool columnHeaders = true;
 		private int selected = -1;
 		private bool setting;
 		private ComboStyle comboStyle = ComboStyle.DropDown;
@@ -37,22 +41,28 @@ namespace Janus.Windows.GridEX.EditControls
 			box.Click += (s, e) => { OnClick(e); if (comboStyle == ComboStyle.DropDownList) DroppedDown = true; };
 			button.Dock = DockStyle.Right;
 			button.Width = 17;
-			button.Text = "▾";
+			button.Paint += (s, e) =>
+			{
+				int x = button.Width / 2, y = button.Height / 2;
+				e.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(x - 3, y - 1), new Point(x + 4, y - 1), new Point(x, y + 3) });
+			};
 			button.TabStop = false;
 			button.MouseDown += (s, e) => OnMouseDown(e);
-			button.Click += (s, e) => DroppedDown = !popup.Visible;
+			button.Click += (s, e) => { if ((DateTime.Now - closedAt).TotalMilliseconds > 300) DroppedDown = true; };
 			Controls.Add(box);
 			Controls.Add(button);
-			listView.View = View.Details;
-			listView.FullRowSelect = true;
-			listView.MultiSelect = false;
-			listView.HideSelection = false;
-			listView.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			listView.MouseClick += (s, e) => PickFromList();
-			listView.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) PickFromList(); };
-			var host = new ToolStripControlHost(listView) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
-			popup.Padding = Padding.Empty;
-			popup.Items.Add(host);
+			listBox.DrawMode = DrawMode.OwnerDrawFixed;
+			listBox.IntegralHeight = false;
+			listBox.DrawItem += ListBox_DrawItem;
+			listBox.MouseClick += (s, e) => PickFromList();
+			listBox.KeyDown += (s, e) =>
+			{
+				if (e.KeyCode == Keys.Enter) PickFromList();
+				else if (e.KeyCode == Keys.Escape) ClosePopup();
+			};
+			listBox.Dock = DockStyle.Fill;
+			popup.Controls.Add(listBox);
+			popup.Deactivate += (s, e) => ClosePopup();
 		}
 
 		#region Data
@@ -96,7 +106,6 @@ namespace Janus.Windows.GridEX.EditControls
 				layout = value;
 				var settings = new Dictionary<string, string>();
 				table = value == null ? null : value.ReadRootTable(out settings);
-				if (settings.ContainsKey("ColumnHeaders")) columnHeaders = settings["ColumnHeaders"] != "False";
 				if (settings.ContainsKey("DisplayMember") && displayMember == "") displayMember = settings["DisplayMember"];
 				if (settings.ContainsKey("ValueMember") && valueMember == "") valueMember = settings["ValueMember"];
 			}
@@ -213,13 +222,14 @@ namespace Janus.Windows.GridEX.EditControls
 			get { return popup.Visible; }
 			set
 			{
-				if (!value) { popup.Close(); return; }
+				if (!value) { ClosePopup(); return; }
 				if (popup.Visible) return;
 				var h = DropDown;
 				if (h != null) h(this, EventArgs.Empty);
-				FillList();
-				popup.Show(this, new Point(0, Height));
-				listView.Focus();
+				Size size = FillList();
+				popup.Show(FindForm());
+				popup.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), size);
+				listBox.Focus();
 			}
 		}
 
@@ -234,44 +244,56 @@ namespace Janus.Windows.GridEX.EditControls
 			return cols;
 		}
 
-		private void FillList()
+		/// <summary>Fills the list with one line per row, the layout's visible columns side by side.</summary>
+		private Size FillList()
 		{
-			List<GridEXColumn> cols = ListColumns();
-			listView.BeginUpdate();
-			listView.Items.Clear();
-			listView.Columns.Clear();
+			listColumns = ListColumns();
 			int width = 0;
-			foreach (GridEXColumn c in cols)
+			foreach (GridEXColumn c in listColumns) width += c.Width > 0 ? c.Width : 100;
+			listBox.BeginUpdate();
+			listBox.Items.Clear();
+			int count = list == null ? 0 : list.Count;
+			for (int i = 0; i < count; i++) listBox.Items.Add(i);
+			listBox.SelectedIndex = selected >= 0 && selected < count ? selected : -1;
+			listBox.EndUpdate();
+			listBox.ItemHeight = listBox.Font.Height + 4;
+			return new Size(Math.Max(width + 20, Width), Math.Min(Math.Max(count, 1), 12) * listBox.ItemHeight + 4);
+		}
+
+		private void ListBox_DrawItem(object sender, DrawItemEventArgs e)
+		{
+			e.DrawBackground();
+			if (e.Index < 0) return;
+			int row = (int)listBox.Items[e.Index], x = e.Bounds.X;
+			foreach (GridEXColumn c in listColumns)
 			{
 				int w = c.Width > 0 ? c.Width : 100;
-				listView.Columns.Add(c.Caption, w);
-				width += w;
+				TextRenderer.DrawText(e.Graphics, GridEX.Format(Field(row, c.DataMember), c.FormatString), e.Font,
+					new Rectangle(x + 2, e.Bounds.Y, w - 4, e.Bounds.Height), e.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+				x += w;
 			}
-			listView.HeaderStyle = columnHeaders ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
-			int count = list == null ? 0 : list.Count;
-			for (int i = 0; i < count; i++)
-			{
-				var texts = new string[cols.Count];
-				for (int k = 0; k < cols.Count; k++)
-					texts[k] = GridEX.Format(Field(i, cols[k].DataMember), cols[k].FormatString);
-				var item = new ListViewItem(texts) { Tag = i };
-				listView.Items.Add(item);
-				if (i == selected) item.Selected = true;
-			}
-			listView.EndUpdate();
-			int rowHeight = listView.Font.Height + 6;
-			int height = Math.Min(Math.Max(count, 1), 12) * rowHeight + (columnHeaders ? rowHeight + 4 : 4);
-			listView.Size = new Size(Math.Max(width + 24, Width), height);
-			popup.Items[0].Size = listView.Size;
 		}
 
 		private void PickFromList()
 		{
-			if (listView.SelectedItems.Count == 0) return;
-			int row = (int)listView.SelectedItems[0].Tag;
-			popup.Close();
+			if (listBox.SelectedIndex < 0) return;
+			int row = (int)listBox.SelectedItem;
+			ClosePopup();
 			Select(row, true);
 			box.Focus();
+		}
+
+		private void ClosePopup()
+		{
+			if (!popup.Visible) return;
+			popup.Hide();
+			closedAt = DateTime.Now;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) popup.Dispose();
+			base.Dispose(disposing);
 		}
 
 		private void Box_KeyDown(object sender, KeyEventArgs e)
@@ -285,6 +307,8 @@ namespace Janus.Windows.GridEX.EditControls
 		}
 
 		#endregion
+
+		protected override Size DefaultSize { get { return new Size(120, 21); } }
 
 		public ComboStyle ComboStyle
 		{

@@ -146,7 +146,7 @@ namespace Janus.Windows.Schedule
 
 		public Schedule()
 		{
-			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw
 				| ControlStyles.UserPaint | ControlStyles.Selectable, true);
 			Appointments = new ScheduleAppointmentCollection(this);
 			SelectedAppointments = new ScheduleAppointmentCollection(null);
