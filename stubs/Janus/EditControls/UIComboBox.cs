@@ -83,7 +83,7 @@ namespace Janus.Windows.EditControls
 				}
 			EndUpdate();
 			if (text != "") Text = text;
-			else if (base.Items.Count > 0 && DropDownStyle == ComboBoxStyle.DropDownList) SelectedIndex = 0;
+			if (SelectedIndex < 0 && boundCount > 0) SelectedIndex = 0;
 		}
 
 		private static object Field(object row, PropertyDescriptorCollection props, string member)

@@ -67,6 +67,8 @@ namespace Janus.Windows.GridEX
 			dgv.MultiSelect = false;
 			dgv.BackgroundColor = SystemColors.Window;
 			dgv.CurrentCellChanged += Dgv_CurrentCellChanged;
+			dgv.VisibleChanged += (s, e) => ShowPosition();
+			dgv.HandleCreated += (s, e) => ShowPosition();
 			dgv.CellValueChanged += Dgv_CellValueChanged;
 			dgv.CurrentCellDirtyStateChanged += Dgv_CurrentCellDirtyStateChanged;
 			dgv.DataError += (s, e) => { e.ThrowException = false; };
