@@ -3,7 +3,6 @@
 // the form's BindingContext, so the form's CurrencyManager.Position is the current row; sorting and
 // grouping happen in the grid's own view and never reorder the bound list.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -185,7 +184,7 @@ namespace Janus.Windows.GridEX
 			set
 			{
 				dataSource = value;
-				Bind();
+				Bind(true);
 			}
 		}
 
@@ -195,7 +194,7 @@ namespace Janus.Windows.GridEX
 			set
 			{
 				dataMember = value ?? "";
-				Bind();
+				Bind(true);
 			}
 		}
 
@@ -203,23 +202,24 @@ namespace Janus.Windows.GridEX
 		{
 			this.dataSource = dataSource;
 			this.dataMember = dataMember ?? "";
-			Bind();
+			Bind(true);
 		}
 
 		protected override void OnBindingContextChanged(EventArgs e)
 		{
 			base.OnBindingContextChanged(e);
-			Bind();
+			Bind(false);
 		}
 
 		protected override void OnParentChanged(EventArgs e)
 		{
 			base.OnParentChanged(e);
-			Bind();
+			Bind(false);
 		}
 
-		/// <summary>Binds to the CurrencyManager of the form's BindingContext for (DataSource, DataMember).</summary>
-		private void Bind()
+		/// <summary>Binds to the CurrencyManager of the form's BindingContext for (DataSource, DataMember);
+		/// the rows are read again when that changes or when the program gives the data source.</summary>
+		private void Bind(bool reload)
 		{
 			if (binding) return;
 			CurrencyManager newCm = null;
@@ -230,6 +230,7 @@ namespace Janus.Windows.GridEX
 					newCm = BindingContext[dataSource, dataMember] as CurrencyManager;
 			}
 			finally { binding = false; }
+			if (newCm == cm && !reload) return;
 			if (newCm != cm)
 			{
 				if (cm != null) cm.PositionChanged -= Cm_PositionChanged;
@@ -240,6 +241,18 @@ namespace Janus.Windows.GridEX
 				if (boundList != null) boundList.ListChanged += List_ListChanged;
 			}
 			Rebuild();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (cm != null) cm.PositionChanged -= Cm_PositionChanged;
+				if (boundList != null) boundList.ListChanged -= List_ListChanged;
+				cm = null;
+				boundList = null;
+			}
+			base.Dispose(disposing);
 		}
 
 		private void Rebuild()

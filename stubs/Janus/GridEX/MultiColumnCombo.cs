@@ -17,10 +17,7 @@ namespace Janus.Windows.GridEX.EditControls
 		private readonly Button button = new Button();
 		private readonly ListBox listBox = new ListBox();
 		private List<GridEXColumn> listColumns = new List<GridEXColumn>();
-		private readonly Form popup = new Form
-		{
-			FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, TopMost = true
-		};
+		private Form popup;
 		private DateTime closedAt;
 		private object dataSource;
 		private IList list;
@@ -61,8 +58,6 @@ namespace Janus.Windows.GridEX.EditControls
 				else if (e.KeyCode == Keys.Escape) ClosePopup();
 			};
 			listBox.Dock = DockStyle.Fill;
-			popup.Controls.Add(listBox);
-			popup.Deactivate += (s, e) => ClosePopup();
 		}
 
 		#region Data
@@ -219,11 +214,20 @@ namespace Janus.Windows.GridEX.EditControls
 		/// <summary>Opens the list (DropDown is raised first) or closes it.</summary>
 		public bool DroppedDown
 		{
-			get { return popup.Visible; }
+			get { return popup != null && popup.Visible; }
 			set
 			{
 				if (!value) { ClosePopup(); return; }
-				if (popup.Visible) return;
+				if (DroppedDown) return;
+				if (popup == null)
+				{
+					popup = new Form
+					{
+						FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, TopMost = true
+					};
+					popup.Controls.Add(listBox);
+					popup.Deactivate += (s, e) => ClosePopup();
+				}
 				var h = DropDown;
 				if (h != null) h(this, EventArgs.Empty);
 				Size size = FillList();
@@ -285,14 +289,14 @@ namespace Janus.Windows.GridEX.EditControls
 
 		private void ClosePopup()
 		{
-			if (!popup.Visible) return;
+			if (!DroppedDown) return;
 			popup.Hide();
 			closedAt = DateTime.Now;
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing) popup.Dispose();
+			if (disposing && popup != null) popup.Dispose();
 			base.Dispose(disposing);
 		}
 
