@@ -12,11 +12,7 @@ namespace Janus.Windows.UI.CommandBars
 	public enum CommandStyle { Default, TextImage }
 	public enum CommandType { Command, Control }
 
-	public class CommandEventArgs : EventArgs
-	{
-		public CommandEventArgs(UICommand command) { Command = command; }
-		public UICommand Command { get; }
-	}
+	public class CommandEventArgs : EventArgs { }
 
 	public delegate void CommandEventHandler(object sender, CommandEventArgs e);
 
@@ -39,7 +35,7 @@ namespace Janus.Windows.UI.CommandBars
 		internal void PerformClick()
 		{
 			var h = Click;
-			if (h != null) h(this, new CommandEventArgs(this));
+			if (h != null) h(this, new CommandEventArgs());
 		}
 	}
 

@@ -11,11 +11,7 @@ namespace Janus.Windows.UI.Tab
 	public enum TabStripAlignment { Top, Bottom, Left }
 	public enum TabVisualStyle { Office2003, Office2007, VisualStudio2003, VisualStudio2005, VS2005, ExcelWorkBook, Gallery, Platform }
 
-	public class TabEventArgs : EventArgs
-	{
-		public TabEventArgs(UITabPage page) { Page = page; }
-		public UITabPage Page { get; }
-	}
+	public class TabEventArgs : EventArgs { }
 
 	public delegate void TabEventHandler(object sender, TabEventArgs e);
 
@@ -69,7 +65,7 @@ namespace Janus.Windows.UI.Tab
 		{
 			base.OnSelectedIndexChanged(e);
 			var h = SelectedTabChanged;
-			if (h != null) h(this, new TabEventArgs(SelectedTab));
+			if (h != null) h(this, new TabEventArgs());
 		}
 
 		public event TabEventHandler SelectedTabChanged;
