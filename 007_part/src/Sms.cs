@@ -162,7 +162,7 @@ namespace Vallalia.Common
 				MyUss = sv.UserLogin("900108", Name, Pwd);
 				if (MyUss.RetCode.ToString() == "Sucess") //登录成功了
 				{
-					ret = MyUss.SmsStock;
+					ret = (int)MyUss.SmsStock;
 					sv.UserLogOff(MyUss.Token);
 				}
 				return ret;
