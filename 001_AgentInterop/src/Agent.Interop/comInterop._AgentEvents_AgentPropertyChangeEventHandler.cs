@@ -1,7 +1,7 @@
 namespace AgentObjects {
     using System.Runtime.InteropServices;
 
-    [TypeLibType(((short)16))]
+    //[TypeLibType(((short)16))]
     [ComVisible(false)]
     public delegate void _AgentEvents_AgentPropertyChangeEventHandler();
 }

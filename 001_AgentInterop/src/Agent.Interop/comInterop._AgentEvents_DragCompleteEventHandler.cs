@@ -2,7 +2,7 @@ namespace AgentObjects {
     using System.Runtime.InteropServices;
     
     
-    [TypeLibType(((short)16))]
+    //[TypeLibType(((short)16))]
     [ComVisible(false)]
     public delegate void _AgentEvents_DragCompleteEventHandler([In()] [MarshalAs(UnmanagedType.BStr)] string CharacterID, [In()] short Button, [In()] short Shift, [In()] short x, [In()] short y);
 }
