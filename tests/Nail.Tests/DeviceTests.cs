@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace elvetra.Tests
@@ -7,6 +9,49 @@ namespace elvetra.Tests
 	public class DeviceTests
 	{
 		static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+		static void Pump(Func<bool> done)
+		{
+			DateTime start = DateTime.Now;
+			while (!done() && DateTime.Now - start < TimeSpan.FromSeconds(10))
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		/// <summary>Puts a finger on the stand-in sensor and waits till it has been read.</summary>
+		static void Press(string finger)
+		{
+			string file = Path.Combine(Dir, "finger.txt");
+			File.WriteAllText(file, finger);
+			Pump(() => !File.Exists(file));
+		}
+
+		[Fact]
+		public void FingerprintEnrolledIsIdentified()
+		{
+			string template = null;
+			fmBeginEnroll enroll = new fmBeginEnroll();
+			enroll.eventEndRoll += delegate(string t) { template = t; };
+			enroll.Show();
+			Press("张三 右手食指");
+			Press("李四 右手拇指");
+			Assert.Null(template);
+			for (int i = 0; i < 3; i++)
+				Press("张三 右手食指");
+			Assert.False(string.IsNullOrEmpty(template));
+			Assert.True(enroll.IsDisposed);
+
+			int number = -2;
+			fmIdentification identify = new fmIdentification(new int[] { 0, 1 }, new string[] { "", template });
+			identify.eventEndIdentification += delegate(int n) { number = n; };
+			identify.Show();
+			Press("李四 右手拇指");
+			Assert.Equal(-2, number);
+			Press("张三 右手食指");
+			Assert.Equal(1, number);
+		}
 
 		[Fact]
 		public void AmountInChineseCapitals()
