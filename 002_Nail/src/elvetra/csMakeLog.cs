@@ -660,7 +660,7 @@ namespace elvetra
 		}
 
 		/// <summary>
-		/// 给表格某列加上下拉选择列表
+		/// 给表格的下拉列表列（版面中 EditType 为 DropDownList）加上可选的值
 		/// </summary>
 		/// <param name="grid">表格</param>
 		/// <param name="strColumn">列</param>
@@ -668,9 +668,6 @@ namespace elvetra
 		public void addDropList(GridEX grid, string strColumn, string[] items)
 		{
 			GridEXColumn col = grid.RootTable.Columns[strColumn];
-			col.EditType = EditType.DropDownList;
-			col.HasValueList = true;
-			col.ValueList.Clear();
 			foreach (string str in items)
 				col.ValueList.Add(str, str);
 		}

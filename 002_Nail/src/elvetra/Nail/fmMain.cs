@@ -1,0 +1,340 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace elvetra
+{
+	/// <summary>
+	/// 主窗口：按菜单打开各业务窗体，关闭时退出程序
+	/// </summary>
+	public class fmMain : Form
+	{
+		private loginForm fatherForm;      //登录窗体（登录后隐藏）
+		private csMakeLog ml = new csMakeLog();
+		private MenuStrip menuMain;
+		private ToolStripMenuItem menuMember;
+		private ToolStripMenuItem menuReceipt;
+		private ToolStripMenuItem menuStock;
+		private ToolStripMenuItem menuEmployee;
+		private ToolStripMenuItem menuFinance;
+		private ToolStripMenuItem menuReport;
+		private ToolStripMenuItem menuSms;
+		private ToolStripMenuItem menuSystem;
+		private ToolStripMenuItem menuHelp;
+		private StatusStrip statusMain;
+		private ToolStripStatusLabel lbUser;
+		private ToolStripStatusLabel lbCompany;
+		private ToolStripStatusLabel lbVersion;
+
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		/// <param name="f">登录窗体</param>
+		public fmMain(loginForm f)
+		{
+			InitializeComponent();
+			fatherForm = f;
+			initMenu();
+		}
+
+		private void InitializeComponent()
+		{
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(fmMain));
+			this.menuMain = new MenuStrip();
+			this.menuMember = new ToolStripMenuItem();
+			this.menuReceipt = new ToolStripMenuItem();
+			this.menuStock = new ToolStripMenuItem();
+			this.menuEmployee = new ToolStripMenuItem();
+			this.menuFinance = new ToolStripMenuItem();
+			this.menuReport = new ToolStripMenuItem();
+			this.menuSms = new ToolStripMenuItem();
+			this.menuSystem = new ToolStripMenuItem();
+			this.menuHelp = new ToolStripMenuItem();
+			this.statusMain = new StatusStrip();
+			this.lbUser = new ToolStripStatusLabel();
+			this.lbCompany = new ToolStripStatusLabel();
+			this.lbVersion = new ToolStripStatusLabel();
+			this.menuMain.SuspendLayout();
+			this.statusMain.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// menuMain
+			// 
+			this.menuMain.Items.AddRange(new ToolStripItem[] {
+				this.menuMember, this.menuReceipt, this.menuStock, this.menuEmployee, this.menuFinance,
+				this.menuReport, this.menuSms, this.menuSystem, this.menuHelp});
+			this.menuMain.Name = "menuMain";
+			this.menuMember.Text = "顾客(&C)";
+			this.menuReceipt.Text = "收银(&R)";
+			this.menuStock.Text = "产品库存(&P)";
+			this.menuEmployee.Text = "员工(&E)";
+			this.menuFinance.Text = "财务(&F)";
+			this.menuReport.Text = "报表(&T)";
+			this.menuSms.Text = "短信(&M)";
+			this.menuSystem.Text = "系统(&S)";
+			this.menuHelp.Text = "帮助(&H)";
+			// 
+			// statusMain
+			// 
+			this.statusMain.Items.AddRange(new ToolStripItem[] { this.lbUser, this.lbCompany, this.lbVersion });
+			this.statusMain.Name = "statusMain";
+			this.lbCompany.Spring = true;
+			// 
+			// fmMain
+			// 
+			this.ClientSize = new Size(1024, 700);
+			this.Controls.Add(this.statusMain);
+			this.Controls.Add(this.menuMain);
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+			this.IsMdiContainer = true;
+			this.MainMenuStrip = this.menuMain;
+			this.Name = "fmMain";
+			this.StartPosition = FormStartPosition.CenterScreen;
+			this.WindowState = FormWindowState.Maximized;
+			this.Load += new EventHandler(this.fmMain_Load);
+			this.FormClosed += new FormClosedEventHandler(this.fmMain_FormClosed);
+			this.menuMain.ResumeLayout(false);
+			this.statusMain.ResumeLayout(false);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		/// <summary>
+		/// 建立菜单：只列出已有的窗体
+		/// </summary>
+		private void initMenu()
+		{
+			//顾客
+
+			//收银
+
+			//产品库存
+
+			//员工
+
+			//财务
+
+			//报表
+
+			//短信
+
+			//系统
+			addMenuItem(menuSystem, "退出(&X)", -1, new EventHandler(this.menuExit_Click));
+
+			addMenuItem(menuHelp, "关于(&A)", -1, new EventHandler(this.menuAbout_Click));
+			addMenuItem(menuHelp, "正版验证", -1, new EventHandler(this.menuAuthor_Click));
+		}
+
+		/// <summary>
+		/// 在菜单组中加一项；没有对应权限（权限串第iPower位不为1）时不可用
+		/// </summary>
+		/// <param name="menu">菜单组</param>
+		/// <param name="strText">菜单文字</param>
+		/// <param name="iPower">权限位置，-1为不限</param>
+		/// <param name="click">点击时执行的方法</param>
+		private ToolStripMenuItem addMenuItem(ToolStripMenuItem menu, string strText, int iPower, EventHandler click)
+		{
+			ToolStripMenuItem item = new ToolStripMenuItem(strText, null, click);
+			string strPower = csBasicConfig.strUserPower ?? "";
+			item.Enabled = iPower < 0 || (strPower.Length > iPower && strPower.Substring(iPower, 1) == "1");
+			menu.DropDownItems.Add(item);
+			return item;
+		}
+
+		/// <summary>
+		/// 在主窗口中显示业务窗体
+		/// </summary>
+		private Form showForm(Form f)
+		{
+			f.MdiParent = this;
+			f.Show();
+			f.Activate();
+			return f;
+		}
+
+		private void fmMain_Load(object sender, EventArgs e)
+		{
+			foreach (ToolStripMenuItem menu in menuMain.Items)
+				menu.Visible = menu.DropDownItems.Count > 0;
+
+			string strVersion = Application.ProductVersion + (csBasicConfig.isAuthor ? "【授权】" : "【体验】");
+			this.Text = ConfigurationSettings.AppSettings["ProductNameCn"] + "  " + strVersion;
+			lbUser.Text = "操作员：" + csBasicConfig.strUserName + "  仓库：" + csBasicConfig.strUserStock;
+			lbCompany.Text = csBasicConfig.strCompanyName;
+			lbVersion.Text = strVersion;
+		}
+
+		private void fmMain_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			ml.userOut("系统");
+			Application.Exit();
+		}
+
+		private void menuExit_Click(object sender, EventArgs e)
+		{
+			this.Close();
+		}
+
+		private void menuAbout_Click(object sender, EventArgs e)
+		{
+			Form fm;
+			if (ConfigurationSettings.AppSettings["RegMethod"] == "RegNumber" && !csBasicConfig.isAuthor)
+				fm = new fmRegister();
+			else
+				fm = new fmAbout();
+			fm.ShowDialog();
+		}
+
+		private void menuAuthor_Click(object sender, EventArgs e)
+		{
+			Form fm = new fmAuthor();
+			fm.ShowDialog();
+		}
+
+		#region 供各业务窗体调用的方法
+		/// <summary>业务单查询</summary>
+		public void openBusiBillFind()
+		{
+		}
+
+		/// <summary>消费卡级设置</summary>
+		public void openCardClassSetting()
+		{
+		}
+
+		/// <summary>充值</summary>
+		public void openCardFill()
+		{
+		}
+
+		/// <summary>消费卡查询</summary>
+		public void openCardFind()
+		{
+		}
+
+		/// <summary>发卡</summary>
+		public void openCardRegister()
+		{
+		}
+
+		/// <summary>给顾客发卡</summary>
+		/// <param name="strMemberNumber">顾客编号</param>
+		public void openCardRegister(string strMemberNumber)
+		{
+		}
+
+		/// <summary>顾客帐务查询</summary>
+		public void openMemberAccountFind()
+		{
+		}
+
+		/// <summary>查询某顾客的帐务</summary>
+		/// <param name="strMemberNumber">顾客编号</param>
+		public void openMemberAccountFind(string strMemberNumber)
+		{
+		}
+
+		/// <summary>顾客染发记录</summary>
+		/// <param name="strNumber">记录编号</param>
+		public void openMemberDyeHairRecord(string strNumber)
+		{
+		}
+
+		/// <summary>顾客资料录入</summary>
+		public void openMemberInforSetting()
+		{
+		}
+
+		/// <summary>顾客烫发记录</summary>
+		/// <param name="strNumber">记录编号</param>
+		public void openMemberWarmHairRecord(string strNumber)
+		{
+		}
+
+		/// <summary>其他信息设置</summary>
+		/// <param name="strClass">类别，如 仓库信息</param>
+		public void openOtherInforSetting(string strClass)
+		{
+			Form fm = new fmOtherInforSetting(strClass);
+			fm.ShowDialog();
+		}
+
+		/// <summary>产品单据查询</summary>
+		public void openProductBillFind()
+		{
+		}
+
+		/// <summary>产品单据录入</summary>
+		public void openProductBillRecord()
+		{
+		}
+
+		/// <summary>打开一张产品单据</summary>
+		/// <param name="dr">单据行</param>
+		public void openProductBillRecord(DataRow dr)
+		{
+		}
+
+		/// <summary>产品资料录入</summary>
+		public void openProductInforSetting()
+		{
+		}
+
+		/// <summary>服务项目设置</summary>
+		public void openServiceInforSetting()
+		{
+		}
+
+		/// <summary>消费开单</summary>
+		public void openServiceReceipt()
+		{
+		}
+
+		/// <summary>短信管理</summary>
+		public void openSmsManage()
+		{
+		}
+
+		/// <summary>盘点单录入</summary>
+		public void openStockCalculate()
+		{
+		}
+
+		/// <summary>某产品的库存变动明细</summary>
+		/// <param name="strProductNumber">产品编号</param>
+		public void openStockChangeDetail(string strProductNumber)
+		{
+		}
+
+		/// <summary>库存信息查询</summary>
+		public void openStockInforFind()
+		{
+		}
+
+		/// <summary>往来单位设置</summary>
+		public void openSupplierInforSetting()
+		{
+		}
+
+		/// <summary>
+		/// 把一条短信加入短信管理的待发列表
+		/// </summary>
+		/// <returns>1成功，-2号码不对</returns>
+		public int addToSmsTable(string strName, string strNumber, string strContent)
+		{
+			return 0;
+		}
+
+		/// <summary>
+		/// 把一组号码的短信加入短信管理的待发列表
+		/// </summary>
+		/// <returns>1成功，-2号码不对</returns>
+		public int addToSmsTable(string strName, string strNumber, string strContent, bool bGroup)
+		{
+			return 0;
+		}
+		#endregion
+	}
+}
