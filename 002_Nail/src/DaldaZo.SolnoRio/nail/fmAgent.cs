@@ -10,7 +10,7 @@ namespace elvetra
 	/// </summary>
 	public class fmAgent : fmBaseForm
 	{
-		private string strVoicePath = Application.StartupPath+"\\sound\\";
+		private string strVoicePath = Application.StartupPath+"/sound/";
 		private string strSub = ".wav";
 		private string strMoney;
 		private AxAgentObjects.AxAgent myAgent;		
@@ -58,7 +58,7 @@ namespace elvetra
 		{
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.Manual;
-			myAgent.Characters.Load("CharacterID",Application.StartupPath+"\\agent\\Vrgirl.acs");
+			myAgent.Characters.Load("CharacterID",Application.StartupPath+"/agent/Vrgirl.acs");
 			Character = myAgent.Characters["CharacterID"];
 			Character.Left = 760;
             Character.Top = 170;
