@@ -117,6 +117,17 @@ namespace elvetra
 			//财务
 
 			//报表
+			addMenuItem(menuReport, "营业总表", 120, delegate { showForm(new fmReportBusiness(this)); });
+			addMenuItem(menuReport, "收支汇总表", 121, delegate { showForm(new fmReportInOut()); });
+			addMenuItem(menuReport, "收支明细表", 122, delegate { showForm(new fmReportInOutDetail()); });
+			addMenuItem(menuReport, "顾客总量报表", 123, delegate { showForm(new fmReportMemberAmount()); });
+			addMenuItem(menuReport, "顾客消费报表", 124, delegate { showForm(new fmReportConsumption()); });
+			addMenuItem(menuReport, "工资报表", 125, delegate { showForm(new fmReportSalary()); });
+			addMenuItem(menuReport, "提成报表", 126, delegate { showForm(new fmReportDeduct()); });
+			addMenuItem(menuReport, "员工业绩排名", 127, delegate { showForm(new fmReportAchievement()); });
+			addMenuItem(menuReport, "产品单据报表", 128, delegate { showForm(new fmReportProductBill()); });
+			addMenuItem(menuReport, "库存总量分析", 129, delegate { showForm(new fmReportStock()); });
+			addMenuItem(menuReport, "交接班报表", 130, delegate { showForm(new fmReportChangeWork()); });
 
 			//短信
 
