@@ -6,7 +6,7 @@
 -- 收银
 CREATE TABLE ReceiptBill (编号 TEXT(50) PRIMARY KEY, 顾客编号 TEXT(50), 顾客姓名 TEXT(20), 性别 TEXT(10), 卡号 TEXT(50),
 	总数量 SINGLE, 总金额 SINGLE, 应收金额 SINGLE, 免单 SINGLE, 现金 SINGLE, 会员卡 SINGLE, 银行卡 SINGLE, 欠款 DECIMAL(8,2),
-	其他支付金额 SINGLE, 折扣率 SINGLE, 日期 DATETIME, 操作员 TEXT(20), 状态 TEXT(10), 类型 TEXT(10), 备注 TEXT(255));
+	折扣率 SINGLE, 日期 DATETIME, 操作员 TEXT(20), 状态 TEXT(10), 类型 TEXT(10), 备注 TEXT(255));
 CREATE TABLE ItemReceiptDetail (单据号 TEXT(50), 项目名称 TEXT(50), 项目次数 SINGLE, 项目单价 SINGLE, 项目折扣 SINGLE, 项目金额 SINGLE,
 	其他支付 TEXT(20), 其他金额 SINGLE, 服务师 TEXT(20), 服务师点客 TEXT(2), 助理 TEXT(20), 助理点客 TEXT(2), 第二助理 TEXT(20), 第二助理点客 TEXT(2),
 	第三助理 TEXT(20), 第三助理点客 TEXT(2), 第四助理 TEXT(20), 第四助理点客 TEXT(2));
