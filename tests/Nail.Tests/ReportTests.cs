@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
@@ -173,6 +174,101 @@ namespace elvetra.Tests
 				DataTable shown = Shown(f);
 				Assert.Equal(new object[] { "IN" }, Column(shown, "编号"));
 				Assert.Equal(25m, shown.Rows[0]["其他支付金额"]);
+			}
+			finally { CloseAll(); }
+		}
+
+		/// <summary>Raises a control's Click (a text box has no PerformClick).</summary>
+		static void Click(Control c)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+		}
+
+		static double Sum(DataTable t, string column)
+		{
+			return t.Rows.Cast<DataRow>().Sum(r => r[column] is DBNull ? 0 : Convert.ToDouble(r[column]));
+		}
+
+		[Fact]
+		public void ConsumptionReportsGiveCardsWalkInSpendAndTheChosenItemsTopUps()
+		{
+			DateTime t = DateTime.Today.AddHours(-14);
+			Sql("INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 顾客姓名, 卡级, 金额, 余额, 办卡日期) VALUES ('C1', 'M1', '顾客M1', '金卡', 500, 300, '" + t + "')",
+				"INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 顾客姓名, 卡级, 金额, 余额, 办卡日期) VALUES ('C2', 'M2', '顾客M2', '银卡', 200, 200, '" + t + "')",
+				"INSERT INTO ConsumptionCardFill (单号, 类别, 卡号, 存入金额, 日期) VALUES ('F1', '充值', 'C1', 200, '" + t + "')",
+				"INSERT INTO ConsumptionCardFill (单号, 类别, 卡号, 存入金额, 日期) VALUES ('F2', '发卡', 'C1', 500, '" + t + "')",
+				"INSERT INTO MemberInfor (顾客编号, 顾客姓名) VALUES ('M1', '顾客M1')",
+				"INSERT INTO MemberInfor (顾客编号, 顾客姓名) VALUES ('M3', '顾客M3')",
+				Receipt("R1", t, "M1", "C1", 150, 0, 150, 0),
+				Receipt("R2", t, "M1", "C1", 50, 0, 50, 0),
+				Receipt("R3", t, "M3", "", 80, 80, 0, 0),
+				Receipt("R4", t, "", "", 40, 40, 0, 0),
+				"INSERT INTO ItemReceiptDetail (单据号, 项目名称, 项目金额) VALUES ('R3', '洗发', 80)",
+				"INSERT INTO ProductReceiptDetail (单据号, 产品名称, 产品金额) VALUES ('R4', '护发素', 40)",
+				"INSERT INTO ItemInfor (编号, 名称, 单价) VALUES ('S01', '烫发', 80)",
+				"INSERT INTO ItemInfor (编号, 名称, 单价) VALUES ('S02', '洗发', 20)",
+				"INSERT INTO CardTimesHistory (卡号, 名称, 单据号, 次数, 金额) VALUES ('C1', '烫发', 'R1', 10, 150)",
+				"INSERT INTO CardTimesHistory (卡号, 名称, 单据号, 次数, 金额) VALUES ('C1', '洗发', 'R2', 5, 50)");
+			var f = Open<fmReportConsumption>("顾客消费报表");
+			try
+			{
+				Make(f);
+				DataTable cards = Shown(f);
+				Assert.Equal(new object[] { "C1", "C2" }, Column(cards, "卡号"));
+				Assert.Equal(200.0, Convert.ToDouble(cards.Rows[0]["累计充值金额"]));
+				Assert.Equal(200.0, Convert.ToDouble(cards.Rows[0]["累计消费金额"]));
+
+				Find<RadioButton>(f, "rb_NoCardInfor").Checked = true;
+				Make(f);
+				DataTable noCard = Shown(f);
+				Assert.Equal(new object[] { "顾客M3", "散客" }, Column(noCard, "顾客姓名").OrderBy(x => x.ToString() == "散客").ToArray());
+				Assert.Equal(80.0, Sum(noCard, "服务消费"));
+				Assert.Equal(40.0, Sum(noCard, "产品消费"));
+				Assert.Equal(120.0, Sum(noCard, "小计"));
+
+				Find<RadioButton>(f, "rb_TimesHistory").Checked = true;
+				Find<CheckBox>(f, "uicb_Item").Checked = true;
+				Dialogs.Handle = d =>
+				{
+					if (!(d is fmServiceItemSelect)) return false;
+					Find<TextBox>(d, "txbNumber").Text = "S01";
+					typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(Find<Control>(d, "gridEX1"), new object[] { new KeyEventArgs(Keys.Enter) });
+					return true;
+				};
+				Click(Find<TextBox>(f, "tb_ServiceSelect"));
+				Assert.Equal("烫发", Find<TextBox>(f, "tb_ServiceSelect").Text);
+				Make(f);
+				Assert.Equal(new object[] { "R1" }, Column(Shown(f), "单据号"));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void MemberAmountReportsSumEachCustomersSpendAndCountTheDaysCustomers()
+		{
+			DateTime t = DateTime.Today.AddHours(-14);
+			Sql("INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 办卡日期) VALUES ('C1', 'M1', '" + t + "')",
+				Receipt("R1", t, "M1", "C1", 150, 100, 50, 0, sex: "男"),
+				Receipt("R2", t, "M1", "", 30, 0, 0, 30, sex: "男"),
+				Receipt("R3", t, "", "", 500, 500, 0, 0, sex: "女"),
+				Receipt("R4", t, "M1", "", 70, 70, 0, 0, note: "补款"),
+				Receipt("R5", t.AddDays(-9), "M1", "", 90, 90, 0, 0));
+			var f = Open<fmReportMemberAmount>("顾客总量报表");
+			try
+			{
+				Make(f);
+				DataTable spend = Shown(f);
+				Assert.Equal(new object[] { "", "顾客M1" }, Column(spend, "顾客姓名"));
+				Assert.Equal(new[] { 1.0, 2.0 }, Column(spend, "总数").Select(Convert.ToDouble).ToArray());
+				Assert.Equal(new[] { 500.0, 180.0 }, Column(spend, "总金额").Select(Convert.ToDouble).ToArray());
+
+				Find<RadioButton>(f, "rb_ServiceAmount").Checked = true;
+				Make(f);
+				DataTable days = Shown(f);
+				Assert.Equal(new object[] { t.ToString("yy-MM-dd") }, Column(days, "日期").Distinct().ToArray());
+				Assert.Equal(new[] { 4.0, 3.0, 1.0, 2.0, 1.0, 1.0, 0.0 },
+					new[] { "总顾客数", "会员数", "客人数", "男顾客数", "女顾客数", "新会员数", "老会员数" }.Select(c => Sum(days, c)).ToArray());
 			}
 			finally { CloseAll(); }
 		}
