@@ -272,5 +272,156 @@ namespace elvetra.Tests
 			}
 			finally { CloseAll(); }
 		}
+
+		static DataRow Row(DataTable t, string column, string value)
+		{
+			return t.Rows.Cast<DataRow>().Single(r => r[column].ToString() == value);
+		}
+
+		static string Deduct(string no, string employee, string kind, float amount, DateTime when, string pick = "")
+		{
+			return "INSERT INTO EmployeeDeduct (编号, 员工姓名, 类别, 金额, 是否点客, 日期) VALUES ('" + no + "', '" + employee + "', '" + kind + "', "
+				+ amount + ", '" + pick + "', '" + when + "')";
+		}
+
+		[Fact]
+		public void AchievementReportRanksEachEmployeesWorkCustomersAndSales()
+		{
+			DateTime t = DateTime.Today.AddHours(-14);
+			Sql("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E1', '王五')",
+				"INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E2', '赵六')",
+				Receipt("R1", t, "M1", "", 150, 150, 0, 0, sex: "男"),
+				Receipt("R2", t, "", "", 80, 80, 0, 0, sex: "女"),
+				Deduct("R1", "王五", "服务", 100, t, "是"),
+				Deduct("R1", "王五", "服务", 50, t, "是"),
+				Deduct("R2", "王五", "服务", 80, t, "否"),
+				Deduct("C1", "王五", "发卡", 300, t),
+				Deduct("P1", "王五", "产品", 40, t),
+				Deduct("X1", "王五", "还款", 20, t),
+				Deduct("R9", "王五", "服务", 999, t.AddMonths(-2), "是"));
+			var f = Open<fmReportAchievement>("员工业绩排名");
+			try
+			{
+				Make(f);
+				DataTable shown = Shown(f);
+				Assert.Equal(2, shown.Rows.Count);
+				DataRow w = Row(shown, "员工姓名", "王五");
+				string[] columns = { "总业绩", "项目业绩", "客数", "指定客数", "非指定客数", "男客数", "女客数", "会员", "非会员", "卡销售业绩", "卡数", "产品销售业绩", "还款" };
+				Assert.Equal(new[] { 590.0, 230, 2, 1, 1, 1, 1, 1, 1, 300, 1, 40, 20 }, columns.Select(c => (double)w[c]).ToArray());
+				Assert.Equal(0.0, (double)Row(shown, "员工姓名", "赵六")["总业绩"]);
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void DeductReportListsTheDaysCommissionsOfSettledReceiptsAndOnlyCardOnesWhenAsked()
+		{
+			DateTime t = DateTime.Today.AddHours(10);
+			Sql("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E1', '王五')",
+				Receipt("R1", t, "M1", "C1", 100, 0, 100, 0),
+				Receipt("R2", t, "", "", 50, 50, 0, 0),
+				Deduct("R1", "王五", "服务", 100, t),
+				Deduct("R2", "王五", "产品", 50, t),
+				Deduct("R3", "王五", "服务", 70, t),
+				Deduct("R1", "王五", "服务", 10, t.AddDays(-1)));
+			var f = Open<fmReportDeduct>("提成报表");
+			try
+			{
+				Make(f);
+				DataTable shown = Shown(f);
+				Assert.Equal(new object[] { "R1", "R2" }, Column(shown, "编号").OrderBy(x => x).ToArray());
+				Assert.Equal(2.0, Sum(shown, "次数"));
+
+				Find<ComboBox>(f, "cb_Type").Text = "只看划卡";
+				Make(f);
+				Assert.Equal(new object[] { "R1" }, Column(Shown(f), "编号"));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void SalaryReportGivesThisMonthsBillsOfCurrentEmployees()
+		{
+			string month = DateTime.Now.ToString("yyyy年MM月");
+			Sql("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E1', '王五')",
+				"INSERT INTO SalaryBill (月份, 员工姓名, 应发工资) VALUES ('" + month + "', '王五', 3000)",
+				"INSERT INTO SalaryBill (月份, 员工姓名, 应发工资) VALUES ('" + month + "', '离职员工', 2000)",
+				"INSERT INTO SalaryBill (月份, 员工姓名, 应发工资) VALUES ('" + DateTime.Now.AddMonths(-1).ToString("yyyy年MM月") + "', '王五', 2800)");
+			var f = Open<fmReportSalary>("工资报表");
+			try
+			{
+				Make(f);
+				DataTable shown = Shown(f);
+				Assert.Equal(new object[] { "王五" }, Column(shown, "员工姓名"));
+				Assert.Equal(3000f, shown.Rows[0]["应发工资"]);
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void StockReportSumsEachProductOverTheWarehouses()
+		{
+			Sql("INSERT INTO ProductInfor (产品编号, 产品名称, 产品系列, 产品类别) VALUES ('P1', '甲', '系列A', '护肤')",
+				"INSERT INTO ProductInfor (产品编号, 产品名称, 产品系列, 产品类别) VALUES ('P2', '乙', '系列A', '护肤')",
+				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P1', 10, 100)",
+				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('分店', 'P1', 5, 50)",
+				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P2', 0, 0)",
+				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P9', 3, 30)");
+			var f = Open<fmReportStock>("库存总量分析");
+			try
+			{
+				Make(f);
+				DataTable shown = Shown(f);
+				Assert.Equal(new object[] { "P1" }, Column(shown, "产品编号"));
+				Assert.Equal(new[] { 15.0, 150.0, 10.0 }, new[] { "数量", "库存金额", "库存价" }.Select(c => Convert.ToDouble(shown.Rows[0][c])).ToArray());
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void ProductBillReportGivesTheLinesOfTheChosenBillTypeInTheWeek()
+		{
+			DateTime t = DateTime.Today.AddHours(-14);
+			Sql("INSERT INTO ProductInfor (产品编号, 产品名称) VALUES ('P1', '甲')",
+				"INSERT INTO ProductInfor (产品编号, 产品名称) VALUES ('P2', '乙')",
+				"INSERT INTO ProductBill (单据号, 单据类型, 存放仓库, 日期) VALUES ('PB1', '采购单', '总店', '" + t + "')",
+				"INSERT INTO ProductBill (单据号, 单据类型, 存放仓库, 日期) VALUES ('PB2', '出库单', '总店', '" + t + "')",
+				"INSERT INTO ProductBill (单据号, 单据类型, 存放仓库, 日期) VALUES ('PB3', '采购单', '总店', '" + t.AddDays(-10) + "')");
+			foreach (string bill in new[] { "PB1", "PB2", "PB3" })
+				Sql("INSERT INTO ProductBillDetail (单据号, 产品编号, 产品名称, 数量, 单价, 金额) VALUES ('" + bill + "', 'P1', '甲', 2, 10, 20)",
+					"INSERT INTO ProductBillDetail (单据号, 产品编号, 产品名称, 数量, 单价, 金额) VALUES ('" + bill + "', 'P2', '乙', 1, 5, 5)");
+			var f = Open<fmReportProductBill>("产品单据报表");
+			try
+			{
+				Find<ComboBox>(f, "cb_Type").Text = "采购单";
+				Make(f);
+				DataTable shown = Shown(f);
+				Assert.Equal(new object[] { "PB1", "PB1" }, Column(shown, "单据号"));
+				Assert.Equal(new object[] { "P1", "P2" }, Column(shown, "产品编号").OrderBy(x => x).ToArray());
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void ChangeWorkReportGivesTheDaysHandOversOfAllOrOneCashier()
+		{
+			DateTime t = DateTime.Today.AddHours(10);
+			Sql("INSERT INTO UserInfor (用户名称, 密码, 权限, 仓库) VALUES ('cashier', '', '', '所有')",
+				"INSERT INTO ChangeWork (收银员, 接班时间, 交班时间, 状态) VALUES ('admin', '" + t.AddHours(-2) + "', '" + t + "', '交班')",
+				"INSERT INTO ChangeWork (收银员, 接班时间, 交班时间, 状态) VALUES ('cashier', '" + t + "', '" + t.AddHours(2) + "', '交班')",
+				"INSERT INTO ChangeWork (收银员, 接班时间, 交班时间, 状态) VALUES ('admin', '" + t.AddDays(-1) + "', '" + t.AddDays(-1).AddHours(2) + "', '交班')");
+			var f = Open<fmReportChangeWork>("交接班报表");
+			try
+			{
+				Make(f);
+				Assert.Equal(new object[] { "admin", "cashier" }, Column(Shown(f), "收银员").OrderBy(x => x).ToArray());
+
+				Find<CheckBox>(f, "rb_Select").Checked = true;
+				Find<ComboBox>(f, "cb_Operator").Text = "cashier";
+				Make(f);
+				Assert.Equal(new object[] { "cashier" }, Column(Shown(f), "收银员"));
+			}
+			finally { CloseAll(); }
+		}
 	}
 }
