@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -72,15 +71,6 @@ namespace elvetra.Tests
 		static void Make(Form f)
 		{
 			Find<Button>(f, "btn_Make").PerformClick();
-		}
-
-		static System.Collections.Generic.IEnumerable<C> AllOf<C>(Control p) where C : Control
-		{
-			foreach (Control c in p.Controls)
-			{
-				if (c is C) yield return (C)c;
-				foreach (C x in AllOf<C>(c)) yield return x;
-			}
 		}
 
 		/// <summary>A receipt row (INSERT text): number, time, member, card, total, cash, member card, bank card.</summary>
