@@ -114,7 +114,7 @@ CREATE TABLE WeiXin (关键词 TEXT(50) PRIMARY KEY, 内容 MEMO, 类型 TEXT(10
 
 -- 启动所需的数据
 INSERT INTO DataBaseVersion (版本) VALUES (20140901);
-INSERT INTO UserInfor (用户名称, 密码, 权限, 项目消费折扣, 产品销售折扣, 使用简化界面, 仓库, 备注) VALUES ('admin', '',
+INSERT INTO UserInfor (用户名称, 密码, 权限, 项目消费折扣, 产品销售折扣, 使用简化界面, 仓库, 备注) VALUES ('admin', '1234',
 	'11111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111',
 	1, 1, 0, '所有', '系统管理员');
 INSERT INTO DeductRule (规则类别, 规则编号) VALUES ('服务', '0');

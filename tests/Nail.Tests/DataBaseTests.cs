@@ -175,7 +175,7 @@ namespace elvetra.Tests
 		public void TextRulesOfJet()
 		{
 			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 阴历) VALUES ('VIP01', '张三', True)");
-			Assert.Single(Query("SELECT * FROM UserInfor WHERE 用户名称='ADMIN' and 密码=''").Rows);
+			Assert.Single(Query("SELECT * FROM UserInfor WHERE 用户名称='ADMIN' and 密码='1234'").Rows);
 			Assert.Single(Query("SELECT * FROM MemberInfor WHERE 顾客编号 like '%vip%' AND 阴历 = -1").Rows);
 			DataRow r = Query("SELECT \"零售单\" as 类型, 顾客编号 + \"-\" + 顾客姓名 as 名 FROM MemberInfor WHERE 顾客姓名 <> \"\"").Rows[0];
 			Assert.Equal("零售单", r["类型"]);

@@ -49,7 +49,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void RightPasswordOpensMainWindowAndLogsTheLogon()
 		{
-			loginForm f = Login("");
+			loginForm f = Login("1234");
 			try
 			{
 				Assert.Single(Application.OpenForms.OfType<fmMain>());
@@ -64,7 +64,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void WrongPasswordSaysSoAndStaysOnLogin()
 		{
-			loginForm f = Login("1234");
+			loginForm f = Login("4321");
 			try
 			{
 				Assert.True(Dialogs.Said("密码错误!"));

@@ -14,6 +14,22 @@ namespace Janus.Windows.EditControls
 			UseMnemonic = true;
 		}
 
+		// Drawn here: Mono's Button leaves the text out when it is taller than the button (21 px).
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			bool pushed = Capture && ClientRectangle.Contains(PointToClient(Control.MousePosition));
+			ControlPaint.DrawButton(e.Graphics, ClientRectangle, !Enabled ? ButtonState.Inactive : pushed ? ButtonState.Pushed : ButtonState.Normal);
+			Rectangle r = ClientRectangle;
+			if (Image != null)
+			{
+				e.Graphics.DrawImage(Image, r.X + 4, r.Y + (r.Height - Image.Height) / 2);
+				r = new Rectangle(r.X + Image.Width + 4, r.Y, r.Width - Image.Width - 4, r.Height);
+			}
+			TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText,
+				TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoClipping | TextFormatFlags.SingleLine);
+			if (Focused && ShowFocusCues) ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(ClientRectangle, -3, -3));
+		}
+
 		// Accepted and not drawn.
 		public Janus.Windows.UI.VisualStyle VisualStyle { get; set; }
 		public bool ShowFocusRectangle { get; set; }
