@@ -38,7 +38,7 @@ namespace elvetra.Tests
 			var login = new loginForm();
 			login.Show();
 			Find<ComboBox>(login, "cb_Name").Text = "admin";
-			Find<TextBox>(login, "tb_Password").Text = "";
+			Find<TextBox>(login, "tb_Password").Text = "1234";
 			Find<Button>(login, "btnLogon").PerformClick();
 			fmMain main = Application.OpenForms.OfType<fmMain>().Single();
 			var menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "报表(&T)");
