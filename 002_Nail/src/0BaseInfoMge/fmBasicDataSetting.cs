@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using System.Data;
-using Vallalia.Service;
 using Janus.Windows.GridEX;
-using Vallalia.Provider;
-using Vallalia.Utilities;
-using Vallalia.Log;
 using Vallalia.Common;
 
 namespace elvetra
@@ -41,7 +37,6 @@ namespace elvetra
         private Janus.Windows.EditControls.UICheckBox chb_ConsumptionCardInforRegisterPrint;
         private Janus.Windows.EditControls.UICheckBox chb_ReceiptPrint;
         private Janus.Windows.EditControls.UICheckBox chb_AutoRead;
-        private System.ComponentModel.IContainer components = null;
         private Janus.Windows.UI.Tab.UITab uiTab1;
         private Janus.Windows.UI.Tab.UITabPage uiTabPage1;
         private Janus.Windows.UI.Tab.UITabPage uiTabPage2;
@@ -156,18 +151,6 @@ namespace elvetra
         public fmBasicDataSetting()
         {
             InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using ICSharpCode.SharpZipLib.BZip2;
 using System.Configuration;
 using System.IO;
-using Vallalia.UITool;
 
 
 namespace elvetra
@@ -755,7 +754,7 @@ namespace elvetra
                 dt.TableName = tableName[i];
                 dataset.Tables.Add(dt);
             }
-            dataset.WriteXml(Application.StartupPath + "\\rec.dll");
+            dataset.WriteXml(Application.StartupPath + "/rec.dll");
         }
         /// <summary>
         /// 从XML文件中恢复相关易变数据
@@ -764,7 +763,7 @@ namespace elvetra
         private void RestoreXml(string[] tableName)
         {
             DataSet dataset = new DataSet();
-            dataset.ReadXml(Application.StartupPath + "\\rec.dll");
+            dataset.ReadXml(Application.StartupPath + "/rec.dll");
             for (int i = 0; i < tableName.Length; i++)
                 dBo.UpdateDataSource(dataset.Tables[tableName[i]], "Select * FROM " + tableName[i]);
         }

@@ -1,4 +1,3 @@
-using Vallalia.CtrolBase;
 using Vallalia.Common;
 using System;
 using System.Drawing;
@@ -7,8 +6,6 @@ using System.Windows.Forms;
 using System.Data.Odbc;
 
 
-using Fenrara.PrintBill;
-using Vallalia.BaseTextBox;
 using Janus.Windows.GridEX;
 
 

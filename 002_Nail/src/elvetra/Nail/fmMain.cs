@@ -115,12 +115,21 @@ namespace elvetra
 			//员工
 
 			//财务
+			addMenuItem(menuFinance, "公司支出", 100, delegate { showForm(new fmCompanyFare(this)); });
+			addMenuItem(menuFinance, "公司收入", 101, delegate { showForm(new fmCompanyIncome(this)); });
+			addMenuItem(menuFinance, "收支查询", 102, delegate { showForm(new fmInOutFind()); });
+			addMenuItem(menuFinance, "固定资产设置", 103, delegate { showForm(new fmEquipmentSetting(this)); });
+			addMenuItem(menuFinance, "固定资产查询", 104, delegate { showForm(new fmEquipmentFind()); });
 
 			//报表
 
 			//短信
 
 			//系统
+			addMenuItem(menuSystem, "基本数据设置", 0, delegate { showForm(new fmBasicDataSetting()); });
+			addMenuItem(menuSystem, "收支科目设置", 12, delegate { new fmInOutClassSetting().ShowDialog(); });
+			addMenuItem(menuSystem, "数据备份恢复", 10, delegate { showForm(new fmDataManage()); });
+			addMenuItem(menuSystem, "收银员交接班", -1, delegate { showForm(new fmChangeWork()); });
 			addMenuItem(menuSystem, "退出(&X)", -1, new EventHandler(this.menuExit_Click));
 
 			addMenuItem(menuHelp, "关于(&A)", -1, new EventHandler(this.menuAbout_Click));

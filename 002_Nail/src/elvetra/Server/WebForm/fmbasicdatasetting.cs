@@ -106,7 +106,7 @@ namespace elvetra
             if (this.chb_StockFlow.Checked) myRow["AutoMind"] = 6;
 
             String appPath = Application.StartupPath.ToString();
-            StreamWriter sw = new StreamWriter(appPath + "\\BasicSettings.xml");
+            StreamWriter sw = new StreamWriter(appPath + "/BasicSettings.xml");
             myDataSet.WriteXml(sw, XmlWriteMode.IgnoreSchema);
             sw.Close();
             MyMessageBox mmb = new MyMessageBox("您输入的数据已经保存");
@@ -119,7 +119,7 @@ namespace elvetra
             //读取XML
             String appPath = Application.StartupPath.ToString();
 
-            FileStream fs = new FileStream(appPath + "\\BasicSettings.xml", FileMode.Open);
+            FileStream fs = new FileStream(appPath + "/BasicSettings.xml", FileMode.Open);
             XmlTextReader xtr = new XmlTextReader(fs); //XML阅读器
             xtr.XmlResolver = null;
             myDataSet.ReadXml(xtr);
@@ -221,8 +221,8 @@ namespace elvetra
             this.cb_DefaultService.ValueMember = "编号";
 
             dataRefresh();
-            if (File.Exists("pic\\code.jpg")) {
-                FileStream fs = new FileStream("pic\\code.jpg", FileMode.Open, FileAccess.ReadWrite);
+            if (File.Exists("pic/code.jpg")) {
+                FileStream fs = new FileStream("pic/code.jpg", FileMode.Open, FileAccess.ReadWrite);
                 picCode.Image = Image.FromStream(fs);
                 fs.Close();
             }
@@ -295,7 +295,7 @@ namespace elvetra
                 if (File.GetAttributes(openFileDialog1.FileName).ToString().IndexOf("ReadOnly") != -1)
                     File.SetAttributes(openFileDialog1.FileName, FileAttributes.Normal);
                 // 复制到服务器
-                File.Copy(openFileDialog1.FileName, "pic\\code.jpg", true);
+                File.Copy(openFileDialog1.FileName, "pic/code.jpg", true);
 
                 picCode.Image = Image.FromFile(openFileDialog1.FileName);
                 picCode.Refresh();
@@ -303,10 +303,10 @@ namespace elvetra
         }
 
         private void btnCancelCode_Click(object sender, EventArgs e) {
-            if (File.Exists("pic\\code.jpg")) {
+            if (File.Exists("pic/code.jpg")) {
                 this.picCode.Image.Dispose();
                 this.picCode.Image = null;
-                File.Delete("pic\\code.jpg");
+                File.Delete("pic/code.jpg");
             }
         }
 
