@@ -1,0 +1,199 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.EditControls;
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+using Xunit;
+
+namespace elvetra.Tests
+{
+	/// <summary>Finance and settings: expenses, income and their classes, the in/out query, cashier shifts,
+	/// equipment, basic settings, and backup/restore/clearing/archiving, each opened from fmMain's menu.</summary>
+	public class FinanceSettingsTests : IDisposable
+	{
+		readonly csDataBaseOperator dBo;
+		readonly fmMain main;
+		static readonly string ErrorLog = Path.Combine(Application.StartupPath, "ErrorLog.txt");
+
+		public FinanceSettingsTests()
+		{
+			TestDb.Fresh();
+			File.Delete(ErrorLog);
+			Dialogs.Reset();
+			dBo = new csDataBaseOperator();
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 工种) VALUES ('E1', '王芳', '发型师')");
+			main = Login();
+		}
+
+		/// <summary>Closes the windows; every statement the job ran went through (csDataBaseOperator logs a failed one).</summary>
+		public void Dispose()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				f.Dispose();
+			Assert.False(File.Exists(ErrorLog), File.Exists(ErrorLog) ? File.ReadAllText(ErrorLog) : "");
+		}
+
+		static T Find<T>(Control f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true).Single();
+		}
+
+		static void Click(Control f, string button)
+		{
+			Find<Button>(f, button).PerformClick();
+		}
+
+		static fmMain Login()
+		{
+			var f = new loginForm();
+			f.Show();
+			Find<ComboBox>(f, "cb_Name").Text = "admin";
+			Find<TextBox>(f, "tb_Password").Text = "";
+			Find<Button>(f, "btnLogon").PerformClick();
+			return Application.OpenForms.OfType<fmMain>().Last();
+		}
+
+		void Menu(string text)
+		{
+			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>())
+				.Single(i => i.Text == text).PerformClick();
+		}
+
+		/// <summary>Clicks the main window's menu item and returns the screen it opened.</summary>
+		T Open<T>(string menu) where T : Form
+		{
+			Menu(menu);
+			return main.MdiChildren.OfType<T>().Last();
+		}
+
+		/// <summary>Opens a drop-down list (its DropDown handler fills it) and picks the row with that text.</summary>
+		static void Pick(Control f, string combo, string text)
+		{
+			var mcc = Find<MultiColumnCombo>(f, combo);
+			mcc.DroppedDown = true;
+			mcc.Text = text;
+			mcc.DroppedDown = false;
+			Assert.Equal(text, mcc.Text);
+		}
+
+		static DataTable Grid(Control f)
+		{
+			return (DataTable)Find<GridEX>(f, "gridEX1").DataSource;
+		}
+
+		DataTable Query(string sql)
+		{
+			return dBo.ExecSQLQuery(sql);
+		}
+
+		[Fact]
+		public void ClassAddedInItsDialogIsOfferedToExpensesOnly()
+		{
+			Dialogs.Handle = f =>
+			{
+				if (!(f is fmInOutClassSetting)) return false;
+				Find<EditBox>(f, "tb_Name").Text = "水电费";
+				Find<UIComboBox>(f, "cb_Class").Text = "支出";
+				Click(f, "btn_Add");
+				Click(f, "btn_Close");
+				return true;
+			};
+			Menu("收支科目设置");
+			Assert.Equal("支出", Query("SELECT 类别 FROM InOutClass WHERE 名称 = '水电费'").Rows[0][0]);
+
+			Pick(Open<fmCompanyFare>("公司支出"), "mcc_FareClass", "水电费");
+			var income = Open<fmCompanyIncome>("公司收入");
+			Find<MultiColumnCombo>(income, "mcc_FareClass").DroppedDown = true;
+			Assert.Empty(((DataTable)Find<MultiColumnCombo>(income, "mcc_FareClass").DataSource).Rows);
+		}
+
+		[Fact]
+		public void ExpenseAndIncomeAreRecordedAndFound()
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('房租', '支出')");
+			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('培训收入', '收入')");
+
+			var fare = Open<fmCompanyFare>("公司支出");
+			Pick(fare, "mcc_FareClass", "房租");
+			Pick(fare, "mcc_SubCompany", "美发部");
+			Pick(fare, "mcc_Operator", "王芳");
+			Find<NumericEditBox>(fare, "tb_Money").Text = "1200";
+			Find<EditBox>(fare, "tb_Number").Text = "PZ001";
+			Click(fare, "btnSave");
+			Assert.True(Dialogs.Said("您输入的数据已经保存"));
+			DataRow row = Query("SELECT * FROM CompanyFare").Rows.Cast<DataRow>().Single();
+			Assert.Equal("房租", row["科目"]);
+			Assert.Equal(1200f, Convert.ToSingle(row["金额"]));
+			Assert.Equal("美发部", row["部门"]);
+			Assert.Equal("王芳", row["经办人"]);
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(row["日期"]).Date);
+
+			var income = Open<fmCompanyIncome>("公司收入");
+			Pick(income, "mcc_FareClass", "培训收入");
+			Find<NumericEditBox>(income, "tb_Money").Text = "300";
+			Click(income, "btnSave");
+			Assert.Equal(300f, Convert.ToSingle(Query("SELECT * FROM CompanyIncome").Rows[0]["金额"]));
+
+			var find = Open<fmInOutFind>("收支查询");
+			Assert.Equal("PZ001", Grid(find).Rows.Cast<DataRow>().Single()["凭证编号"]);
+			Find<UICheckBox>(find, "cbb_Date").Checked = true;
+			Find<UICheckBox>(find, "cbb_Class").Checked = true;
+			Find<UIComboBox>(find, "cb_Class").Text = "培训收入";
+			Click(find, "btn_Find");
+			Assert.Empty(Grid(find).Rows);
+			Find<UIRadioButton>(find, "rb_Income").Checked = true;
+			Click(find, "btn_Find");
+			Assert.Equal(300f, Convert.ToSingle(Grid(find).Rows.Cast<DataRow>().Single()["金额"]));
+		}
+
+		[Fact]
+		public void RequiredFieldsAreCheckedAndAnEmptyAmountIsZero()
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('房租', '支出')");
+			var fare = Open<fmCompanyFare>("公司支出");
+			Click(fare, "btnSave");
+			Assert.True(Dialogs.Said("科目不能为空！"));
+			Pick(fare, "mcc_FareClass", "房租");
+			Find<NumericEditBox>(fare, "tb_Money").Text = "";
+			Click(fare, "btnSave");
+			Assert.Equal(0f, Convert.ToSingle(Query("SELECT * FROM CompanyFare").Rows.Cast<DataRow>().Single()["金额"]));
+
+			Click(Open<fmEquipmentSetting>("固定资产设置"), "btnSave");
+			Assert.True(Dialogs.Said("请重新输入品名！"));
+			Assert.Empty(Query("SELECT * FROM Equipment").Rows);
+		}
+
+		[Fact]
+		public void CashierGoesOnAndOffDuty()
+		{
+			var on = Open<fmChangeWork>("收银员交接班");
+			Assert.EndsWith("--接班（请仔细核对期初金额）", on.Text);
+			Find<NumericEditBox>(on, "tb_StartMoney").Text = "100";
+			Click(on, "btnSave");
+			Assert.True(Dialogs.Said("接班成功！"));
+			Assert.Equal(1, csBasicConfig.iChangeWorkStatue);
+			DataRow shift = Query("SELECT * FROM ChangeWork").Rows.Cast<DataRow>().Single();
+			Assert.Equal("在岗", shift["状态"]);
+			Assert.Equal(100f, Convert.ToSingle(shift["期初现金"]));
+
+			csBasicConfig.iChangeWorkStatue = 0;
+			Login();
+			Assert.Equal(1, csBasicConfig.iChangeWorkStatue);
+
+			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 现金, 日期, 状态, 操作员) VALUES ('B1', 58.5, '" + DateTime.Now + "', '已结帐', 'admin')");
+			var off = Open<fmChangeWork>("收银员交接班");
+			Assert.EndsWith("--交班", off.Text);
+			Assert.Equal("58.5", Find<EditBox>(off, "tb_ReceiveMoney").Text);
+			Click(off, "btnSave");
+			Assert.True(Dialogs.Said("交班成功！"));
+			Assert.Equal(0, csBasicConfig.iChangeWorkStatue);
+			shift = Query("SELECT * FROM ChangeWork").Rows.Cast<DataRow>().Single();
+			Assert.Equal("离岗", shift["状态"]);
+			Assert.Equal(58.5f, Convert.ToSingle(shift["本期实收现金"]));
+			Assert.False(shift["交班时间"] is DBNull);
+		}
+	}
+}
