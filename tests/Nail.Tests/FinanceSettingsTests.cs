@@ -195,5 +195,32 @@ namespace elvetra.Tests
 			Assert.Equal(58.5f, Convert.ToSingle(shift["本期实收现金"]));
 			Assert.False(shift["交班时间"] is DBNull);
 		}
+
+		[Fact]
+		public void EquipmentAddedIsFoundByDepartmentAndDate()
+		{
+			var set = Open<fmEquipmentSetting>("固定资产设置");
+			Find<EditBox>(set, "tb_Name").Text = "收银台";
+			Find<EditBox>(set, "tb_Type").Text = "KX-2";
+			Find<NumericEditBox>(set, "tb_Price").Text = "2500";
+			Find<NumericEditBox>(set, "tb_Number").Text = "2";
+			Pick(set, "mcc_SubCompany", "美发部");
+			Click(set, "btnSave");
+			Assert.True(Dialogs.Said("您输入的数据已经保存"));
+
+			var find = Open<fmEquipmentFind>("固定资产查询");
+			Assert.Single(Grid(find).Rows);
+			Find<UICheckBox>(find, "cbb_Dept").Checked = true;
+			Find<UIComboBox>(find, "cb_Dept").Text = "美容部";
+			Click(find, "uiButton1");
+			Assert.Empty(Grid(find).Rows);
+			Find<UIComboBox>(find, "cb_Dept").Text = "美发部";
+			Find<UICheckBox>(find, "cbb_Date").Checked = true;
+			Click(find, "uiButton1");
+			DataRow row = Grid(find).Rows.Cast<DataRow>().Single();
+			Assert.Equal("KX-2", row["型号"]);
+			Assert.Equal(2500f, Convert.ToSingle(row["价格"]));
+			Assert.Equal(2f, Convert.ToSingle(row["数量"]));
+		}
 	}
 }

@@ -348,6 +348,7 @@ namespace elvetra
             dt_DateFrom.Value = System.DateTime.Now.AddMonths(-1);
             dt_DateTo.Value = System.DateTime.Now;
             cb_Dept.DataSource = ml.getDataByFilter(csBasicConfig.dtOtherInfor, "类别='部门信息'");
+            cb_Dept.DisplayMember = "名称";
             dataRefresh();
         }
 
