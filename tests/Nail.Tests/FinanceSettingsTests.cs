@@ -222,5 +222,24 @@ namespace elvetra.Tests
 			Assert.Equal(2500f, Convert.ToSingle(row["价格"]));
 			Assert.Equal(2f, Convert.ToSingle(row["数量"]));
 		}
+
+		[Fact]
+		public void BasicSettingSavedIsReadByCsMakeLog()
+		{
+			var set = Open<fmBasicDataSetting>("基本数据设置");
+			Assert.Equal("总店", Find<EditBox>(set, "tb_SubCompanyName").Text);
+			Find<EditBox>(set, "tb_SubCompanyName").Text = "城东店";
+			Find<IntegerUpDown>(set, "nu_CardNumberLenth").Text = "10";
+			Find<UICheckBox>(set, "chb_AutoBackDatabase").Checked = true;
+			Click(set, "btnSave");
+			Assert.True(Dialogs.Said("您输入的数据已经保存"));
+
+			var ml = new csMakeLog();
+			Assert.Equal("城东店", ml.GetSubCompanyName());
+			Assert.Equal(10, ml.iCardNumberLenth);
+			Assert.Equal(1, ml.iAutoBackDatabase);
+			Assert.Equal("美甲美容店", ml.GetCompanyName());
+			Assert.Equal("城东店", Find<EditBox>(Open<fmBasicDataSetting>("基本数据设置"), "tb_SubCompanyName").Text);
+		}
 	}
 }

@@ -79,7 +79,7 @@ namespace elvetra
             myRow["ScorePhoneNumber"] = this.tb_ScorePhoneNumber.Text;
             myRow["DefaultStock"] = this.cb_Stock.Text;
             myRow["AllowDefaultService"] = Convert.ToInt16(this.chb_DefaultService.Checked);
-            myRow["DefaultService"] = this.cb_DefaultService.SelectedValue.ToString();
+            myRow["DefaultService"] = Convert.ToString(this.cb_DefaultService.SelectedValue);
             myRow["DisplayProductTab"] = Convert.ToInt16(this.chb_DisplayProductTab.Checked); 
             myRow["SmsSupplier"] = Convert.ToInt16(this.cbSmsSupplier.SelectedValue);
             myRow["PrintTimes"] = this.nu_PrintTimes.Text;
