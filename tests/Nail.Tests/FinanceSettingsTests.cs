@@ -79,6 +79,24 @@ namespace elvetra.Tests
 			Assert.Equal(text, mcc.Text);
 		}
 
+		/// <summary>Fills Mono's file dialog with the file and accepts it once the timer tick is over (so the
+		/// boxes it shows are answered too); seen again, it refused the name and is cancelled.</summary>
+		static void FileDialog(string file)
+		{
+			int seen = 0;
+			Dialogs.Handle = f =>
+			{
+				if (f.GetType().Name != "DialogForm") return false;
+				if (seen++ == 0)
+				{
+					f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+					f.BeginInvoke((Action)(() => f.AcceptButton.PerformClick()));
+				}
+				else if (Application.OpenForms.Cast<Form>().Last() == f) f.Close();
+				return true;
+			};
+		}
+
 		static DataTable Grid(Control f)
 		{
 			return (DataTable)Find<GridEX>(f, "gridEX1").DataSource;
@@ -240,6 +258,45 @@ namespace elvetra.Tests
 			Assert.Equal(1, ml.iAutoBackDatabase);
 			Assert.Equal("美甲美容店", ml.GetCompanyName());
 			Assert.Equal("城东店", Find<EditBox>(Open<fmBasicDataSetting>("基本数据设置"), "tb_SubCompanyName").Text);
+		}
+
+		[Fact]
+		public void BackupRestoredBringsDataAndSettingsBackAndExits()
+		{
+			string backup = Path.Combine(Path.GetTempPath(), "NailTest" + Guid.NewGuid().ToString("N") + ".mdb");
+			string settings = Path.Combine(Application.StartupPath, "BasicSettings.xml");
+			dBo.ExecSQLNonQuery("INSERT INTO CompanyIncome (科目, 金额) VALUES ('备份前', 10)");
+			try
+			{
+				var manage = Open<fmDataManage>("数据备份恢复");
+				FileDialog(backup);
+				Click(manage, "btn_Bakup");
+				Assert.True(Dialogs.Said("数据已备份！"));
+				Assert.True(File.Exists(backup + ".xml"));
+
+				dBo.ExecSQLNonQuery("DELETE FROM CompanyIncome");
+				File.WriteAllText(settings, File.ReadAllText(settings).Replace("美甲美容店", "改过的店"));
+				Dialogs.Reset();
+				FileDialog(backup + "-missing.mdb");
+				Click(manage, "btn_Restore");
+				Assert.True(Dialogs.Said("Open"));
+				Assert.False(Dialogs.Said("数据已恢复"));
+				Assert.Empty(Query("SELECT * FROM CompanyIncome").Rows);
+				Assert.True(manage.Visible);
+
+				FileDialog(backup);
+				Click(manage, "btn_Restore");
+				Assert.True(Dialogs.Said("数据已恢复！请重新启动软件"));
+				Assert.Empty(Application.OpenForms);
+				Application.DoEvents();    // the quit Application.Exit left for the next message loop
+				Assert.Equal("备份前", Query("SELECT 科目 FROM CompanyIncome").Rows[0][0]);
+				Assert.Equal("美甲美容店", new csMakeLog().GetCompanyName());
+			}
+			finally
+			{
+				File.Delete(backup);
+				File.Delete(backup + ".xml");
+			}
 		}
 	}
 }
