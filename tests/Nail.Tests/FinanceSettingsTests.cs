@@ -165,6 +165,9 @@ namespace elvetra.Tests
 			Find<UIRadioButton>(find, "rb_Income").Checked = true;
 			Click(find, "btn_Find");
 			Assert.Equal(300f, Convert.ToSingle(Grid(find).Rows.Cast<DataRow>().Single()["金额"]));
+			Click(find, "btnDelete");
+			Assert.True(Dialogs.Said("是否删除，是选确定，否选取消？"));
+			Assert.Empty(Query("SELECT * FROM CompanyIncome").Rows);
 		}
 
 		[Fact]
@@ -297,6 +300,88 @@ namespace elvetra.Tests
 				File.Delete(backup);
 				File.Delete(backup + ".xml");
 			}
+		}
+
+		[Fact]
+		public void OptimiseMovesRowsOlderThanTheDateIntoTheBakTables()
+		{
+			string old = "'" + DateTime.Now.AddYears(-2) + "'", now = "'" + DateTime.Now + "'";
+			foreach (string bill in new[] { "OLD", "NEW" })
+			{
+				string date = bill == "OLD" ? old : now;
+				dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 日期) VALUES ('" + bill + "', " + date + ")");
+				dBo.ExecSQLNonQuery("INSERT INTO ItemReceiptDetail (单据号, 项目名称) VALUES ('" + bill + "', '洗剪吹')");
+				dBo.ExecSQLNonQuery("INSERT INTO ProductReceiptDetail (单据号, 产品名称) VALUES ('" + bill + "', '护发素')");
+				dBo.ExecSQLNonQuery("INSERT INTO EmployeeDeduct (编号, 员工姓名, 日期) VALUES ('" + bill + "', '王芳', " + date + ")");
+			}
+			dBo.ExecSQLNonQuery("INSERT INTO Log (操作员, 操作时间, 操作内容) VALUES ('admin', " + old + ", '旧日志')");
+
+			var manage = Open<fmDataManage>("数据备份恢复");
+			Find<EditBox>(manage, "tb_Pass").Text = "ADMIN_PASSWORD_PLACEHOLDER";
+			var to = Find<Janus.Windows.CalendarCombo.CalendarCombo>(manage, "dt_To");
+			to.Value = DateTime.Now.AddMonths(-1);
+			Assert.True(Dialogs.Said("不允许优化一年内的数据！"));
+			Assert.True(to.Value < DateTime.Now.AddYears(-1).AddMinutes(1));
+			Click(manage, "btnOptimize");
+
+			foreach (string table in new[] { "ReceiptBill", "ItemReceiptDetail", "ProductReceiptDetail", "EmployeeDeduct" })
+			{
+				string key = table == "ReceiptBill" || table == "EmployeeDeduct" ? "编号" : "单据号";
+				Assert.Equal("NEW", Query("SELECT " + key + " FROM " + table).Rows.Cast<DataRow>().Single()[0]);
+				Assert.Equal("OLD", Query("SELECT " + key + " FROM " + table + "Bak").Rows.Cast<DataRow>().Single()[0]);
+			}
+			Assert.Equal("旧日志", Query("SELECT 操作内容 FROM LogBak").Rows.Cast<DataRow>().Single()[0]);
+			Assert.Empty(Query("SELECT * FROM Log WHERE 操作内容 = '旧日志'").Rows);
+			Assert.NotEmpty(Query("SELECT * FROM Log").Rows);
+		}
+
+		[Fact]
+		public void ClearDataEmptiesTheChosenGroupOnlyWhenConfirmedAndExits()
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO CompanyFare (科目, 金额) VALUES ('房租', 1200)");
+			dBo.ExecSQLNonQuery("INSERT INTO Equipment (品名) VALUES ('收银台')");
+			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('房租', '支出')");
+			var manage = Open<fmDataManage>("数据备份恢复");
+			Find<UICheckBox>(manage, "rb_FinanceData").Checked = true;
+			Dialogs.Reset(0);
+			Click(manage, "btnDelete");
+			Assert.True(Dialogs.Said("是否清除指定数据(请谨慎操作)？"));
+			Assert.Single(Query("SELECT * FROM CompanyFare").Rows);
+
+			Dialogs.Reset();
+			Click(manage, "btnDelete");
+			Assert.True(Dialogs.Said("数据已经成功清除，系统将自动退出，请重新运行管理系统！"));
+			Assert.Empty(Application.OpenForms);
+			Application.DoEvents();    // the quit Application.Exit left for the next message loop
+			Assert.Empty(Query("SELECT * FROM CompanyFare").Rows);
+			Assert.Empty(Query("SELECT * FROM Equipment").Rows);
+			Assert.Single(Query("SELECT * FROM InOutClass").Rows);
+			Assert.NotEmpty(Query("SELECT * FROM Log WHERE 操作内容 = '收支相关数据清除'").Rows);
+		}
+
+		[Fact]
+		public void OneKeyClearKeepsTheRowsInRecDllAndOneKeyRestorePutsThemBack()
+		{
+			string[] tables = { "ConsumptionCardInfor", "ReceiptBill", "ConsumptionCardFill", "ItemReceiptDetail", "ProductReceiptDetail", "ShortMoneyTable" };
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardInfor (卡号, 顾客姓名, 余额) VALUES ('C1', '李四', 88.5)");
+			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 现金) VALUES ('B1', 30)");
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardFill (单号, 卡号, 存入金额) VALUES ('F1', 'C1', 100)");
+			dBo.ExecSQLNonQuery("INSERT INTO ItemReceiptDetail (单据号, 项目名称) VALUES ('B1', '洗剪吹')");
+			dBo.ExecSQLNonQuery("INSERT INTO ProductReceiptDetail (单据号, 产品名称) VALUES ('B1', '护发素')");
+			dBo.ExecSQLNonQuery("INSERT INTO ShortMoneyTable (业务单号, 欠款) VALUES ('B1', 5)");
+
+			var manage = Open<fmDataManage>("数据备份恢复");
+			Find<EditBox>(manage, "tb_Pass").Text = "ADMIN_PASSWORD_PLACEHOLDER";
+			Click(manage, "btnClear");
+			Assert.True(File.Exists(Path.Combine(Application.StartupPath, "rec.dll")));
+			foreach (string table in tables)
+				Assert.Empty(Query("SELECT * FROM " + table).Rows);
+
+			Click(manage, "btnRestore");
+			foreach (string table in tables)
+				Assert.Single(Query("SELECT * FROM " + table).Rows);
+			Assert.Equal(88.5m, Convert.ToDecimal(Query("SELECT 余额 FROM ConsumptionCardInfor WHERE 卡号 = 'C1'").Rows[0][0]));
+			Assert.Equal(5f, Convert.ToSingle(Query("SELECT 欠款 FROM ShortMoneyTable").Rows[0][0]));
 		}
 	}
 }
