@@ -109,6 +109,7 @@ namespace elvetra
 			//顾客
 
 			//收银
+			addMenuItem(menuReceipt, "消费开单", 20, delegate { openServiceReceipt(); });
 
 			//产品库存
 
@@ -290,6 +291,7 @@ namespace elvetra
 		/// <summary>消费开单</summary>
 		public void openServiceReceipt()
 		{
+			showForm(new fmServiceReceipt());
 		}
 
 		/// <summary>短信管理</summary>
