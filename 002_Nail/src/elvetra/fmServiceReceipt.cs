@@ -1230,7 +1230,7 @@ namespace elvetra
 			foreach (DataRow dr in dtProduct.Rows)
 				fCount += SqlNumber(dr["产品数量"].ToString());
 
-			strSQL = " INSERT INTO ReceiptBill ( 编号, 顾客编号, 顾客姓名, 总数量, 总金额, 应收金额, 免单, 现金, 会员卡, 银行卡, 欠款, 其他支付金额, 折扣率, 性别, 卡号, 日期, 操作员, 状态, 类型, 备注) VALUES ( '";
+			strSQL = " INSERT INTO ReceiptBill ( 编号, 顾客编号, 顾客姓名, 总数量, 总金额, 应收金额, 免单, 现金, 会员卡, 银行卡, 欠款, 折扣率, 性别, 卡号, 日期, 操作员, 状态, 类型, 备注) VALUES ( '";
 			strSQL = strSQL + SqlText(strBillNumber) + "','";
 			strSQL = strSQL + SqlText(strMemberNumber) + "','";
 			strSQL = strSQL + SqlText(strMemberName) + "',";
@@ -1242,7 +1242,6 @@ namespace elvetra
 			strSQL = strSQL + cb.CardMoney + ",";
 			strSQL = strSQL + cb.BankMoney + ",";
 			strSQL = strSQL + cb.ExtraMoney + ",";
-			strSQL = strSQL + fOtherMoney + ",";
 			strSQL = strSQL + fCardDiscount + ",'";
 			strSQL = strSQL + SqlText(strMemberSex) + "','";
 			strSQL = strSQL + SqlText(strCardNumber) + "','";
