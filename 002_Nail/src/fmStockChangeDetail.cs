@@ -47,6 +47,12 @@ namespace elvetra
 			InitializeComponent();
 		}
 
+		public fmStockChangeDetail(string strNumber) : this()
+		{
+			strProductNumber = strNumber;
+			chb_Product.Checked = true;
+		}
+
 		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>

@@ -263,6 +263,7 @@ namespace elvetra
 			this.mcc_Class.ValueMember = "名称";
 			this.mcc_Class.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2003;
 			this.mcc_Class.DropDown += new System.EventHandler(this.mcc_Class_DropDown);
+			this.label15.Click += new System.EventHandler(this.btn_ClassSetting_Click);
 			// 
 			// pictureBox1
 			// 
@@ -296,6 +297,7 @@ namespace elvetra
 			this.mcc_Series.ValueMember = "名称";
 			this.mcc_Series.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2003;
 			this.mcc_Series.DropDown += new System.EventHandler(this.mcc_Series_DropDown);
+			this.label28.Click += new System.EventHandler(this.btn_SeriesSetting_Click);
 			// 
 			// label15
 			// 

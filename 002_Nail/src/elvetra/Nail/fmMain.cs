@@ -109,8 +109,20 @@ namespace elvetra
 			//顾客
 
 			//收银
+			addMenuItem(menuReceipt, "业务单查询", 21, delegate { openBusiBillFind(); });
 
 			//产品库存
+			addMenuItem(menuStock, "产品入库销售流程", -1, delegate { showForm(new fmStockFlow(this)); });
+			addMenuItem(menuStock, "产品资料录入", 6, delegate { openProductInforSetting(); });
+			addMenuItem(menuStock, "服务项目设置", 3, delegate { openServiceInforSetting(); });
+			addMenuItem(menuStock, "往来单位设置", 7, delegate { openSupplierInforSetting(); });
+			addMenuItem(menuStock, "单据录入", 60, delegate { openProductBillRecord(); });
+			addMenuItem(menuStock, "单据查询", 62, delegate { openProductBillFind(); });
+			addMenuItem(menuStock, "盘点单录入", 61, delegate { openStockCalculate(); });
+			addMenuItem(menuStock, "盘点单查询", 64, delegate { showForm(new fmStockCalculateFind()); });
+			addMenuItem(menuStock, "库存信息查询", 63, delegate { openStockInforFind(); });
+			addMenuItem(menuStock, "库存变动明细", 66, delegate { showForm(new fmStockChangeDetail()); });
+			addMenuItem(menuStock, "往来单位定金", 65, delegate { showForm(new fmPaySupplierFare()); });
 
 			//员工
 
@@ -197,6 +209,7 @@ namespace elvetra
 		/// <summary>业务单查询</summary>
 		public void openBusiBillFind()
 		{
+			showForm(new fmBusiBillFind());
 		}
 
 		/// <summary>消费卡级设置</summary>
@@ -264,27 +277,34 @@ namespace elvetra
 		/// <summary>产品单据查询</summary>
 		public void openProductBillFind()
 		{
+			showForm(new fmProductBillFind(this));
 		}
 
 		/// <summary>产品单据录入</summary>
 		public void openProductBillRecord()
 		{
+			showForm(new fmProductBillRecord());
 		}
 
 		/// <summary>打开一张产品单据</summary>
 		/// <param name="dr">单据行</param>
 		public void openProductBillRecord(DataRow dr)
 		{
+			fmProductBillRecord fm = new fmProductBillRecord();
+			showForm(fm);
+			fm.SetFillRow(dr);
 		}
 
 		/// <summary>产品资料录入</summary>
 		public void openProductInforSetting()
 		{
+			showForm(new fmProductInforSetting(this));
 		}
 
 		/// <summary>服务项目设置</summary>
 		public void openServiceInforSetting()
 		{
+			showForm(new fmServiceInforSetting(this));
 		}
 
 		/// <summary>消费开单</summary>
@@ -300,22 +320,28 @@ namespace elvetra
 		/// <summary>盘点单录入</summary>
 		public void openStockCalculate()
 		{
+			showForm(new fmStockCalculate(null, "", ml.sDefaultStock));
 		}
 
 		/// <summary>某产品的库存变动明细</summary>
 		/// <param name="strProductNumber">产品编号</param>
 		public void openStockChangeDetail(string strProductNumber)
 		{
+			fmStockChangeDetail fm = new fmStockChangeDetail(strProductNumber);
+			showForm(fm);
+			fm.dataRefresh();
 		}
 
 		/// <summary>库存信息查询</summary>
 		public void openStockInforFind()
 		{
+			showForm(new fmStockInforFind(this));
 		}
 
 		/// <summary>往来单位设置</summary>
 		public void openSupplierInforSetting()
 		{
+			showForm(new fmSupplierInforSetting());
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Vallalia.ECls;
 using System.Data;
 using System.Drawing;
 using Janus.Windows.GridEX;
@@ -15,7 +14,7 @@ namespace elvetra
 	/// </summary>
 	public class fmStockCalculateFind : fmBaseForm
 	{
-		Vallalia.ECls.csMakeLog ml=new Vallalia.ECls.csMakeLog();
+		csMakeLog ml=new csMakeLog();
 		System.Windows.Forms.BindingManagerBase myBind;
 
 		System.Data.DataTable dtBasicTable = new DataTable();

@@ -1,0 +1,182 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace elvetra.Tests
+{
+	/// <summary>Products, stock bills, stocktake, suppliers and service items, through fmMain's openXxx and the screens' own controls.</summary>
+	public class ProductStockTests
+	{
+		readonly csDataBaseOperator dBo;
+
+		public ProductStockTests()
+		{
+			TestDb.Fresh();
+			Dialogs.Reset();
+			dBo = new csDataBaseOperator();
+			dBo.ExecSQLNonQuery("INSERT INTO ProductInfor (产品编号, 产品名称, 拼音码, 产品系列, 销售价, 规格, 单位, 是否积分, 是否零售) VALUES ('P1', '护手霜', 'HSS', '护肤系列', 30, '50ml', '支', -1, -1)");
+			dBo.ExecSQLNonQuery("INSERT INTO ProductInfor (产品编号, 产品名称, 拼音码, 产品系列, 销售价, 规格, 单位, 是否积分, 是否零售) VALUES ('P2', '指甲油', 'ZJY', '护肤系列', 20, '10ml', '瓶', -1, -1)");
+			dBo.ExecSQLNonQuery("INSERT INTO ItemInfor (编号, 名称, 拼音码, 大类, 单价) VALUES ('S1', '修甲', 'XJ', '美甲', 50)");
+			dBo.ExecSQLNonQuery("INSERT INTO ItemInfor (编号, 名称, 拼音码, 大类, 单价) VALUES ('S2', '洗发', 'XF', '美发', 20)");
+			dBo.ExecSQLNonQuery("INSERT INTO OtherInfor (名称, 类别) VALUES ('分店', '仓库信息')");
+			dBo.ExecSQLNonQuery("INSERT INTO SupplierInfor (往来单位编号, 往来单位名称, 类型) VALUES ('G1', '供应商甲', '供应商')");
+			dBo.ExecSQLNonQuery("INSERT INTO SupplierInfor (往来单位编号, 往来单位名称, 类型) VALUES ('K1', '客户乙', '客户')");
+		}
+
+		static T Find<T>(Control f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true).Single();
+		}
+
+		static void Click(Control f, string name)
+		{
+			Find<Button>(f, name).PerformClick();
+		}
+
+		/// <summary>A key pressed in a control: its KeyDown handlers run.</summary>
+		static void Key(Control c, Keys key)
+		{
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
+		}
+
+		/// <summary>The user clicks the grid row showing the text: it becomes current and the grid's MouseUp runs.</summary>
+		static void ClickRow(Control grid, string text)
+		{
+			var dgv = grid.Controls.OfType<DataGridView>().Single();
+			DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value)));
+			dgv.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+			typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+		}
+
+		static fmMain Login()
+		{
+			var f = new loginForm();
+			f.Show();
+			Find<ComboBox>(f, "cb_Name").Text = "admin";
+			Find<TextBox>(f, "tb_Password").Text = "";
+			Click(f, "btnLogon");
+			return Application.OpenForms.OfType<fmMain>().Single();
+		}
+
+		static T Child<T>(fmMain main) where T : Form
+		{
+			return main.MdiChildren.OfType<T>().Last();
+		}
+
+		static void CloseAll()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				f.Dispose();
+		}
+
+		DataTable Rows(string sql)
+		{
+			return dBo.ExecSQLQuery(sql);
+		}
+
+		float[] Stock(string stock, string product)
+		{
+			DataTable dt = Rows("SELECT 数量, 金额 FROM StockLeft WHERE 仓库 = '" + stock + "' AND 产品编号 = '" + product + "'");
+			return dt.Rows.Count == 0 ? new float[] { 0, 0 } : new[] { Convert.ToSingle(dt.Rows[0]["数量"]), Convert.ToSingle(dt.Rows[0]["金额"]) };
+		}
+
+		/// <summary>Fills a bill on fmProductBillRecord: type, partner, and one line per (product, quantity, price).</summary>
+		static void FillBill(fmProductBillRecord f, string type, string partner, params object[] lines)
+		{
+			Find<Janus.Windows.EditControls.UIComboBox>(f, "cb_Type").Text = type;
+			if (partner != null) Find<Control>(f, type == "调拨单" ? "cb_OutStock" : "mcc_Supplier").Text = partner;
+			for (int i = 0; i < lines.Length; i += 3)
+			{
+				var bar = Find<TextBox>(f, "tb_BarCode");
+				bar.Text = (string)lines[i];
+				Key(bar, Keys.Return);
+				Find<TextBox>(f, "tb_Times").Text = lines[i + 1].ToString();
+				Find<TextBox>(f, "tb_Price").Text = lines[i + 2].ToString();
+				Click(f, "btn_Add");
+			}
+		}
+
+		/// <summary>Opens 单据录入 from the main window, fills a bill and 验收 it (no print, no further bill).</summary>
+		static string CheckBill(fmMain main, string type, string partner, params object[] lines)
+		{
+			main.openProductBillRecord();
+			var f = Child<fmProductBillRecord>(main);
+			FillBill(f, type, partner, lines);
+			string no = Find<TextBox>(f, "lb_BillNumber").Text;
+			Dialogs.Reset(0);
+			Click(f, "btnNew");
+			Assert.True(Dialogs.Said("单据已验收"), string.Join("|", Dialogs.Messages));
+			return no;
+		}
+
+		[Fact]
+		public void AddProductWithPhotoAndItsSeries()
+		{
+			fmMain main = Login();
+			try
+			{
+				main.openProductInforSetting();
+				var f = Child<fmProductInforSetting>(main);
+				Find<TextBox>(f, "tb_Number").Text = "P9";
+				Find<TextBox>(f, "tb_Name").Text = "卸甲水";
+				var series = Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "mcc_Series");
+				series.DroppedDown = true;
+				series.Text = "护肤系列";
+				series.DroppedDown = false;
+				Find<TextBox>(f, "tb_SalePrice").Text = "45";
+				Find<PictureBox>(f, "pictureBox1").Image = new Bitmap(40, 30);
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("您输入的数据已经保存"));
+				DataTable dt = Rows("SELECT * FROM ProductInfor WHERE 产品编号 = 'P9'");
+				Assert.Equal("卸甲水", dt.Rows[0]["产品名称"]);
+				Assert.Equal("XJS", dt.Rows[0]["拼音码"]);
+				Assert.Equal("护肤系列", dt.Rows[0]["产品系列"]);
+				Assert.Equal(45f, Convert.ToSingle(dt.Rows[0]["销售价"]));
+				Assert.True(((byte[])dt.Rows[0]["照片"]).Length > 10);
+				Assert.Contains(csBasicConfig.dtProductInfor.Rows.Cast<DataRow>(), r => r["产品编号"].ToString() == "P9");
+
+				// the same number again is refused
+				Find<TextBox>(f, "tb_Number").Text = "P9";
+				Find<TextBox>(f, "tb_Name").Text = "另一个";
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("您输入的产品编号已经存在"));
+				Assert.Single(Rows("SELECT * FROM ProductInfor WHERE 产品编号 = 'P9'").Rows);
+
+				// the saved photo comes back when the row is chosen
+				var grid = Find<Control>(f, "gridEX1");
+				ClickRow(grid, "P9");
+				Assert.Equal("卸甲水", Find<TextBox>(f, "tb_Name").Text);
+				Assert.NotNull(Find<PictureBox>(f, "pictureBox1").Image);
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void PurchaseRaisesStockAndOutBillLowersIt()
+		{
+			fmMain main = Login();
+			try
+			{
+				string buy = CheckBill(main, "采购单", "供应商甲", "P1", 10, 12, "P2", 5, 8);
+				Assert.Equal("验收", Rows("SELECT 状态 FROM ProductBill WHERE 单据号 = '" + buy + "'").Rows[0][0]);
+				Assert.Equal(2, Rows("SELECT * FROM ProductBillDetail WHERE 单据号 = '" + buy + "'").Rows.Count);
+				Assert.Equal(new float[] { 10, 120 }, Stock("总店", "P1"));
+				Assert.Equal(new float[] { 5, 40 }, Stock("总店", "P2"));
+
+				CheckBill(main, "出库单", "客户乙", "P1", 4, 30);
+				Assert.Equal(new float[] { 6, 72 }, Stock("总店", "P1"));
+
+				CheckBill(main, "调拨单", "分店", "P1", 2, 30);
+				Assert.Equal(new float[] { 4, 48 }, Stock("总店", "P1"));
+				Assert.Equal(new float[] { 2, 24 }, Stock("分店", "P1"));
+			}
+			finally { CloseAll(); }
+		}
+	}
+}
