@@ -43,10 +43,21 @@ namespace elvetra.Tests
 			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(key) });
 		}
 
+		/// <summary>The user clicks a control that is not a button: its Click handlers run.</summary>
+		static void Clicked(Control c)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+		}
+
+		static DataGridView Dgv(Control grid)
+		{
+			return grid.Controls.OfType<DataGridView>().Single();
+		}
+
 		/// <summary>The user clicks the grid row showing the text: it becomes current and the grid's MouseUp runs.</summary>
 		static void ClickRow(Control grid, string text)
 		{
-			var dgv = grid.Controls.OfType<DataGridView>().Single();
+			var dgv = Dgv(grid);
 			DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.Value)));
 			dgv.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 			typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
@@ -175,6 +186,95 @@ namespace elvetra.Tests
 				CheckBill(main, "调拨单", "分店", "P1", 2, 30);
 				Assert.Equal(new float[] { 4, 48 }, Stock("总店", "P1"));
 				Assert.Equal(new float[] { 2, 24 }, Stock("分店", "P1"));
+			}
+			finally { CloseAll(); }
+		}
+
+		/// <summary>Answers the first modal form of type T with fill, run from that form's own message loop (so that
+		/// the dialogs it opens in turn are answered as usual); a failure in fill is recorded and closes the form.</summary>
+		static void Answer<T>(Action<T> fill) where T : Form
+		{
+			bool done = false;
+			Dialogs.Handle = form =>
+			{
+				if (!(form is T)) return false;
+				if (done) return true;
+				done = true;
+				form.BeginInvoke(new Action(() =>
+				{
+					try { fill((T)form); }
+					catch (Exception e) { Dialogs.Messages.Add("failed in " + form.Name + ": " + e); form.Close(); }
+				}));
+				return true;
+			};
+		}
+
+		/// <summary>In a picker: types the filter, chooses the row showing the number and presses Enter.</summary>
+		static void Pick(Form picker, string filter, string number)
+		{
+			Find<TextBox>(picker, "txbNumber").Text = filter;
+			var grid = Find<Control>(picker, "gridEX1");
+			ClickRow(grid, number);
+			Key(grid, Keys.Enter);
+		}
+
+		[Fact]
+		public void StocktakeFromStockFindSetsTheCountedStock()
+		{
+			fmMain main = Login();
+			try
+			{
+				CheckBill(main, "采购单", "供应商甲", "P1", 10, 12);
+				main.openStockInforFind();
+				var f = Child<fmStockInforFind>(main);
+				Click(f, "btn_Find");
+				var grid = Find<Control>(f, "gridEX1");
+				ClickRow(grid, "P1");
+				Dialogs.Reset();
+				Answer<fmStockCalculate>(c =>
+				{
+					Assert.Equal("10", Find<Label>(c, "lb_Stock").Text);
+					Find<TextBox>(c, "tb_Count").Text = "7";
+					Click(c, "btnSave");
+				});
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("盘点单已保存"), string.Join("|", Dialogs.Messages));
+				Assert.Equal(new float[] { 7, 84 }, Stock("总店", "P1"));
+				DataRow r = Rows("SELECT * FROM StockCalculateRecord").Rows.Cast<DataRow>().Single();
+				Assert.Equal("P1", r["产品编号"]);
+				Assert.Equal(-3f, Convert.ToSingle(r["数量"]));
+				Assert.Equal(-36f, Convert.ToSingle(r["金额"]));
+				Assert.Equal(-90f, Convert.ToSingle(r["销售金额"]));
+				Assert.Equal("总店", r["存放仓库"]);
+				// the stock find shows the new count
+				Assert.Contains(Dgv(grid).Rows.Cast<DataGridViewRow>(), x => x.Cells.Cast<DataGridViewCell>().Any(c => "7".Equals(c.FormattedValue)));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void StocktakeFromTheMenuPicksTheProduct()
+		{
+			fmMain main = Login();
+			try
+			{
+				main.openStockCalculate();
+				var f = Child<fmStockCalculate>(main);
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("请选择盘点产品"));
+				Assert.Empty(Rows("SELECT * FROM StockCalculateRecord").Rows);
+
+				Answer<fmProductItemSelect>(p => Pick(p, "ZJY", "P2"));
+				Clicked(Find<TextBox>(f, "tb_ProductSelect"));
+				Assert.Equal("指甲油", Find<TextBox>(f, "tb_ProductSelect").Text);
+				Assert.Equal("0", Find<Label>(f, "lb_Stock").Text);
+				Find<TextBox>(f, "tb_Count").Text = "4";
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("盘点单已保存"), string.Join("|", Dialogs.Messages));
+				Assert.Equal(4f, Stock("总店", "P2")[0]);
+				Assert.Equal(4f, Convert.ToSingle(Rows("SELECT 数量 FROM StockCalculateRecord WHERE 产品编号 = 'P2'").Rows[0][0]));
 			}
 			finally { CloseAll(); }
 		}
