@@ -278,5 +278,214 @@ namespace elvetra.Tests
 			}
 			finally { CloseAll(); }
 		}
+
+		[Fact]
+		public void RedReversalUndoesACheckedBillUnlessItsStockIsGone()
+		{
+			fmMain main = Login();
+			try
+			{
+				string buy = CheckBill(main, "采购单", "供应商甲", "P1", 10, 12);
+				string buy2 = CheckBill(main, "采购单", "供应商甲", "P2", 5, 8);
+				CheckBill(main, "出库单", "客户乙", "P2", 3, 20);
+				main.openProductBillFind();
+				var f = Child<fmProductBillFind>(main);
+				var grid = Find<Control>(f, "gridEX1");
+
+				// P2 has 2 left of the 5 bought: no reversal
+				ClickRow(grid, buy2);
+				Dialogs.Reset();
+				Click(f, "uiButton1");
+				Assert.True(Dialogs.Said("库存不足，请检查库存"));
+				Assert.Equal(new float[] { 2, 16 }, Stock("总店", "P2"));
+				Assert.Equal("验收", Rows("SELECT 状态 FROM ProductBill WHERE 单据号 = '" + buy2 + "'").Rows[0][0]);
+
+				ClickRow(grid, buy);
+				Dialogs.Reset();
+				Click(f, "uiButton1");
+				Assert.True(Dialogs.Said("单据红冲成功"));
+				Assert.Equal(new float[] { 0, 0 }, Stock("总店", "P1"));
+				Assert.Equal("作废", Rows("SELECT 状态 FROM ProductBill WHERE 单据号 = '" + buy + "'").Rows[0][0]);
+				DataRow hc = Rows("SELECT * FROM ProductBill WHERE 单据号 = 'HC" + buy + "'").Rows[0];
+				Assert.Equal("红冲", hc["状态"]);
+				Assert.Equal(-120f, Convert.ToSingle(hc["总金额"]));
+				Assert.Equal(-10f, Convert.ToSingle(Rows("SELECT 数量 FROM ProductBillDetail WHERE 单据号 = 'HC" + buy + "'").Rows[0][0]));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void BillErrorsAndTheTrialLimit()
+		{
+			fmMain main = Login();
+			try
+			{
+				CheckBill(main, "采购单", "供应商甲", "P1", 3, 12);
+				main.openProductBillRecord();
+				var f = Child<fmProductBillRecord>(main);
+
+				// more out than in stock: the line is refused
+				Dialogs.Reset();
+				FillBill(f, "出库单", "客户乙", "P1", 5, 30);
+				Assert.True(Dialogs.Said("产品库存不足"));
+				Assert.Empty(((DataTable)Find<Janus.Windows.GridEX.GridEX>(f, "gridEX1").DataSource).Rows);
+
+				// a bill with no lines is neither saved nor checked
+				Dialogs.Reset();
+				Click(f, "btnNew");
+				Assert.True(Dialogs.Said("没有添加所选择产品"));
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("没有添加所选择产品"));
+				Assert.Single(Rows("SELECT * FROM ProductBill").Rows);
+
+				// a purchase without its supplier
+				FillBill(f, "采购单", "", "P1", 1, 12);
+				Dialogs.Reset();
+				Click(f, "btnNew");
+				Assert.True(Dialogs.Said("往来单位不能为空"));
+				Assert.Single(Rows("SELECT * FROM ProductBill").Rows);
+
+				// the trial version checks no more than 50 bills
+				for (int i = 0; i < csBasicConfig.iMaxProduct; i++)
+					dBo.ExecSQLNonQuery("INSERT INTO ProductBill (单据号, 单据类型, 状态) VALUES ('T" + i + "', '采购单', '验收')");
+				Find<Control>(f, "mcc_Supplier").Text = "供应商甲";
+				Dialogs.Reset();
+				Click(f, "btnNew");
+				Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.Name == "TaskbarNotifier");
+				Assert.Equal(csBasicConfig.iMaxProduct + 1, Rows("SELECT * FROM ProductBill").Rows.Count);
+				Assert.Equal(3f, Stock("总店", "P1")[0]);
+			}
+			finally { CloseAll(); }
+		}
+
+		static DataTable Shown(Control grid)
+		{
+			object src = ((Janus.Windows.GridEX.GridEX)grid).DataSource;
+			if (src is DataSet) return ((DataSet)src).Tables[0];
+			if (src is DataView) return ((DataView)src).ToTable();
+			return (DataTable)src;
+		}
+
+		[Fact]
+		public void FindBillsAndCheckASavedOne()
+		{
+			fmMain main = Login();
+			try
+			{
+				string buy = CheckBill(main, "采购单", "供应商甲", "P1", 10, 12);
+				main.openProductBillRecord();
+				var r = Child<fmProductBillRecord>(main);
+				FillBill(r, "采购单", "供应商甲", "P2", 5, 8);
+				string saved = Find<TextBox>(r, "lb_BillNumber").Text;
+				Dialogs.Reset(0);
+				Click(r, "btnSave");
+				Assert.True(Dialogs.Said("单据已保存"));
+				Assert.Equal("保存", Rows("SELECT 状态 FROM ProductBill WHERE 单据号 = '" + saved + "'").Rows[0][0]);
+				Assert.Equal(0f, Stock("总店", "P2")[0]);
+
+				main.openProductBillFind();
+				var f = Child<fmProductBillFind>(main);
+				var grid = Find<Control>(f, "gridEX1");
+				Assert.Equal(2, Shown(grid).Rows.Count);
+				Find<CheckBox>(f, "chb_Status").Checked = true;
+				Find<ComboBox>(f, "cb_Status").Text = "保存";
+				Click(f, "btn_Find");
+				Assert.Equal(saved, Shown(grid).Rows.Cast<DataRow>().Single()["单据号"]);
+
+				// 打印 shows the bill
+				ClickRow(grid, saved);
+				Dialogs.Reset();
+				Click(f, "btnNew");
+				Assert.True(Dialogs.Said("单据打印"));
+
+				// 验收 opens the saved bill in 单据录入, where it is checked
+				Click(f, "btnSave");
+				var again = Child<fmProductBillRecord>(main);
+				Assert.Equal(saved, Find<TextBox>(again, "lb_BillNumber").Text);
+				Assert.Single(Shown(Find<Control>(again, "gridEX1")).Rows);
+				Dialogs.Reset(0);
+				Click(again, "btnNew");
+				Assert.True(Dialogs.Said("单据已验收"));
+				DataRow bill = Rows("SELECT * FROM ProductBill WHERE 单据号 = '" + saved + "'").Rows[0];
+				Assert.Equal("验收", bill["状态"]);
+				Assert.Equal(40f, Convert.ToSingle(bill["总金额"]));
+				Assert.Single(Rows("SELECT * FROM ProductBillDetail WHERE 单据号 = '" + saved + "'").Rows);
+				Assert.Equal(new float[] { 5, 40 }, Stock("总店", "P2"));
+
+				// by bill number
+				Find<CheckBox>(f, "rb_BillNumber").Checked = true;
+				Find<TextBox>(f, "tb_BillNumber").Text = buy;
+				Click(f, "btn_Find");
+				Assert.Equal(buy, Shown(grid).Rows.Cast<DataRow>().Single()["单据号"]);
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void FindStockAndOneProductsChanges()
+		{
+			fmMain main = Login();
+			try
+			{
+				CheckBill(main, "采购单", "供应商甲", "P1", 10, 12, "P2", 5, 8);
+				CheckBill(main, "调拨单", "分店", "P1", 2, 30);
+				main.openStockInforFind();
+				var f = Child<fmStockInforFind>(main);
+				var grid = Find<Control>(f, "gridEX1");
+				Find<ComboBox>(f, "cb_Stock").Text = "所有仓库";
+				Answer<fmProductItemSelect>(p => Pick(p, "HSS", "P1"));
+				Clicked(Find<TextBox>(f, "tb_ProductSelect"));
+				Click(f, "btn_Find");
+				var rows = Shown(grid).Rows.Cast<DataRow>().OrderBy(x => x["仓库"].ToString()).ToList();
+				Assert.Equal(new[] { "分店", "总店" }, rows.Select(x => x["仓库"].ToString()));
+				Assert.Equal(new[] { 2.0, 8.0 }, rows.Select(x => Convert.ToDouble(x["数量"])));
+				Assert.Equal(12.0, Convert.ToDouble(rows[1]["库存单价"]));
+
+				// a double click shows that product's changes
+				ClickRow(grid, "总店");
+				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+				var d = Child<fmStockChangeDetail>(main);
+				var dGrid = Find<Control>(d, "gridEX1");
+				DataRow p1 = Shown(dGrid).Rows.Cast<DataRow>().Single();
+				Assert.Equal("P1", p1["产品编号"]);
+				Assert.Equal(10m, p1["本期调入数量"]);
+				Assert.Equal(2m, p1["本期调出数量"]);
+				ClickRow(dGrid, "P1");
+				var moves = Shown(Find<Control>(d, "gridEX2")).Rows.Cast<DataRow>().ToList();
+				Assert.Equal(new[] { "调拨单", "采购单" }, moves.Select(x => x["类型"].ToString()).OrderBy(x => x));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void BusinessBillFindShowsTheBillsAndTheirLines()
+		{
+			string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 顾客姓名, 卡号, 总金额, 应收金额, 现金, 日期, 操作员, 状态, 类型) VALUES ('R1', '张三', 'C1', 80, 80, 80, '" + now + "', 'admin', '已结帐', '消费')");
+			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 顾客姓名, 卡号, 总金额, 应收金额, 现金, 日期, 操作员, 状态, 类型) VALUES ('R2', '李四', 'C2', 500, 500, 500, '" + now + "', 'admin', '已结帐', '充值')");
+			dBo.ExecSQLNonQuery("INSERT INTO ItemReceiptDetail (单据号, 项目名称, 项目次数, 项目单价, 项目金额, 服务师) VALUES ('R1', '修甲', 1, 50, 50, '小王')");
+			dBo.ExecSQLNonQuery("INSERT INTO ProductReceiptDetail (单据号, 产品编号, 产品名称, 产品数量, 产品单价, 产品金额, 仓库) VALUES ('R1', 'P1', '护手霜', 1, 30, 30, '总店')");
+			fmMain main = Login();
+			try
+			{
+				main.openBusiBillFind();
+				var f = Child<fmBusiBillFind>(main);
+				var grid = Find<Control>(f, "gridEX1");
+				Assert.Equal(2, Shown(grid).Rows.Count);
+				Find<ComboBox>(f, "cb_Type").Text = "消费";
+				Click(f, "btn_Find");
+				Assert.Equal("R1", Shown(grid).Rows.Cast<DataRow>().Single()["编号"]);
+				Assert.Equal("修甲", Shown(Find<Control>(f, "gridItem")).Rows.Cast<DataRow>().Single()["项目名称"]);
+				Assert.Equal("护手霜", Shown(Find<Control>(f, "gridProduct")).Rows.Cast<DataRow>().Single()["产品名称"]);
+
+				Find<ComboBox>(f, "cb_Type").Text = "所有";
+				Find<TextBox>(f, "tb_Key").Text = "李四";
+				Click(f, "btn_Find");
+				Assert.Equal("R2", Shown(grid).Rows.Cast<DataRow>().Single()["编号"]);
+				Assert.Empty(Shown(Find<Control>(f, "gridItem")).Rows);
+			}
+			finally { CloseAll(); }
+		}
 	}
 }

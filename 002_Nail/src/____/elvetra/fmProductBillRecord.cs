@@ -1111,6 +1111,7 @@ namespace elvetra
 			//从数据库取出产品信息进行显示
 			string SQLText= "SELECT * FROM ProductBillDetail WHERE 单据号 ='"+sqlEscape(strBillNumber)+"'";
 			dtProductTable = dBo.ExecSQLQuery(SQLText);
+			allMoney();
 			if ((cb_Type.Text == "调拨单")||(cb_Type.Text == "内耗单")||(cb_Type.Text == "出库单")||(cb_Type.Text == "退货供应商单"))
 			{
 				for (int i = 0; i < dtProductTable.Rows.Count; i++) 
