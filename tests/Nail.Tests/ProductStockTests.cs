@@ -134,9 +134,17 @@ namespace elvetra.Tests
 				var f = Child<fmProductInforSetting>(main);
 				Find<TextBox>(f, "tb_Number").Text = "P9";
 				Find<TextBox>(f, "tb_Name").Text = "卸甲水";
+				// a new series through 系列 (其他信息设置), then chosen in the list
+				Answer<fmOtherInforSetting>(o =>
+				{
+					Find<TextBox>(o, "tb_Name").Text = "彩妆系列";
+					Click(o, "btn_Add");
+					Click(o, "btn_Close");
+				});
+				Clicked(Find<Label>(f, "label28"));
 				var series = Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "mcc_Series");
 				series.DroppedDown = true;
-				series.Text = "护肤系列";
+				series.Text = "彩妆系列";
 				series.DroppedDown = false;
 				Find<TextBox>(f, "tb_SalePrice").Text = "45";
 				Find<PictureBox>(f, "pictureBox1").Image = new Bitmap(40, 30);
@@ -146,7 +154,7 @@ namespace elvetra.Tests
 				DataTable dt = Rows("SELECT * FROM ProductInfor WHERE 产品编号 = 'P9'");
 				Assert.Equal("卸甲水", dt.Rows[0]["产品名称"]);
 				Assert.Equal("XJS", dt.Rows[0]["拼音码"]);
-				Assert.Equal("护肤系列", dt.Rows[0]["产品系列"]);
+				Assert.Equal("彩妆系列", dt.Rows[0]["产品系列"]);
 				Assert.Equal(45f, Convert.ToSingle(dt.Rows[0]["销售价"]));
 				Assert.True(((byte[])dt.Rows[0]["照片"]).Length > 10);
 				Assert.Contains(csBasicConfig.dtProductInfor.Rows.Cast<DataRow>(), r => r["产品编号"].ToString() == "P9");
@@ -186,6 +194,13 @@ namespace elvetra.Tests
 				CheckBill(main, "调拨单", "分店", "P1", 2, 30);
 				Assert.Equal(new float[] { 4, 48 }, Stock("总店", "P1"));
 				Assert.Equal(new float[] { 2, 24 }, Stock("分店", "P1"));
+
+				// returns and use: a customer's return comes back at stock cost, not at its refund price
+				CheckBill(main, "客户退货单", "客户乙", "P1", 1, 30);
+				Assert.Equal(new float[] { 5, 60 }, Stock("总店", "P1"));
+				CheckBill(main, "退货供应商单", "供应商甲", "P2", 2, 8);
+				CheckBill(main, "内耗单", null, "P2", 1, 0);
+				Assert.Equal(new float[] { 2, 16 }, Stock("总店", "P2"));
 			}
 			finally { CloseAll(); }
 		}
@@ -248,6 +263,15 @@ namespace elvetra.Tests
 				Assert.Equal("总店", r["存放仓库"]);
 				// the stock find shows the new count
 				Assert.Contains(Dgv(grid).Rows.Cast<DataGridViewRow>(), x => x.Cells.Cast<DataGridViewCell>().Any(c => "7".Equals(c.FormattedValue)));
+
+				// 盘点单查询 finds it and prints it
+				Menu(main, "盘点单查询");
+				var q = Child<fmStockCalculateFind>(main);
+				Click(q, "btn_Find");
+				Assert.Equal(-3f, Convert.ToSingle(Shown(Find<Control>(q, "gridEX1")).Rows.Cast<DataRow>().Single()["数量"]));
+				Dialogs.Reset();
+				Click(q, "btnNew");
+				Assert.True(Dialogs.Said("单据打印"));
 			}
 			finally { CloseAll(); }
 		}
@@ -484,6 +508,136 @@ namespace elvetra.Tests
 				Click(f, "btn_Find");
 				Assert.Equal("R2", Shown(grid).Rows.Cast<DataRow>().Single()["编号"]);
 				Assert.Empty(Shown(Find<Control>(f, "gridItem")).Rows);
+			}
+			finally { CloseAll(); }
+		}
+
+		/// <summary>Clicks an item of the main window's menu.</summary>
+		static void Menu(fmMain main, string text)
+		{
+			main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+				.Single(i => i.Text == text).PerformClick();
+		}
+
+		[Fact]
+		public void SupplierAndItsDeposit()
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO OtherInfor (名称, 类别) VALUES ('预付款', '支付方式')");
+			fmMain main = Login();
+			try
+			{
+				main.openSupplierInforSetting();
+				var f = Child<fmSupplierInforSetting>(main);
+				Find<TextBox>(f, "tb_Number").Text = "G9";
+				Find<TextBox>(f, "tb_Name").Text = "供应商丙";
+				Find<TextBox>(f, "tb_Phone").Text = "057188881234";
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("您输入的数据已经保存"));
+				DataRow g = Rows("SELECT * FROM SupplierInfor WHERE 往来单位编号 = 'G9'").Rows[0];
+				Assert.Equal("供应商丙", g["往来单位名称"]);
+				Assert.Equal("供应商", g["类型"]);
+				Assert.Equal("057188881234", g["电话"]);
+				Find<TextBox>(f, "tb_Number").Text = "G8";
+				Find<TextBox>(f, "tb_Name").Text = "供应商丙";
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("往来单位名称已经存在"));
+
+				// a deposit paid to it, then a purchase on the deposit
+				Menu(main, "往来单位定金");
+				var d = Child<fmPaySupplierFare>(main);
+				Find<Control>(d, "mcc_Supplier").Text = "供应商丙";
+				Assert.Equal("供应商", Find<TextBox>(d, "tb_Type").Text);
+				Find<TextBox>(d, "tb_Money").Text = "500";
+				Dialogs.Reset();
+				Click(d, "btnSave");
+				Assert.True(Dialogs.Said("定金信息已保存"));
+				Assert.Single(Shown(Find<Control>(d, "gridEX1")).Rows);
+
+				main.openProductBillRecord();
+				var r = Child<fmProductBillRecord>(main);
+				FillBill(r, "采购单", "供应商丙", "P1", 10, 12);
+				Find<ComboBox>(r, "cb_PayType").Text = "预付款";
+				Dialogs.Reset(0);
+				Click(r, "btnNew");
+				Assert.True(Dialogs.Said("单据已验收"));
+
+				Click(d, "btn_FindAll");
+				DataRow sum = Shown(Find<Control>(d, "gridEX2")).Rows.Cast<DataRow>().Single();
+				Assert.Equal(500.0, Convert.ToDouble(sum["付款"]));
+				Assert.Equal(120.0, Convert.ToDouble(sum["采购"]));
+				Assert.Equal(380.0, Convert.ToDouble(sum["结余"]));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void AddServiceItemAndPickIt()
+		{
+			fmMain main = Login();
+			try
+			{
+				main.openServiceInforSetting();
+				var f = Child<fmServiceInforSetting>(main);
+				Find<TextBox>(f, "tb_Number").Text = "S9";
+				Find<TextBox>(f, "tb_Name").Text = "美甲彩绘";
+				Find<TextBox>(f, "tb_Price").Text = "80";
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("请选择大类"));
+				var cls = Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "mcc_ItemClass");
+				cls.DroppedDown = true;
+				cls.Text = "美容";
+				cls.DroppedDown = false;
+				Dialogs.Reset();
+				Click(f, "btnSave");
+				Assert.True(Dialogs.Said("您输入的数据已经保存"));
+				DataRow item = Rows("SELECT * FROM ItemInfor WHERE 编号 = 'S9'").Rows[0];
+				Assert.Equal("美甲彩绘", item["名称"]);
+				Assert.Equal("MJCH", item["拼音码"]);
+				Assert.Equal("美容", item["大类"]);
+				Assert.Equal(80f, Convert.ToSingle(item["单价"]));
+
+				// the service picker finds it by its letters and hands back its row
+				DataRow got = null;
+				var picker = new fmServiceItemSelect();
+				picker.eventSendItemInfor += x => got = x;
+				Answer<fmServiceItemSelect>(p => Pick(p, "MJCH", "S9"));
+				picker.ShowDialog(main);
+				Assert.Equal("美甲彩绘", got["名称"]);
+				Assert.Equal(80f, Convert.ToSingle(got["单价"]));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void StockFlowAndMenuOpenTheScreens()
+		{
+			fmMain main = Login();
+			try
+			{
+				Menu(main, "产品入库销售流程");
+				var flow = Child<fmStockFlow>(main);
+				var opened = new[] {
+					new { Button = "btnProductInforSetting", Form = typeof(fmProductInforSetting) },
+					new { Button = "btnSupplierInforSetting", Form = typeof(fmSupplierInforSetting) },
+					new { Button = "btnProductBillRecord", Form = typeof(fmProductBillRecord) },
+					new { Button = "btnProductBillFind", Form = typeof(fmProductBillFind) },
+					new { Button = "btnStockInforFind", Form = typeof(fmStockInforFind) },
+					new { Button = "btnStockCalculate", Form = typeof(fmStockCalculate) },
+					new { Button = "btnBusiBillFind", Form = typeof(fmBusiBillFind) } };
+				foreach (var o in opened)
+				{
+					Click(flow, o.Button);
+					Assert.IsType(o.Form, main.ActiveMdiChild);
+				}
+				Menu(main, "盘点单查询");
+				Assert.IsType<fmStockCalculateFind>(main.ActiveMdiChild);
+				Menu(main, "库存变动明细");
+				Assert.IsType<fmStockChangeDetail>(main.ActiveMdiChild);
+				Menu(main, "服务项目设置");
+				Assert.IsType<fmServiceInforSetting>(main.ActiveMdiChild);
 			}
 			finally { CloseAll(); }
 		}

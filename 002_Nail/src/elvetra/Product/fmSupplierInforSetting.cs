@@ -162,6 +162,16 @@ namespace elvetra
 			this.setField(this.label9, "帐    号：", this.tb_Account, 512, 72);
 			this.setField(this.label10, "备    注：", this.tb_Memo, 16, 100);
 			this.tb_Memo.Width = 660;
+			this.tb_Number.Name = "tb_Number";
+			this.tb_Name.Name = "tb_Name";
+			this.cb_Type.Name = "cb_Type";
+			this.tb_Area.Name = "tb_Area";
+			this.tb_Contacter.Name = "tb_Contacter";
+			this.tb_Phone.Name = "tb_Phone";
+			this.tb_Address.Name = "tb_Address";
+			this.tb_Bank.Name = "tb_Bank";
+			this.tb_Account.Name = "tb_Account";
+			this.tb_Memo.Name = "tb_Memo";
 			uiComboBoxItem1.Text = "供应商";
 			uiComboBoxItem1.Value = "供应商";
 			uiComboBoxItem2.Text = "客户";
