@@ -109,6 +109,7 @@ namespace elvetra
 			//顾客
 
 			//收银
+			addMenuItem(menuReceipt, "消费开单", 20, delegate { openServiceReceipt(); });
 			addMenuItem(menuReceipt, "业务单查询", 21, delegate { openBusiBillFind(); });
 
 			//产品库存
@@ -127,12 +128,32 @@ namespace elvetra
 			//员工
 
 			//财务
+			addMenuItem(menuFinance, "公司支出", 100, delegate { showForm(new fmCompanyFare(this)); });
+			addMenuItem(menuFinance, "公司收入", 101, delegate { showForm(new fmCompanyIncome(this)); });
+			addMenuItem(menuFinance, "收支查询", 102, delegate { showForm(new fmInOutFind()); });
+			addMenuItem(menuFinance, "固定资产设置", 103, delegate { showForm(new fmEquipmentSetting(this)); });
+			addMenuItem(menuFinance, "固定资产查询", 104, delegate { showForm(new fmEquipmentFind()); });
 
 			//报表
+			addMenuItem(menuReport, "营业总表", 120, delegate { showForm(new fmReportBusiness(this)); });
+			addMenuItem(menuReport, "收支汇总表", 121, delegate { showForm(new fmReportInOut()); });
+			addMenuItem(menuReport, "收支明细表", 122, delegate { showForm(new fmReportInOutDetail()); });
+			addMenuItem(menuReport, "顾客总量报表", 123, delegate { showForm(new fmReportMemberAmount()); });
+			addMenuItem(menuReport, "顾客消费报表", 124, delegate { showForm(new fmReportConsumption()); });
+			addMenuItem(menuReport, "工资报表", 125, delegate { showForm(new fmReportSalary()); });
+			addMenuItem(menuReport, "提成报表", 126, delegate { showForm(new fmReportDeduct()); });
+			addMenuItem(menuReport, "员工业绩排名", 127, delegate { showForm(new fmReportAchievement()); });
+			addMenuItem(menuReport, "产品单据报表", 128, delegate { showForm(new fmReportProductBill()); });
+			addMenuItem(menuReport, "库存总量分析", 129, delegate { showForm(new fmReportStock()); });
+			addMenuItem(menuReport, "交接班报表", 130, delegate { showForm(new fmReportChangeWork()); });
 
 			//短信
 
 			//系统
+			addMenuItem(menuSystem, "基本数据设置", 0, delegate { showForm(new fmBasicDataSetting()); });
+			addMenuItem(menuSystem, "收支科目设置", 12, delegate { new fmInOutClassSetting().ShowDialog(); });
+			addMenuItem(menuSystem, "数据备份恢复", 10, delegate { showForm(new fmDataManage()); });
+			addMenuItem(menuSystem, "收银员交接班", -1, delegate { showForm(new fmChangeWork()); });
 			addMenuItem(menuSystem, "退出(&X)", -1, new EventHandler(this.menuExit_Click));
 
 			addMenuItem(menuHelp, "关于(&A)", -1, new EventHandler(this.menuAbout_Click));
@@ -310,6 +331,7 @@ namespace elvetra
 		/// <summary>消费开单</summary>
 		public void openServiceReceipt()
 		{
+			showForm(new fmServiceReceipt());
 		}
 
 		/// <summary>短信管理</summary>
