@@ -68,7 +68,7 @@ namespace elvetra.Tests
 			var f = new loginForm();
 			f.Show();
 			Find<ComboBox>(f, "cb_Name").Text = "admin";
-			Find<TextBox>(f, "tb_Password").Text = "";
+			Find<TextBox>(f, "tb_Password").Text = "1234";
 			Click(f, "btnLogon");
 			return Application.OpenForms.OfType<fmMain>().Single();
 		}
