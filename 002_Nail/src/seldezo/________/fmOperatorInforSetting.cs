@@ -643,8 +643,8 @@ namespace elvetra
                                 }
                             if (exists != 1 && ! treeListView1.Items[0].Items[2].Checked)
                             {
-                                MyMessageBox myMessageBox = new MyMessageBox("没有其他的具有管理权限的用户，该权限不能删除！");
-                                myMessageBox.ShowDialog();
+                                MyMessageBox myMessageBox1 = new MyMessageBox("没有其他的具有管理权限的用户，该权限不能删除！");
+                                myMessageBox1.ShowDialog();
                                 return;
                             }
                         }

@@ -8,6 +8,8 @@ namespace elvetra
     using Janus.Windows.GridEX.EditControls;
     using Janus.Windows.UI;
     using Janus.Windows.UI.Dock;
+    using ComboStyle = Janus.Windows.EditControls.ComboStyle;
+    using FrameStyle = Janus.Windows.EditControls.FrameStyle;
     using System;
     using System.ComponentModel;
     using System.Data;
