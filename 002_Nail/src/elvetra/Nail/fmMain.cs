@@ -113,6 +113,16 @@ namespace elvetra
 			//产品库存
 
 			//员工
+			addMenuItem(menuEmployee, "员工信息设置", 1, (s, e) => showForm(new fmEmployeeInforSetting(this)));
+			addMenuItem(menuEmployee, "考勤排班", 83, (s, e) => showForm(new fmWorkCheckArrange()));
+			addMenuItem(menuEmployee, "考勤登记", 84, (s, e) => showForm(new fmWorkCheckRegister()));
+			addMenuItem(menuEmployee, "考勤处理", 86, (s, e) => showForm(new fmWorkArrangeCalculate()));
+			addMenuItem(menuEmployee, "考勤查询", 85, (s, e) => showForm(new fmWorkCheckFind()));
+			addMenuItem(menuEmployee, "生成工资单", 80, (s, e) => showForm(new fmMakeSalaryBill()));
+			addMenuItem(menuEmployee, "工资单修改", 81, (s, e) => showForm(new fmSalaryModify()));
+			addMenuItem(menuEmployee, "业绩提成修改", 82, (s, e) => showForm(new fmDeductModify()));
+			addMenuItem(menuEmployee, "员工奖励", 89, (s, e) => showForm(new fmEmployeeReward()));
+			addMenuItem(menuEmployee, "员工测评", 90, (s, e) => showForm(new fmEmployeeAbility()));
 
 			//财务
 
@@ -121,6 +131,7 @@ namespace elvetra
 			//短信
 
 			//系统
+			addMenuItem(menuSystem, "操作员设置", 2, (s, e) => showForm(new fmOperatorInforSetting()));
 			addMenuItem(menuSystem, "退出(&X)", -1, new EventHandler(this.menuExit_Click));
 
 			addMenuItem(menuHelp, "关于(&A)", -1, new EventHandler(this.menuAbout_Click));
