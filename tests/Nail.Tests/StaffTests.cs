@@ -66,6 +66,15 @@ namespace elvetra.Tests
 			combo.DroppedDown = false;
 		}
 
+		/// <summary>Types a card number into a card box and leaves it, as a card reader does.</summary>
+		static void Swipe(Form f, string card, string next)
+		{
+			TextBox box = Find<TextBox>(f, "comCardNumber");
+			box.Focus();
+			box.Text = card;
+			Find<Control>(f, next).Focus();
+		}
+
 		DataTable Rows(string sql)
 		{
 			return dBo.ExecSQLQuery(sql);
@@ -139,6 +148,51 @@ namespace elvetra.Tests
 			Menu(main, "生成工资单").PerformClick();
 			Assert.Empty(main.MdiChildren);
 			Assert.IsType<fmWorkCheckRegister>(Open<fmWorkCheckRegister>(main, "考勤登记"));
+		}
+
+		[Fact]
+		public void ArrangeRegisterByCardAndCalculateAttendance()
+		{
+			foreach (string[] e in new[] { new[] { "E01", "小美", "10000001" }, new[] { "E02", "小丽", "10000002" }, new[] { "E03", "小芳", "10000003" }, new[] { "E04", "小红", "10000004" } })
+				dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 员工卡号) VALUES ('" + e[0] + "', '" + e[1] + "', '" + e[2] + "')");
+			DateTime now = DateTime.Now;
+			dBo.ExecSQLNonQuery("INSERT INTO WorkTime (班次, 上班时间, 下班时间) VALUES ('早班', '" + now.ToString("HH:mm") + "', '" + now.AddHours(6).ToString("HH:mm") + "')");
+			fmMain main = Login("admin", "");
+
+			var arrange = Open<fmWorkCheckArrange>(main, "考勤排班");
+			Find<Janus.Windows.CalendarCombo.CalendarCombo>(arrange, "dt_To").Value = now;
+			Click(arrange, "btn_SelectAllEmployee");
+			Click(arrange, "btn_MakeTable");
+			Assert.Equal(4, Rows("SELECT * FROM WorkCheck WHERE 班次 = '早班' AND 日期 = #" + now.ToShortDateString() + "#").Rows.Count);
+
+			var register = Open<fmWorkCheckRegister>(main, "考勤登记");
+			Find<CheckBox>(register, "cb_AutoRecord").Checked = true;
+			Swipe(register, "99999999", "rb_Memo");
+			Assert.Equal("系统提示：无此员工记录！", Find<Label>(register, "lbInfor").Text);
+			Swipe(register, "10000001", "rb_Memo");
+			Assert.Equal("[小美]考勤成功，请继续!", Find<Label>(register, "lbInfor").Text);
+			DataTable rows = Rows("SELECT 员工姓名, 上班结果, 下班结果 FROM WorkCheck WHERE 上班结果 IS NOT NULL");
+			Assert.Equal("小美", Assert.Single(rows.Select())[0]);
+			Assert.Equal(now.ToString("HH:mm"), Convert.ToDateTime(rows.Rows[0][1]).ToString("HH:mm"));
+
+			// the day's clock times, against a 09:00-18:00 shift and CheckSetting's 10/10/240 minutes
+			dBo.ExecSQLNonQuery("UPDATE WorkTime SET 上班时间 = '09:00', 下班时间 = '18:00'");
+			foreach (string[] t in new[] { new[] { "小美", "09:25", "18:00" }, new[] { "小丽", "09:00", "17:30" }, new[] { "小芳", "09:00", "13:00" }, new[] { "小红", "09:05", "17:55" } })
+				dBo.ExecSQLNonQuery("UPDATE WorkCheck SET 上班结果 = '" + t[1] + "', 下班结果 = '" + t[2] + "' WHERE 员工姓名 = '" + t[0] + "'");
+			var calculate = Open<fmWorkArrangeCalculate>(main, "考勤处理");
+			Click(calculate, "btn_SelectAllEmployee");
+			Click(calculate, "btn_DispTable");
+			Click(calculate, "btn_MakeTable");
+			Assert.True(Dialogs.Said("考勤数据已处理！"));
+			DataTable result = Rows("SELECT 员工姓名, 状态, 迟到时间, 早退时间, 标准工时 FROM WorkCheck");
+			Func<string, DataRow> of = name => result.Select("员工姓名 = '" + name + "'")[0];
+			Assert.Equal("迟到", of("小美")["状态"]);
+			Assert.Equal(0.42f, Convert.ToSingle(of("小美")["迟到时间"]));
+			Assert.Equal("早退", of("小丽")["状态"]);
+			Assert.Equal(0.5f, Convert.ToSingle(of("小丽")["早退时间"]));
+			Assert.Equal("缺勤", of("小芳")["状态"]);
+			Assert.Equal(DBNull.Value, of("小红")["状态"]);
+			Assert.Equal(9f, Convert.ToSingle(of("小红")["标准工时"]));
 		}
 	}
 }
