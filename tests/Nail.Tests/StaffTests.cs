@@ -80,9 +80,11 @@ namespace elvetra.Tests
 			return dBo.ExecSQLQuery(sql);
 		}
 
-		static void Call(object o, string method, params object[] args)
+		/// <summary>Raises a control's MouseUp, as a click on its current row does.</summary>
+		static void MouseUp(Control f, string name)
 		{
-			o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+			typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(Find<Control>(f, name), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
 		}
 
 		[Fact]
@@ -193,6 +195,45 @@ namespace elvetra.Tests
 			Assert.Equal("缺勤", of("小芳")["状态"]);
 			Assert.Equal(DBNull.Value, of("小红")["状态"]);
 			Assert.Equal(9f, Convert.ToSingle(of("小红")["标准工时"]));
+		}
+
+		[Fact]
+		public void MakeAMonthsSalaryBillAndModifyIt()
+		{
+			DateTime now = DateTime.Now;
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 基本工资) VALUES ('E01', '小美', 2000)");
+			foreach (string[] d in new[] { new[] { "服务", "100" }, new[] { "产品", "50" }, new[] { "发卡", "30" }, new[] { "充值", "20" } })
+				dBo.ExecSQLNonQuery("INSERT INTO EmployeeDeduct (编号, 员工姓名, 类别, 提成额, 日期) VALUES ('B1', '小美', '" + d[0] + "', " + d[1] + ", '" + now + "')");
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeDeduct (编号, 员工姓名, 类别, 提成额, 日期) VALUES ('B0', '小美', '服务', 999, '" + now.AddMonths(-1) + "')");
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeLoan (员工, 员工借款, 日期) VALUES ('小美', 200, '" + now + "')");
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeFine (员工, 扣款, 日期) VALUES ('小美', 20, '" + now + "')");
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeReward (员工, 金额, 日期) VALUES ('小美', 88, '" + now + "')");
+			string month = now.ToString("yyyy年MM月");
+			fmMain main = Login("admin", "");
+
+			var make = Open<fmMakeSalaryBill>(main, "生成工资单");
+			Click(make, "btn_AddMonth");
+			Click(make, "btn_AddEmployee");
+			Click(make, "btnSave");
+			Click(make, "btnSave");
+			Assert.True(Dialogs.Said("工资单已经生成！"));
+			DataRow bill = Assert.Single(Rows("SELECT * FROM SalaryBill").Select());
+			Assert.Equal(month, bill["月份"]);
+			Assert.Equal(new float[] { 2000, 100, 50, 50, 200, 20, 88, 2068 },
+				new[] { "基本工资", "项目提成", "产品提成", "开卡提成", "员工借款", "质量扣款", "员工奖励", "应发工资" }.Select(c => Convert.ToSingle(bill[c])));
+
+			var modify = Open<fmSalaryModify>(main, "工资单修改");
+			Dialogs.Reset();
+			Click(modify, "btnSave");
+			Assert.True(Dialogs.Said("请选择员工！"));
+			MouseUp(modify, "gridEX5");
+			Find<TextBox>(modify, "tb_Prize").Text = "300";
+			Assert.Equal("2368", Find<TextBox>(modify, "tb_SalaryPay").Text);
+			Click(modify, "btnSave");
+			Assert.True(Dialogs.Said("工资修改成功！"));
+			bill = Rows("SELECT * FROM SalaryBill").Rows[0];
+			Assert.Equal(300f, Convert.ToSingle(bill["奖金"]));
+			Assert.Equal(2368f, Convert.ToSingle(bill["应发工资"]));
 		}
 	}
 }
