@@ -235,5 +235,47 @@ namespace elvetra.Tests
 			Assert.Equal(300f, Convert.ToSingle(bill["奖金"]));
 			Assert.Equal(2368f, Convert.ToSingle(bill["应发工资"]));
 		}
+
+		[Fact]
+		public void RecalculateCommissionsByTheJobsTiers()
+		{
+			DateTime now = DateTime.Now;
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 工种) VALUES ('E01', '小美', '发型师')");
+			string insert = "INSERT INTO EmployeeDeduct (编号, 员工姓名, 类别, 名称, 金额, 数量, 提成比例, 提成系数, 消费提成系数, 点客提成, 是否点客, 提成额, 日期) VALUES ";
+			dBo.ExecSQLNonQuery(insert + "('B1', '小美', '服务', '剪发', 200, 1, 0.1, 1.2, 1, 5, '是', 0, '" + now + "')");
+			dBo.ExecSQLNonQuery(insert + "('B1', '小美', '产品', '洗发水', 100, 2, 0.1, 1, 0.8, 0, '否', 0, '" + now + "')");
+			dBo.ExecSQLNonQuery(insert + "('B2', '小美', '发卡', '金卡', 1000, 1, 0.1, 1.5, 1, 0, '否', 0, '" + now + "')");
+			fmMain main = Login("admin", "");
+			var f = Open<fmDeductModify>(main, "业绩提成修改");
+
+			// 业绩提成设置: the tiers of 发型师
+			Dialogs.Handle = form =>
+			{
+				if (!(form is fmDeductClassSetting)) return false;
+				foreach (string[] tier in new[] { new[] { "0", "0.1" }, new[] { "1000", "0.15" } })
+				{
+					Find<Janus.Windows.EditControls.UIComboBox>(form, "cb_Type").Text = "发型师";
+					Find<TextBox>(form, "tb_Money").Text = tier[0];
+					Find<TextBox>(form, "tb_Rate").Text = tier[1];
+					Click(form, "btn_Add");
+				}
+				form.Close();
+				return true;
+			};
+			Click(f, "btnSetting");
+			Assert.Equal(2, Rows("SELECT * FROM DeductTable WHERE 工种 = '发型师'").Rows.Count);
+
+			Find<CheckBox>(f, "chb_Employee").Checked = true;
+			Choose(Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "mcc_Employee"), "小美");
+			Click(f, "btn_Find");
+			Assert.Contains("【 1300 】元", Find<RichTextBox>(f, "rb_Infor").Text);
+			Click(f, "btnReCal");
+			Assert.True(Dialogs.Said("该员工的提成比例应该调整为\n『0.15』"));
+			Click(f, "btnCalculate");
+			Click(f, "btnSave");
+			DataTable rows = Rows("SELECT 类别, 提成比例, 提成额 FROM EmployeeDeduct ORDER BY 序号");
+			Assert.Equal(new float[] { 0.15f, 0.15f, 0.15f }, rows.Select().Select(r => Convert.ToSingle(r["提成比例"])));
+			Assert.Equal(new float[] { 41, 12, 225 }, rows.Select().Select(r => Convert.ToSingle(r["提成额"])));
+		}
 	}
 }
