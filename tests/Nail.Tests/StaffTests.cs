@@ -277,5 +277,35 @@ namespace elvetra.Tests
 			Assert.Equal(new float[] { 0.15f, 0.15f, 0.15f }, rows.Select().Select(r => Convert.ToSingle(r["提成比例"])));
 			Assert.Equal(new float[] { 41, 12, 225 }, rows.Select().Select(r => Convert.ToSingle(r["提成额"])));
 		}
+
+		[Fact]
+		public void RewardAndRateEmployees()
+		{
+			DateTime now = DateTime.Now;
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小美')");
+			foreach (string[] a in new[] { new[] { "小美", "非常满意", "0" }, new[] { "小美", "非常满意", "0" }, new[] { "小美", "一般", "0" }, new[] { "小丽", "不满意", "0" }, new[] { "小丽", "非常满意", "-3" } })
+				dBo.ExecSQLNonQuery("INSERT INTO EmployeeAbility (员工姓名, 评定人, 顾客满意度, 日期) VALUES ('" + a[0] + "', 'M01', '" + a[1] + "', '" + now.AddMonths(int.Parse(a[2])) + "')");
+			fmMain main = Login("admin", "");
+
+			var reward = Open<fmEmployeeReward>(main, "员工奖励");
+			Find<TextBox>(reward, "tb_Money").Text = "100";
+			Click(reward, "btnSave");
+			Assert.True(Dialogs.Said("员工姓名不能为空！"));
+			Assert.Empty(Rows("SELECT * FROM EmployeeReward").Rows);
+			Choose(Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(reward, "mcc_Employee"), "小美");
+			Find<TextBox>(reward, "tb_Money").Text = "100";
+			Find<TextBox>(reward, "tb_Memo").Text = "全勤";
+			Click(reward, "btnSave");
+			Assert.True(Dialogs.Said("您输入的数据已经保存"));
+			DataRow r = Assert.Single(Rows("SELECT * FROM EmployeeReward").Select());
+			Assert.Equal("小美", r["员工"]);
+			Assert.Equal(100f, Convert.ToSingle(r["金额"]));
+			Assert.Equal("全勤", r["备注"]);
+
+			var ability = Open<fmEmployeeAbility>(main, "员工测评");
+			var scores = (DataTable)Find<Janus.Windows.GridEX.GridEX>(ability, "gridEX2").DataSource;
+			Assert.Equal(new object[] { "小美", 13, 3, 4.33m }, scores.Select("员工姓名 = '小美'")[0].ItemArray);
+			Assert.Equal(new object[] { "小丽", 2, 1, 2m }, scores.Select("员工姓名 = '小丽'")[0].ItemArray);
+		}
 	}
 }
