@@ -195,6 +195,15 @@ namespace elvetra.Tests
 			Assert.Equal("缺勤", of("小芳")["状态"]);
 			Assert.Equal(DBNull.Value, of("小红")["状态"]);
 			Assert.Equal(9f, Convert.ToSingle(of("小红")["标准工时"]));
+
+			var find = Open<fmWorkCheckFind>(main, "考勤查询");
+			Find<RadioButton>(find, "radioButton1").PerformClick();
+			Click(find, "btn_Find");
+			var summary = (DataTable)Find<Janus.Windows.GridEX.GridEX>(find, "gridEX2").DataSource;
+			Func<string, object[]> counts = name => summary.Select("员工姓名 = '" + name + "'")[0].ItemArray.Skip(1).Select(v => (object)Convert.ToInt32(v)).ToArray();
+			Assert.Equal(new object[] { 1, 0, 0, 1 }, counts("小美"));
+			Assert.Equal(new object[] { 1, 0, 1, 0 }, counts("小丽"));
+			Assert.Equal(new object[] { 1, 1, 0, 0 }, counts("小芳"));
 		}
 
 		[Fact]
