@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -73,6 +74,22 @@ namespace elvetra.Tests
 			box.Focus();
 			box.Text = card;
 			Find<Control>(f, next).Focus();
+		}
+
+		/// <summary>Puts a finger on the stand-in sensor, later, from the message loop of the dialog that waits for it.</summary>
+		static bool Press(Form dialog, string finger, int times)
+		{
+			dialog.BeginInvoke(new Action(() =>
+			{
+				string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "finger.txt");
+				for (int i = 0; i < times; i++)
+				{
+					File.WriteAllText(file, finger);
+					for (DateTime start = DateTime.Now; File.Exists(file) && DateTime.Now - start < TimeSpan.FromSeconds(10); )
+						Application.DoEvents();
+				}
+			}));
+			return true;
 		}
 
 		DataTable Rows(string sql)
@@ -315,6 +332,33 @@ namespace elvetra.Tests
 			var scores = (DataTable)Find<Janus.Windows.GridEX.GridEX>(ability, "gridEX2").DataSource;
 			Assert.Equal(new object[] { "小美", 13, 3, 4.33m }, scores.Select("员工姓名 = '小美'")[0].ItemArray);
 			Assert.Equal(new object[] { "小丽", 2, 1, 2m }, scores.Select("员工姓名 = '小丽'")[0].ItemArray);
+		}
+
+		[Fact]
+		public void FingerprintEnrolledOnTheEmployeeRegistersAttendance()
+		{
+			string settings = Path.Combine(Application.StartupPath, "BasicSettings.xml");
+			File.WriteAllText(settings, File.ReadAllText(settings).Replace("<FingerRegister>0</FingerRegister>", "<FingerRegister>1</FingerRegister>")
+				.Replace("<DirectWorkCheckRegister>0</DirectWorkCheckRegister>", "<DirectWorkCheckRegister>1</DirectWorkCheckRegister>"));
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小丽')");
+			fmMain main = Login("admin", "");
+			var f = Open<fmEmployeeInforSetting>(main, "员工信息设置");
+			Find<TextBox>(f, "tb_Number").Text = "E02";
+			Find<TextBox>(f, "tb_Name").Text = "小美";
+			bool pressed = false;
+			Dialogs.Handle = form => form is fmBeginEnroll && (pressed || (pressed = Press(form, "小美 右手食指", 3)));
+			Click(f, "btnBeginEnroll");
+			Assert.True(Dialogs.Said("您输入的数据已经保存"));
+			Assert.NotEqual("", Rows("SELECT 指纹1 FROM EmployeeInfor WHERE 员工编号 = 'E02'").Rows[0][0].ToString());
+
+			csBasicConfig.dtEmployeeInfor = Rows("SELECT * FROM EmployeeInfor");
+			var register = Open<fmWorkCheckRegister>(main, "考勤登记");
+			Assert.False(Find<TextBox>(register, "comCardNumber").Enabled);
+			pressed = false;
+			Dialogs.Handle = form => form is fmIdentification && (pressed || (pressed = Press(form, "小美 右手食指", 1)));
+			Click(register, "btnIdentification");
+			Assert.Equal("[小美]考勤成功，请继续!", Find<Label>(register, "lbInfor").Text);
+			Assert.Equal("小美", Assert.Single(Rows("SELECT 员工姓名 FROM WorkCheck WHERE 上班结果 IS NOT NULL").Select())[0]);
 		}
 	}
 }
