@@ -107,7 +107,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void AddEmployeeAndRefuseADuplicateNumber()
 		{
-			fmMain main = Login("admin", "");
+			fmMain main = Login("admin", "1234");
 			var f = Open<fmEmployeeInforSetting>(main, "员工信息设置");
 			Find<TextBox>(f, "tb_Number").Text = "E01";
 			Find<TextBox>(f, "tb_Name").Text = "小美";
@@ -136,7 +136,7 @@ namespace elvetra.Tests
 		public void OperatorWithLimitedRightsIsRefusedTheOtherScreens()
 		{
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小美')");
-			fmMain main = Login("admin", "");
+			fmMain main = Login("admin", "1234");
 			var f = Open<fmOperatorInforSetting>(main, "操作员设置");
 			var tree = Find<TreeListView>(f, "treeListView1");
 			Assert.Equal(new[] { "系统管理", "收银管理", "顾客管理", "产品管理", "员工管理", "收支管理", "经营分析" }, tree.Items.Select(i => i.Text));
@@ -176,7 +176,7 @@ namespace elvetra.Tests
 				dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 员工卡号) VALUES ('" + e[0] + "', '" + e[1] + "', '" + e[2] + "')");
 			DateTime now = DateTime.Now;
 			dBo.ExecSQLNonQuery("INSERT INTO WorkTime (班次, 上班时间, 下班时间) VALUES ('早班', '" + now.ToString("HH:mm") + "', '" + now.AddHours(6).ToString("HH:mm") + "')");
-			fmMain main = Login("admin", "");
+			fmMain main = Login("admin", "1234");
 
 			var arrange = Open<fmWorkCheckArrange>(main, "考勤排班");
 			Find<Janus.Windows.CalendarCombo.CalendarCombo>(arrange, "dt_To").Value = now;
@@ -235,7 +235,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeFine (员工, 扣款, 日期) VALUES ('小美', 20, '" + now + "')");
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeReward (员工, 金额, 日期) VALUES ('小美', 88, '" + now + "')");
 			string month = now.ToString("yyyy年MM月");
-			fmMain main = Login("admin", "");
+			fmMain main = Login("admin", "1234");
 
 			var make = Open<fmMakeSalaryBill>(main, "生成工资单");
 			Click(make, "btn_AddMonth");
@@ -271,7 +271,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery(insert + "('B1', '小美', '服务', '剪发', 200, 1, 0.1, 1.2, 1, 5, '是', 0, '" + now + "')");
 			dBo.ExecSQLNonQuery(insert + "('B1', '小美', '产品', '洗发水', 100, 2, 0.1, 1, 0.8, 0, '否', 0, '" + now + "')");
 			dBo.ExecSQLNonQuery(insert + "('B2', '小美', '发卡', '金卡', 1000, 1, 0.1, 1.5, 1, 0, '否', 0, '" + now + "')");
-			fmMain main = Login("admin", "");
+			fmMain main = Login("admin", "1234");
 			var f = Open<fmDeductModify>(main, "业绩提成修改");
 
 			// 业绩提成设置: the tiers of 发型师
@@ -311,7 +311,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小美')");
 			foreach (string[] a in new[] { new[] { "小美", "非常满意", "0" }, new[] { "小美", "非常满意", "0" }, new[] { "小美", "一般", "0" }, new[] { "小丽", "不满意", "0" }, new[] { "小丽", "非常满意", "-3" } })
 				dBo.ExecSQLNonQuery("INSERT INTO EmployeeAbility (员工姓名, 评定人, 顾客满意度, 日期) VALUES ('" + a[0] + "', 'M01', '" + a[1] + "', '" + now.AddMonths(int.Parse(a[2])) + "')");
-			fmMain main = Login("admin", "");
+			fmMain main = Login("admin", "1234");
 
 			var reward = Open<fmEmployeeReward>(main, "员工奖励");
 			Find<TextBox>(reward, "tb_Money").Text = "100";
@@ -341,7 +341,7 @@ namespace elvetra.Tests
 			File.WriteAllText(settings, File.ReadAllText(settings).Replace("<FingerRegister>0</FingerRegister>", "<FingerRegister>1</FingerRegister>")
 				.Replace("<DirectWorkCheckRegister>0</DirectWorkCheckRegister>", "<DirectWorkCheckRegister>1</DirectWorkCheckRegister>"));
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小丽')");
-			fmMain main = Login("admin", "");
+			fmMain main = Login("admin", "1234");
 			var f = Open<fmEmployeeInforSetting>(main, "员工信息设置");
 			Find<TextBox>(f, "tb_Number").Text = "E02";
 			Find<TextBox>(f, "tb_Name").Text = "小美";
