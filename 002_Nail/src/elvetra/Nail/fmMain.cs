@@ -126,6 +126,16 @@ namespace elvetra
 			addMenuItem(menuStock, "往来单位定金", 65, delegate { showForm(new fmPaySupplierFare()); });
 
 			//员工
+			addMenuItem(menuEmployee, "员工信息设置", 1, delegate { showForm(new fmEmployeeInforSetting(this)); });
+			addMenuItem(menuEmployee, "考勤排班", 83, delegate { showForm(new fmWorkCheckArrange()); });
+			addMenuItem(menuEmployee, "考勤登记", 84, delegate { showForm(new fmWorkCheckRegister()); });
+			addMenuItem(menuEmployee, "考勤处理", 86, delegate { showForm(new fmWorkArrangeCalculate()); });
+			addMenuItem(menuEmployee, "考勤查询", 85, delegate { showForm(new fmWorkCheckFind()); });
+			addMenuItem(menuEmployee, "生成工资单", 80, delegate { showForm(new fmMakeSalaryBill()); });
+			addMenuItem(menuEmployee, "工资单修改", 81, delegate { showForm(new fmSalaryModify()); });
+			addMenuItem(menuEmployee, "业绩提成修改", 82, delegate { showForm(new fmDeductModify()); });
+			addMenuItem(menuEmployee, "员工奖励", 89, delegate { showForm(new fmEmployeeReward()); });
+			addMenuItem(menuEmployee, "员工测评", 90, delegate { showForm(new fmEmployeeAbility()); });
 
 			//财务
 			addMenuItem(menuFinance, "公司支出", 100, delegate { showForm(new fmCompanyFare(this)); });
@@ -151,6 +161,7 @@ namespace elvetra
 
 			//系统
 			addMenuItem(menuSystem, "基本数据设置", 0, delegate { showForm(new fmBasicDataSetting()); });
+			addMenuItem(menuSystem, "操作员设置", 2, delegate { showForm(new fmOperatorInforSetting()); });
 			addMenuItem(menuSystem, "收支科目设置", 12, delegate { new fmInOutClassSetting().ShowDialog(); });
 			addMenuItem(menuSystem, "数据备份恢复", 10, delegate { showForm(new fmDataManage()); });
 			addMenuItem(menuSystem, "收银员交接班", -1, delegate { showForm(new fmChangeWork()); });
