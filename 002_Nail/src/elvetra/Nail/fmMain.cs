@@ -110,10 +110,32 @@ namespace elvetra
 
 			//收银
 			addMenuItem(menuReceipt, "消费开单", 20, delegate { openServiceReceipt(); });
+			addMenuItem(menuReceipt, "业务单查询", 21, delegate { openBusiBillFind(); });
 
 			//产品库存
+			addMenuItem(menuStock, "产品入库销售流程", -1, delegate { showForm(new fmStockFlow(this)); });
+			addMenuItem(menuStock, "产品资料录入", 6, delegate { openProductInforSetting(); });
+			addMenuItem(menuStock, "服务项目设置", 3, delegate { openServiceInforSetting(); });
+			addMenuItem(menuStock, "往来单位设置", 7, delegate { openSupplierInforSetting(); });
+			addMenuItem(menuStock, "单据录入", 60, delegate { openProductBillRecord(); });
+			addMenuItem(menuStock, "单据查询", 62, delegate { openProductBillFind(); });
+			addMenuItem(menuStock, "盘点单录入", 61, delegate { openStockCalculate(); });
+			addMenuItem(menuStock, "盘点单查询", 64, delegate { showForm(new fmStockCalculateFind()); });
+			addMenuItem(menuStock, "库存信息查询", 63, delegate { openStockInforFind(); });
+			addMenuItem(menuStock, "库存变动明细", 66, delegate { showForm(new fmStockChangeDetail()); });
+			addMenuItem(menuStock, "往来单位定金", 65, delegate { showForm(new fmPaySupplierFare()); });
 
 			//员工
+			addMenuItem(menuEmployee, "员工信息设置", 1, delegate { showForm(new fmEmployeeInforSetting(this)); });
+			addMenuItem(menuEmployee, "考勤排班", 83, delegate { showForm(new fmWorkCheckArrange()); });
+			addMenuItem(menuEmployee, "考勤登记", 84, delegate { showForm(new fmWorkCheckRegister()); });
+			addMenuItem(menuEmployee, "考勤处理", 86, delegate { showForm(new fmWorkArrangeCalculate()); });
+			addMenuItem(menuEmployee, "考勤查询", 85, delegate { showForm(new fmWorkCheckFind()); });
+			addMenuItem(menuEmployee, "生成工资单", 80, delegate { showForm(new fmMakeSalaryBill()); });
+			addMenuItem(menuEmployee, "工资单修改", 81, delegate { showForm(new fmSalaryModify()); });
+			addMenuItem(menuEmployee, "业绩提成修改", 82, delegate { showForm(new fmDeductModify()); });
+			addMenuItem(menuEmployee, "员工奖励", 89, delegate { showForm(new fmEmployeeReward()); });
+			addMenuItem(menuEmployee, "员工测评", 90, delegate { showForm(new fmEmployeeAbility()); });
 
 			//财务
 			addMenuItem(menuFinance, "公司支出", 100, delegate { showForm(new fmCompanyFare(this)); });
@@ -139,6 +161,7 @@ namespace elvetra
 
 			//系统
 			addMenuItem(menuSystem, "基本数据设置", 0, delegate { showForm(new fmBasicDataSetting()); });
+			addMenuItem(menuSystem, "操作员设置", 2, delegate { showForm(new fmOperatorInforSetting()); });
 			addMenuItem(menuSystem, "收支科目设置", 12, delegate { new fmInOutClassSetting().ShowDialog(); });
 			addMenuItem(menuSystem, "数据备份恢复", 10, delegate { showForm(new fmDataManage()); });
 			addMenuItem(menuSystem, "收银员交接班", -1, delegate { showForm(new fmChangeWork()); });
@@ -218,6 +241,7 @@ namespace elvetra
 		/// <summary>业务单查询</summary>
 		public void openBusiBillFind()
 		{
+			showForm(new fmBusiBillFind());
 		}
 
 		/// <summary>消费卡级设置</summary>
@@ -285,27 +309,34 @@ namespace elvetra
 		/// <summary>产品单据查询</summary>
 		public void openProductBillFind()
 		{
+			showForm(new fmProductBillFind(this));
 		}
 
 		/// <summary>产品单据录入</summary>
 		public void openProductBillRecord()
 		{
+			showForm(new fmProductBillRecord());
 		}
 
 		/// <summary>打开一张产品单据</summary>
 		/// <param name="dr">单据行</param>
 		public void openProductBillRecord(DataRow dr)
 		{
+			fmProductBillRecord fm = new fmProductBillRecord();
+			showForm(fm);
+			fm.SetFillRow(dr);
 		}
 
 		/// <summary>产品资料录入</summary>
 		public void openProductInforSetting()
 		{
+			showForm(new fmProductInforSetting(this));
 		}
 
 		/// <summary>服务项目设置</summary>
 		public void openServiceInforSetting()
 		{
+			showForm(new fmServiceInforSetting(this));
 		}
 
 		/// <summary>消费开单</summary>
@@ -322,22 +353,28 @@ namespace elvetra
 		/// <summary>盘点单录入</summary>
 		public void openStockCalculate()
 		{
+			showForm(new fmStockCalculate(null, "", ml.sDefaultStock));
 		}
 
 		/// <summary>某产品的库存变动明细</summary>
 		/// <param name="strProductNumber">产品编号</param>
 		public void openStockChangeDetail(string strProductNumber)
 		{
+			fmStockChangeDetail fm = new fmStockChangeDetail(strProductNumber);
+			showForm(fm);
+			fm.dataRefresh();
 		}
 
 		/// <summary>库存信息查询</summary>
 		public void openStockInforFind()
 		{
+			showForm(new fmStockInforFind(this));
 		}
 
 		/// <summary>往来单位设置</summary>
 		public void openSupplierInforSetting()
 		{
+			showForm(new fmSupplierInforSetting());
 		}
 
 		/// <summary>
