@@ -27,6 +27,7 @@ namespace elvetra
 		private ToolStripStatusLabel lbUser;
 		private ToolStripStatusLabel lbCompany;
 		private ToolStripStatusLabel lbVersion;
+		private fmSmsManage fmSms;         //短信管理窗体（自动提醒等窗体往其中加短信）
 
 		/// <summary>
 		/// 构造函数
@@ -119,6 +120,8 @@ namespace elvetra
 			//报表
 
 			//短信
+			addMenuItem(menuSms, "短信管理", -1, new EventHandler(this.menuSmsManage_Click));
+			addMenuItem(menuSms, "自动提醒", -1, new EventHandler(this.menuSmsAlarm_Click));
 
 			//系统
 			addMenuItem(menuSystem, "退出(&X)", -1, new EventHandler(this.menuExit_Click));
@@ -175,6 +178,16 @@ namespace elvetra
 		private void menuExit_Click(object sender, EventArgs e)
 		{
 			this.Close();
+		}
+
+		private void menuSmsManage_Click(object sender, EventArgs e)
+		{
+			openSmsManage();
+		}
+
+		private void menuSmsAlarm_Click(object sender, EventArgs e)
+		{
+			showForm(new fmSmsAlarm(this));
 		}
 
 		private void menuAbout_Click(object sender, EventArgs e)
@@ -295,6 +308,9 @@ namespace elvetra
 		/// <summary>短信管理</summary>
 		public void openSmsManage()
 		{
+			if (fmSms == null || fmSms.IsDisposed)
+				fmSms = new fmSmsManage();
+			showForm(fmSms);
 		}
 
 		/// <summary>盘点单录入</summary>
@@ -324,7 +340,7 @@ namespace elvetra
 		/// <returns>1成功，-2号码不对</returns>
 		public int addToSmsTable(string strName, string strNumber, string strContent)
 		{
-			return 0;
+			return fmSms.addToSmsTable(strName, strNumber, strContent);
 		}
 
 		/// <summary>
@@ -333,7 +349,7 @@ namespace elvetra
 		/// <returns>1成功，-2号码不对</returns>
 		public int addToSmsTable(string strName, string strNumber, string strContent, bool bGroup)
 		{
-			return 0;
+			return fmSms.addToSmsTable(strName, strNumber, strContent, bGroup);
 		}
 		#endregion
 	}
