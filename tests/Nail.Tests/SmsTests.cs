@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Janus.Windows.GridEX;
 using Xunit;
 
 namespace elvetra.Tests
@@ -23,6 +24,8 @@ namespace elvetra.Tests
 
 		public void Start()
 		{
+			try { new TcpClient("127.0.0.1", port).Close(); throw new InvalidOperationException("port " + port + " is taken: another SMS gateway is running"); }
+			catch (SocketException) { }
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			while (!File.Exists(Path.Combine(dir, "stubs/SmsGateway/smsgateway.py")))
 				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
@@ -58,7 +61,7 @@ namespace elvetra.Tests
 			TestDb.Fresh();
 			Dialogs.Reset();
 			dBo = new csDataBaseOperator();
-			Settings("SmsUserName", "salon", "SmsPassword", "secret", "SmsSub", "美甲店", "AutoRemind", "10");
+			Settings("SmsUserName", "salon", "SmsPassword", "secret", "SmsSub", "美甲店");
 		}
 
 		public void Dispose()
@@ -105,6 +108,16 @@ namespace elvetra.Tests
 			return Application.OpenForms.OfType<fmSmsManage>().Single();
 		}
 
+		static void Pump(Func<bool> done)
+		{
+			DateTime start = DateTime.Now;
+			while (!done() && DateTime.Now - start < TimeSpan.FromSeconds(10))
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
 		DataRow[] SendSmsRows(string number)
 		{
 			return dBo.ExecSQLQuery("SELECT * FROM SendSms").Select().Where(r => r["号码"].ToString().StartsWith(number)).ToArray();
@@ -131,6 +144,101 @@ namespace elvetra.Tests
 			Assert.Equal("本周会员日全场八折【美甲店】", row["内容"]);
 			Assert.Empty(((DataTable)Field(f, "dtSmsTable")).Rows);
 			Assert.Equal("发送成功", ((DataTable)Field(f, "dtSmsResultTable")).Rows[0]["结果"]);
+		}
+
+		[Fact]
+		public void GroupBeyondTheBalanceIsNotSent()
+		{
+			Settings("SmsSupplier", "1", "SmsUserName", "poor");
+			fmMain main = Login();
+			fmSmsManage f = SmsManage(main);
+			Assert.Equal(1, main.addToSmsTable("张三;李四;", "13900000011;13900000012;", "周末有空来做指甲", true));
+			Find<Button>(f, "uibt_Send").PerformClick();
+
+			Assert.True(Dialogs.Said("账户内短信余量 【1】 不足以发送 【2】 条短信"));
+			Assert.Empty(gw.Sent("13900000011"));
+			Assert.Empty(SendSmsRows("13900000011"));
+			Assert.Single(((DataTable)Field(f, "dtSmsTable")).Rows);
+		}
+
+		[Theory]
+		[InlineData("0", "美甲店", "代开发票【美甲店】", "发送失败, 内容包含不合法文字")]
+		[InlineData("0", "", "周末有空来做指甲", "发送失败, 签名格式不正确")]
+		[InlineData("2", "", "周末有空来做指甲", "发送失败, 请加上签名【店名】")]
+		public void RefusedMessageIsLoggedWithTheReason(string supplier, string sub, string content, string result)
+		{
+			Settings("SmsSupplier", supplier, "SmsSub", sub);
+			fmMain main = Login();
+			fmSmsManage f = SmsManage(main);
+			main.addToSmsTable("张三", "13900000041", content.Replace("【美甲店】", ""));
+			Find<Button>(f, "uibt_Send").PerformClick();
+
+			Assert.Empty(gw.Sent("13900000041"));
+			DataRow row = SendSmsRows("13900000041").Single();
+			Assert.Equal(content, row["内容"]);
+			Assert.Equal(result, row["结果"]);
+		}
+
+		/// <summary>The notice fmCardFill opens after a top-up of a stored-value card (auto-send on).</summary>
+		static fmSendMessage TopUpNotice()
+		{
+			Settings("SmsSupplier", "2", "AutoSendFillMessage", "1",
+				"AutoSendFillMessageContent", "[顾客姓名]您好，卡[卡号]充值[充值金额]元，余额[卡余额]元。");
+			var f = new fmSendMessage("13900000021", "M001", "王五", "K001", "金卡", 0, 500f, 800f, "充值");
+			f.Show();
+			Pump(() => Find<Button>(f, "btnExit").Enabled);
+			return f;
+		}
+
+		[Fact]
+		public void TopUpNoticeIsSentAndLogged()
+		{
+			fmSendMessage f = TopUpNotice();
+
+			Assert.Equal("发送成功", Find<Label>(f, "lb_Caption").Text);
+			Assert.Equal("王五您好，卡K001充值500元，余额800元。【美甲店】", gw.Sent("13900000021").Single()[4]);
+			DataRow row = SendSmsRows("13900000021").Single();
+			Assert.Equal("充值", row["类别"]);
+			Assert.Equal("发送成功", row["结果"]);
+		}
+
+		[Fact]
+		public void NoticeWhileTheGatewayIsDownSaysNetworkError()
+		{
+			gw.Stop();
+			try
+			{
+				fmSendMessage f = TopUpNotice();
+
+				Assert.Equal("发送失败！网络错误", Find<Label>(f, "lb_Caption").Text);
+				Assert.Equal("发送失败！网络错误", SendSmsRows("13900000021").Single()["结果"]);
+			}
+			finally { gw.Start(); }
+			Assert.Empty(gw.Sent("13900000021"));
+		}
+
+		[Fact]
+		public void BirthdayReminderIsSentThroughSmsManage()
+		{
+			Settings("SmsSupplier", "1", "MemberBirthMind", "1", "MemberBirthMindContent", "生日快乐！本月到店护理八折");
+			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 生日, 阴历) VALUES ('M001', '赵六', '13900000031', '" + DateTime.Today.AddYears(-30) + "', 0)");
+			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 生日, 阴历) VALUES ('M002', '钱七', '13900000032', '" + DateTime.Today.AddYears(-30).AddDays(-1) + "', 0)");
+			fmMain main = Login();
+			ToolStripMenuItem menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "短信(&M)");
+			menu.DropDownItems.Cast<ToolStripItem>().Single(m => m.Text == "自动提醒").PerformClick();
+			fmSmsAlarm alarm = Application.OpenForms.OfType<fmSmsAlarm>().Single();
+			((Thread)Field(alarm, "thread1")).Join();
+			Application.DoEvents();
+
+			DataRow reminder = ((DataTable)Field(alarm, "dtTable")).Rows.Cast<DataRow>().Single();
+			Assert.Equal("顾客生日提醒", reminder["类别"]);
+			Assert.Equal("赵六", reminder["姓名"]);
+			GridEX grid = Find<GridEX>(alarm, "gridEX1");
+			grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "发送短信(预定义内容)").PerformClick();
+			Find<Button>(Application.OpenForms.OfType<fmSmsManage>().Single(), "uibt_Send").PerformClick();
+
+			Assert.Equal("生日快乐！本月到店护理八折【美甲店】", gw.Sent("13900000031").Single()[4]);
+			Assert.Equal("发送成功", SendSmsRows("13900000031").Single()["结果"]);
 		}
 	}
 }
