@@ -240,5 +240,28 @@ namespace elvetra.Tests
 			Assert.Equal("生日快乐！本月到店护理八折【美甲店】", gw.Sent("13900000031").Single()[4]);
 			Assert.Equal("发送成功", SendSmsRows("13900000031").Single()["结果"]);
 		}
+
+		[Fact]
+		public void LogFindsTodaysFailuresAndResendsThem()
+		{
+			Settings("SmsSupplier", "1");
+			string sql = "INSERT INTO SendSms (号码, 姓名, 内容, 时间, 结果, 类别) VALUES ('{0};', '孙八', '周末见【美甲店】', '{1}', '{2}', '手工发送')";
+			dBo.ExecSQLNonQuery(string.Format(sql, "13900000051", DateTime.Now, "发送失败！网络错误"));
+			dBo.ExecSQLNonQuery(string.Format(sql, "13900000052", DateTime.Now, "发送成功"));
+			dBo.ExecSQLNonQuery(string.Format(sql, "13900000053", DateTime.Now.AddDays(-1), "发送失败, 错误代码:-3"));
+			fmMain main = Login();
+			fmSmsManage f = SmsManage(main);
+			Find<TabControl>(f, "uiTab1").SelectedIndex = 1;
+			Find<Button>(f, "btn_Find").PerformClick();
+
+			GridEX log = Find<GridEX>(f, "gridEX2");
+			Assert.Equal(new[] { "13900000051;" }, ((DataTable)log.DataSource).Rows.Cast<DataRow>().Select(r => r["号码"].ToString()));
+			log.CheckAllRecords();
+			Find<Button>(f, "btn_ResSend").PerformClick();
+			Find<Button>(f, "uibt_Send").PerformClick();
+
+			Assert.StartsWith("周末见【美甲店】", gw.Sent("13900000051").Single()[4]);
+			Assert.Equal(new[] { "发送失败！网络错误", "发送成功" }, SendSmsRows("13900000051").Select(r => r["结果"].ToString()));
+		}
 	}
 }
