@@ -131,8 +131,8 @@ namespace elvetra
 			addMenuItem(menuReport, "交接班报表", 130, delegate { showForm(new fmReportChangeWork()); });
 
 			//短信
-			addMenuItem(menuSms, "短信管理", -1, new EventHandler(this.menuSmsManage_Click));
-			addMenuItem(menuSms, "自动提醒", -1, new EventHandler(this.menuSmsAlarm_Click));
+			addMenuItem(menuSms, "短信管理", -1, delegate { openSmsManage(); });
+			addMenuItem(menuSms, "自动提醒", -1, delegate { showForm(new fmSmsAlarm(this)); });
 
 			//系统
 			addMenuItem(menuSystem, "退出(&X)", -1, new EventHandler(this.menuExit_Click));
@@ -189,16 +189,6 @@ namespace elvetra
 		private void menuExit_Click(object sender, EventArgs e)
 		{
 			this.Close();
-		}
-
-		private void menuSmsManage_Click(object sender, EventArgs e)
-		{
-			openSmsManage();
-		}
-
-		private void menuSmsAlarm_Click(object sender, EventArgs e)
-		{
-			showForm(new fmSmsAlarm(this));
 		}
 
 		private void menuAbout_Click(object sender, EventArgs e)
