@@ -102,6 +102,12 @@ namespace elvetra.Tests
 			return Application.OpenForms.OfType<fmMain>().Single();
 		}
 
+		static void Menu(fmMain main, string menu, string item)
+		{
+			ToolStripMenuItem m = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == menu);
+			m.DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == item).PerformClick();
+		}
+
 		static fmSmsManage SmsManage(fmMain main)
 		{
 			main.openSmsManage();
@@ -224,8 +230,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 生日, 阴历) VALUES ('M001', '赵六', '13900000031', '" + DateTime.Today.AddYears(-30) + "', 0)");
 			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 生日, 阴历) VALUES ('M002', '钱七', '13900000032', '" + DateTime.Today.AddYears(-30).AddDays(-1) + "', 0)");
 			fmMain main = Login();
-			ToolStripMenuItem menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "短信(&M)");
-			menu.DropDownItems.Cast<ToolStripItem>().Single(m => m.Text == "自动提醒").PerformClick();
+			Menu(main, "短信(&M)", "自动提醒");
 			fmSmsAlarm alarm = Application.OpenForms.OfType<fmSmsAlarm>().Single();
 			((Thread)Field(alarm, "thread1")).Join();
 			Application.DoEvents();
@@ -262,6 +267,23 @@ namespace elvetra.Tests
 
 			Assert.StartsWith("周末见【美甲店】", gw.Sent("13900000051").Single()[4]);
 			Assert.Equal(new[] { "发送失败！网络错误", "发送成功" }, SendSmsRows("13900000051").Select(r => r["结果"].ToString()));
+		}
+
+		[Fact]
+		public void SettingsShowTheBalanceAndTurnAutoSendOffWithoutOne()
+		{
+			Menu(Login(), "系统(&S)", "基本数据设置");
+			fmBasicDataSetting set = Application.OpenForms.OfType<fmBasicDataSetting>().Single();
+			Find<ComboBox>(set, "cbSmsSupplier").SelectedValue = "0";
+			Find<Control>(set, "tb_SmsUserName").Text = "poor";
+			Find<Button>(set, "btnSmsTest").PerformClick();
+			Assert.Equal("短信账号[poor]名下的短信余量是：1，请保存设置！", Find<Label>(set, "lb_Left").Text);
+
+			Find<Control>(set, "tb_SmsPassword").Text = "wrong";
+			CheckBox fill = Find<CheckBox>(set, "chb_AutoSendFillMessage");
+			fill.Checked = true;
+			Assert.True(Dialogs.Said("短信账号[poor]名下的短信已经用完，请联系销售商充值！"));
+			Assert.False(fill.Checked);
 		}
 	}
 }
