@@ -7,7 +7,6 @@ using System.Data;
 using System.IO;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using ICSharpCode.SharpZipLib.Zip;
 //    发卡结帐单
 namespace elvetra
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using Vallalia.Common;
-using ICSharpCode.SharpZipLib.Zip;
 using CrystalDecisions.Shared;
 using Janus.Windows.GridEX;
 using System.Collections.Generic;
