@@ -1533,7 +1533,7 @@ namespace elvetra
                                 cwl.ExceptionProcess(ex, "打印失败！");
                             }
                         }
-                        if (chb_PrintEmployee.Checked) printDocEmployee.Print();
+                        if (chb_PrintEmployee.Checked) try { printDocEmployee.Print(); } catch (Exception ex) { new MyMessageBox("打印失败，请检查打印机设置！").ShowDialog(); cwl.ExceptionProcess(ex, "打印失败！"); }
                         if (ml.bAutoSendRegisterMessage && strCardType == "储值卡")
                         {
                             DataRow[] MemberInfor = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + safeText(strMemberNumber) + "'");
@@ -1845,9 +1845,9 @@ namespace elvetra
         private void printContent(Graphics g)
         {
             Vallalia.PrintBill.CardRegisterBillPrint BillPrint = new Vallalia.PrintBill.CardRegisterBillPrint();
-            if (System.IO.File.Exists("pic\\code.jpg"))
+            if (System.IO.File.Exists("pic/code.jpg"))
             {
-                Image img = Image.FromFile("pic\\code.jpg");
+                Image img = Image.FromFile("pic/code.jpg");
                 BillPrint.ImgCode = img;
             }
             BillPrint.CompanyName = ml.GetCompanyName();

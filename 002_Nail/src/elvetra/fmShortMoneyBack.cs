@@ -1338,8 +1338,8 @@ namespace elvetra {
     }
     private void printContent(Graphics g) {
       Vallalia.PrintBill.ShortMoneyBackBillPrint kkk=new Vallalia.PrintBill.ShortMoneyBackBillPrint();
-      if(System.IO.File.Exists("pic\\code.jpg"))
-      {	Image img=Image.FromFile("pic\\code.jpg");
+      if(System.IO.File.Exists("pic/code.jpg"))
+      {	Image img=Image.FromFile("pic/code.jpg");
       kkk.ImgCode=img;}
       kkk.CompanyName=ml.GetCompanyName();
       kkk.PrintMaxNameLength=ml.iPrintMaxNameLength;

@@ -1605,7 +1605,7 @@ namespace elvetra
                     }
                 }
                 if (chb_PrintEmployee.Checked == true)
-                    printDocEmployee.Print();
+                    try { printDocEmployee.Print(); } catch (Exception ee) { new MyMessageBox("打印失败，请检查打印机设置！").ShowDialog(); cwl.ExceptionProcess(ee, "打印失败！"); }
                 MyMessageBox fff = new MyMessageBox("成功充值！", "卡号是：" + strCardNumber);
                 fff.ShowDialog();
                 if (ml.bAutoSendFillMessage && strCardType == "储值卡")
@@ -1950,9 +1950,9 @@ namespace elvetra
 		private void printContent(Graphics g)
 		{
 			Vallalia.PrintBill.CardFillBillPrint cardFillBill=new Vallalia.PrintBill.CardFillBillPrint();
-			if (System.IO.File.Exists("pic\\code.jpg"))
+			if (System.IO.File.Exists("pic/code.jpg"))
 			{
-				System.Drawing.Image image1=System.Drawing.Image.FromFile("pic\\code.jpg");
+				System.Drawing.Image image1=System.Drawing.Image.FromFile("pic/code.jpg");
 				cardFillBill.ImgCode =image1;
 			}
 			cardFillBill.CompanyName = ml.GetCompanyName();

@@ -107,8 +107,19 @@ namespace elvetra
 		private void initMenu()
 		{
 			//顾客
+			addMenuItem(menuMember, "顾客资料录入", 5, (s, e) => openMemberInforSetting());
+			addMenuItem(menuMember, "顾客资料查看", 40, (s, e) => showForm(new fmMemberAllInforBrowse(this)));
+			addMenuItem(menuMember, "顾客资料卡", 40, new EventHandler(this.menuMemberRecord_Click));
 
 			//收银
+			addMenuItem(menuReceipt, "顾客消费流程", -1, (s, e) => showForm(new fmCardFlow(this)));
+			addMenuItem(menuReceipt, "发卡", 22, (s, e) => openCardRegister());
+			addMenuItem(menuReceipt, "充值", 27, (s, e) => openCardFill());
+			addMenuItem(menuReceipt, "消费卡查询", 23, (s, e) => openCardFind());
+			addMenuItem(menuReceipt, "补卡", 28, (s, e) => showForm(new fmCardGetBack()));
+			addMenuItem(menuReceipt, "应收帐款查询", 26, (s, e) => showForm(new fmShortMoneyBack()));
+			addMenuItem(menuReceipt, "顾客帐务查询", 24, (s, e) => openMemberAccountFind());
+			addMenuItem(menuReceipt, "消费卡级设置", 4, (s, e) => openCardClassSetting());
 
 			//产品库存
 
@@ -187,6 +198,20 @@ namespace elvetra
 			fm.ShowDialog();
 		}
 
+		/// <summary>顾客资料卡：先选顾客</summary>
+		private void menuMemberRecord_Click(object sender, EventArgs e)
+		{
+			fmMemberSelect fs = new fmMemberSelect();
+			fs.eventSendItemInfor += delegate(DataRow dr)
+			{
+				if (dr == null) return;
+				fmMemberRecord fm = new fmMemberRecord();
+				showForm(fm);
+				fm.SetMemberInfor(dr["顾客编号"].ToString());
+			};
+			fs.ShowDialog(this);
+		}
+
 		private void menuAuthor_Click(object sender, EventArgs e)
 		{
 			Form fm = new fmAuthor();
@@ -202,38 +227,45 @@ namespace elvetra
 		/// <summary>消费卡级设置</summary>
 		public void openCardClassSetting()
 		{
+			showForm(new fmCardClassSetting());
 		}
 
 		/// <summary>充值</summary>
 		public void openCardFill()
 		{
+			showForm(new fmCardFill());
 		}
 
 		/// <summary>消费卡查询</summary>
 		public void openCardFind()
 		{
+			showForm(new fmCardFind(this));
 		}
 
 		/// <summary>发卡</summary>
 		public void openCardRegister()
 		{
+			showForm(new fmCardRegister(this));
 		}
 
 		/// <summary>给顾客发卡</summary>
 		/// <param name="strMemberNumber">顾客编号</param>
 		public void openCardRegister(string strMemberNumber)
 		{
+			showForm(new fmCardRegister(this, strMemberNumber));
 		}
 
 		/// <summary>顾客帐务查询</summary>
 		public void openMemberAccountFind()
 		{
+			showForm(new fmMemberAccountFind());
 		}
 
 		/// <summary>查询某顾客的帐务</summary>
 		/// <param name="strMemberNumber">顾客编号</param>
 		public void openMemberAccountFind(string strMemberNumber)
 		{
+			showForm(new fmMemberAccountFind(strMemberNumber));
 		}
 
 		/// <summary>顾客染发记录</summary>
@@ -245,6 +277,7 @@ namespace elvetra
 		/// <summary>顾客资料录入</summary>
 		public void openMemberInforSetting()
 		{
+			showForm(new fmMemberInforSetting(this));
 		}
 
 		/// <summary>顾客烫发记录</summary>

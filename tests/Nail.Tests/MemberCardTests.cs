@@ -1,0 +1,285 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
+using Xunit;
+
+namespace elvetra.Tests
+{
+	/// <summary>Members, member cards and debts, through the screens fmMain opens and their own handlers.</summary>
+	public class MemberCardTests : IDisposable
+	{
+		readonly csDataBaseOperator dBo;
+		readonly fmMain main;
+
+		public MemberCardTests()
+		{
+			TestDb.Fresh();
+			dBo = new csDataBaseOperator();
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 提成系数) VALUES ('E1', '王芳', 1)");
+			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 顾客性别, 手机号码, 阴历, 积分) VALUES ('M001', '张丽', '女', '13912345678', 0, 0)");
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardClass (类别名称, 类型, 金额, 折扣率, 提成比例, 有效期, 消费提成系数, 发卡积分比例, 充值积分比例) VALUES ('金卡', '储值卡', 1000, 0.8, 0.05, 12, 1, 0.1, 0.1)");
+			Dialogs.Reset();
+			var login = new loginForm();
+			login.Show();
+			Find<Button>(login, "btnLogon").PerformClick();
+			main = Application.OpenForms.OfType<fmMain>().Single();
+		}
+
+		public void Dispose()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				f.Dispose();
+		}
+
+		static T Find<T>(Control f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true).Single();
+		}
+
+		static void Click(Control f, string button)
+		{
+			((Janus.Windows.EditControls.UIButton)f.Controls.Find(button, true).Single()).PerformClick();
+		}
+
+		/// <summary>The screen fmMain shows last.</summary>
+		T Shown<T>() where T : Form
+		{
+			return main.MdiChildren.OfType<T>().Last();
+		}
+
+		/// <summary>Clicks an item of fmMain's menu.</summary>
+		void Menu(string text)
+		{
+			main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Text == text).PerformClick();
+		}
+
+		/// <summary>Runs a private handler when no control path reaches it (a Leave or MouseUp).</summary>
+		static void Raise(object form, string handler)
+		{
+			form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+		}
+
+		/// <summary>Opens a list (its DropDown handler fills it), chooses the row shown as text, closes it.</summary>
+		static void Choose(Control f, string combo, string text)
+		{
+			var c = Find<MultiColumnCombo>(f, combo);
+			c.DroppedDown = true;
+			c.Text = text;
+			c.DroppedDown = false;
+		}
+
+		/// <summary>Types a number in a card box and leaves it, as the card reader box does.</summary>
+		static void SwipeCard(Control f, string number)
+		{
+			var box = Find<Vallalia.Common.comCardNumber>(f, "comCardNumber");
+			box.Focus();
+			box.Text = number;
+			f.SelectNextControl(box, true, true, true, true);
+		}
+
+		/// <summary>A 金卡 card issued to M001 by bill "B" + number, with its top-up and receipt rows.</summary>
+		void GivenCard(string number, double left)
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 顾客姓名, 单号, 卡级, 金额, 余额, 积分, 办卡日期, 终止日期) VALUES ('" + number + "', 'M001', '张丽', 'B" + number + "', '金卡', 1000, " + left + ", 0, '" + DateTime.Today + "', '" + DateTime.Today.AddYears(1) + "')");
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardFill (单号, 类别, 卡号, 顾客编号, 顾客姓名, 存入金额, 前次余额, 本次余额, 日期) VALUES ('B" + number + "', '发卡', '" + number + "', 'M001', '张丽', 1000, 0, 1000, '" + DateTime.Now + "')");
+			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 顾客编号, 顾客姓名, 卡号, 总金额, 应收金额, 现金, 欠款, 日期, 状态, 类型) VALUES ('B" + number + "', 'M001', '张丽', '" + number + "', 1000, 1000, 1000, 0, '" + DateTime.Now + "', '已结帐', '发卡')");
+		}
+
+		DataTable Rows(string sql)
+		{
+			return dBo.ExecSQLQuery(sql);
+		}
+
+		[Fact]
+		public void AddMember()
+		{
+			main.openMemberInforSetting();
+			var f = Shown<fmMemberInforSetting>();
+			Find<EditBox>(f, "tb_Number").Text = "M100";
+			Find<EditBox>(f, "tb_Name").Text = "张丽";
+			Find<EditBox>(f, "tb_MobilePhone").Text = "13912345678";
+			Dialogs.Reset(0);
+			Click(f, "btnSave");
+
+			Assert.True(Dialogs.Said("顾客资料已经保存"));
+			DataTable dt = Rows("SELECT * FROM MemberInfor WHERE 顾客编号 = 'M100'");
+			Assert.Equal("张丽", dt.Rows[0]["顾客姓名"]);
+			Assert.Equal("ZL", dt.Rows[0]["拼音码"]);
+			Assert.Single(csBasicConfig.dtMemberInfor.Select("顾客编号 = 'M100'"));
+		}
+
+		[Fact]
+		public void IssueStoredValueCardPaidInCash()
+		{
+			main.openCardRegister("M001");
+			var f = Shown<fmCardRegister>();
+			Choose(f, "mcc_CardClass", "金卡");
+			SwipeCard(f, "00000001");
+			Find<MultiColumnCombo>(f, "mcc_Employee1").Text = "王芳";
+			Dialogs.Reset();
+			Click(f, "btnSave");
+
+			Assert.True(Dialogs.Said("已经发卡！"));
+			DataRow card = Rows("SELECT * FROM ConsumptionCardInfor WHERE 卡号 = '00000001'").Rows[0];
+			Assert.Equal("M001", card["顾客编号"]);
+			Assert.Equal("金卡", card["卡级"]);
+			Assert.Equal(1000.0, Convert.ToDouble(card["余额"]));
+			string bill = card["单号"].ToString();
+			DataRow fill = Rows("SELECT * FROM ConsumptionCardFill WHERE 卡号 = '00000001'").Rows[0];
+			Assert.Equal("发卡", fill["类别"]);
+			Assert.Equal(bill, fill["单号"]);
+			Assert.Equal(1000.0, Convert.ToDouble(fill["本次余额"]));
+			DataRow receipt = Rows("SELECT * FROM ReceiptBill WHERE 编号 = '" + bill + "'").Rows[0];
+			Assert.Equal("发卡", receipt["类型"]);
+			Assert.Equal(1000.0, Convert.ToDouble(receipt["现金"]));
+			Assert.Equal(0.0, Convert.ToDouble(receipt["欠款"]));
+			DataRow deduct = Rows("SELECT * FROM EmployeeDeduct WHERE 编号 = '" + bill + "'").Rows[0];
+			Assert.Equal("王芳", deduct["员工姓名"]);
+			Assert.Equal(50.0, Convert.ToDouble(deduct["提成额"]));
+			Assert.Equal(100, Convert.ToInt32(Rows("SELECT 积分 FROM MemberInfor WHERE 顾客编号 = 'M001'").Rows[0][0]));
+			Assert.True(f.IsDisposed);
+		}
+
+		[Fact]
+		public void TopUpAddsToTheBalance()
+		{
+			GivenCard("00000001", 1000);
+			main.openCardFill();
+			var f = Shown<fmCardFill>();
+			SwipeCard(f, "00000001");
+			Find<NumericEditBox>(f, "tb_Money").Text = "500";
+			Find<MultiColumnCombo>(f, "mcc_Employee1").Text = "王芳";
+			Dialogs.Reset();
+			Click(f, "btnSave");
+
+			Assert.True(Dialogs.Said("成功充值！"));
+			Assert.Equal(1500.0, Convert.ToDouble(Rows("SELECT 余额 FROM ConsumptionCardInfor WHERE 卡号 = '00000001'").Rows[0][0]));
+			DataRow fill = Rows("SELECT * FROM ConsumptionCardFill WHERE 类别 = '充值'").Rows[0];
+			Assert.Equal(1000.0, Convert.ToDouble(fill["前次余额"]));
+			Assert.Equal(1500.0, Convert.ToDouble(fill["本次余额"]));
+			DataRow receipt = Rows("SELECT * FROM ReceiptBill WHERE 编号 = '" + fill["单号"] + "'").Rows[0];
+			Assert.Equal("充值", receipt["类型"]);
+			Assert.Equal(500.0, Convert.ToDouble(receipt["现金"]));
+			Assert.Single(Rows("SELECT * FROM EmployeeDeduct WHERE 编号 = '" + fill["单号"] + "'").Rows);
+		}
+
+		[Fact]
+		public void FindCardAndItsDetail()
+		{
+			GivenCard("00000001", 1000);
+			GivenCard("00000002", 300);
+			main.openCardFind();
+			var f = Shown<fmCardFind>();
+			SwipeCard(f, "00000002");
+			fmCardDetail detail = null;
+			Dialogs.Reset();
+			Dialogs.Handle = form =>
+			{
+				detail = form as fmCardDetail;
+				return false;
+			};
+			Raise(f, "gridEX1_DoubleClick");
+
+			Assert.NotNull(detail);
+			Assert.Equal("00000002", Find<Label>(detail, "lbCardNumber").Text);
+			Assert.Equal("张丽", Find<Label>(detail, "lbMemberName").Text);
+			DataTable fills = (DataTable)Find<Janus.Windows.GridEX.GridEX>(detail, "gridEX2").DataSource;
+			Assert.Equal("B00000002", fills.Rows.Cast<DataRow>().Single()["单号"]);
+		}
+
+		[Fact]
+		public void ReplaceLostCardMovesItsHistory()
+		{
+			GivenCard("00000001", 800);
+			Menu("补卡");
+			var f = Shown<fmCardGetBack>();
+			Find<EditBox>(f, "tb_CardNumber").Text = "00000001";
+			Click(f, "btn_Find");
+			SwipeCard(f, "00000009");
+			Dialogs.Reset();
+			Click(f, "btnSave");
+
+			Assert.True(Dialogs.Said("卡的历史记录升级成功！"));
+			Assert.Empty(Rows("SELECT * FROM ConsumptionCardInfor WHERE 卡号 = '00000001'").Rows);
+			Assert.Equal(800.0, Convert.ToDouble(Rows("SELECT 余额 FROM ConsumptionCardInfor WHERE 卡号 = '00000009'").Rows[0][0]));
+			Assert.Equal("00000009", Rows("SELECT 卡号 FROM ConsumptionCardFill WHERE 单号 = 'B00000001'").Rows[0][0]);
+			Assert.Equal("00000009", Rows("SELECT 卡号 FROM ReceiptBill WHERE 编号 = 'B00000001'").Rows[0][0]);
+		}
+
+		[Fact]
+		public void RepayPartOfADebt()
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 顾客编号, 顾客姓名, 性别, 总金额, 应收金额, 现金, 欠款, 日期, 状态, 类型) VALUES ('B7', 'M001', '张丽', '女', 500, 500, 300, 200, '" + DateTime.Now + "', '已结帐', '消费')");
+			Menu("应收帐款查询");
+			var f = Shown<fmShortMoneyBack>();
+			Raise(f, "gridEX1_MouseUp");
+			Find<NumericEditBox>(f, "tb_BackMoney").Text = "120";
+			Dialogs.Reset();
+			Click(f, "btnSave");
+
+			Assert.True(Dialogs.Said("还款成功！"));
+			Assert.Equal(80.0, Convert.ToDouble(Rows("SELECT 欠款 FROM ReceiptBill WHERE 编号 = 'B7'").Rows[0][0]));
+			DataRow back = Rows("SELECT * FROM ShortMoneyTable WHERE 业务单号 = 'B7'").Rows[0];
+			Assert.Equal(200.0, Convert.ToDouble(back["欠款"]));
+			Assert.Equal(120.0, Convert.ToDouble(back["还款"]));
+			DataRow receipt = Rows("SELECT * FROM ReceiptBill WHERE 编号 = '" + back["新业务单号"] + "'").Rows[0];
+			Assert.Equal("还款", receipt["类型"]);
+			Assert.Equal(120.0, Convert.ToDouble(receipt["现金"]));
+		}
+
+		[Fact]
+		public void MemberWithoutANameIsRefused()
+		{
+			main.openMemberInforSetting();
+			var f = Shown<fmMemberInforSetting>();
+			Find<EditBox>(f, "tb_Number").Text = "M100";
+			Dialogs.Reset();
+			Click(f, "btnSave");
+
+			Assert.True(Dialogs.Said("请重新输入顾客姓名！"));
+			Assert.Empty(Rows("SELECT * FROM MemberInfor WHERE 顾客编号 = 'M100'").Rows);
+		}
+
+		[Fact]
+		public void CardNumberInUseIsRefused()
+		{
+			GivenCard("00000001", 1000);
+			main.openCardRegister("M001");
+			var f = Shown<fmCardRegister>();
+			Choose(f, "mcc_CardClass", "金卡");
+			SwipeCard(f, "00000001");
+			Dialogs.Reset();
+			Click(f, "btnSave");
+
+			Assert.True(Dialogs.Said("该卡号已存在，请换卡！"));
+			Assert.Single(Rows("SELECT * FROM ConsumptionCardInfor").Rows);
+			Assert.Single(Rows("SELECT * FROM ReceiptBill").Rows);
+		}
+
+		[Fact]
+		public void TrialStopsNewMembersAndCardsPastItsLimits()
+		{
+			for (int i = 0; i < csBasicConfig.iMaxMember; i++)
+				dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名) VALUES ('T" + i + "', '顾客" + i + "')");
+			for (int i = 0; i <= csBasicConfig.iMaxCard; i++)
+				dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 卡级, 余额) VALUES ('T" + i + "', 'T" + i % 50 + "', '金卡', 0)");
+			main.openMemberInforSetting();
+			var f = Shown<fmMemberInforSetting>();
+			Find<EditBox>(f, "tb_Number").Text = "M100";
+			Find<EditBox>(f, "tb_Name").Text = "李娜";
+			Click(f, "btnSave");
+			main.openCardRegister("M001");
+			var r = Shown<fmCardRegister>();
+			Choose(r, "mcc_CardClass", "金卡");
+			SwipeCard(r, "00000099");
+			Click(r, "btnSave");
+
+			Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.Name == "TaskbarNotifier");
+			Assert.Empty(Rows("SELECT * FROM MemberInfor WHERE 顾客编号 = 'M100'").Rows);
+			Assert.Empty(Rows("SELECT * FROM ConsumptionCardInfor WHERE 卡号 = '00000099'").Rows);
+		}
+	}
+}
