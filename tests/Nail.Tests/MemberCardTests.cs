@@ -281,5 +281,46 @@ namespace elvetra.Tests
 			Assert.Empty(Rows("SELECT * FROM MemberInfor WHERE 顾客编号 = 'M100'").Rows);
 			Assert.Empty(Rows("SELECT * FROM ConsumptionCardInfor WHERE 卡号 = '00000099'").Rows);
 		}
+
+		[Fact]
+		public void CardClassWithItsTimesAndATimesCardIssuedFromIt()
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO ItemInfor (编号, 名称, 大类) VALUES ('I1', '洗剪吹', '美发')");
+			main.openCardClassSetting();
+			var f = Shown<fmCardClassSetting>();
+			Find<EditBox>(f, "tb_Name").Text = "十次卡";
+			Find<Janus.Windows.EditControls.UIComboBox>(f, "cb_Type").Text = "次卡";
+			Find<NumericEditBox>(f, "tb_Money").Text = "300";
+			Dialogs.Reset();
+			Click(f, "btnSave");
+			Assert.Equal("次卡", Rows("SELECT 类型 FROM ConsumptionCardClass WHERE 类别名称 = '十次卡'").Rows[0][0]);
+			Assert.Equal(2, csBasicConfig.dtCardClass.Rows.Count);
+
+			f.BindingContext[csBasicConfig.dtCardClass].Position = 1;
+			Raise(f, "gridEX1_MouseUp");
+			Dialogs.Handle = d =>
+			{
+				var tree = Find<TreeView>(d, "myTree");
+				tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+				Find<NumericEditBox>(d, "tb_Times").Text = "10";
+				Click(d, "btn_Add");
+				Dialogs.Handle = null;
+				d.BeginInvoke((Action)(() => Click(d, "btnSave")));
+				return true;
+			};
+			Click(f, "btnDetail");
+			Assert.Equal(10, Convert.ToInt32(Rows("SELECT 次数 FROM CardDiscount WHERE 卡级 = '十次卡' AND 名称 = '洗剪吹'").Rows[0][0]));
+
+			main.openCardRegister("M001");
+			var r = Shown<fmCardRegister>();
+			Choose(r, "mcc_CardClass", "十次卡");
+			SwipeCard(r, "C0000001");
+			Dialogs.Reset();
+			Click(r, "btnSave");
+			DataRow times = Rows("SELECT * FROM CardTimes WHERE 卡号 = 'C0000001'").Rows[0];
+			Assert.Equal("洗剪吹", times["名称"]);
+			Assert.Equal(10, Convert.ToInt32(times["次数"]));
+			Assert.Equal(0.0, Convert.ToDouble(Rows("SELECT 余额 FROM ConsumptionCardInfor WHERE 卡号 = 'C0000001'").Rows[0][0]));
+		}
 	}
 }

@@ -1757,7 +1757,7 @@ namespace elvetra
                     sql = " SELECT *, 0 as 金额 FROM CardDiscount WHERE 卡级 ='" + safeText(mcc_CardClass.Text) + "'";
                     myDataTable = dBo.ExecSQLQuery(sql);
                     gridEX1.DataSource = myDataTable;
-                    myTable = myDataTable;
+                    this.myTable = myDataTable;
                     myBind = this.BindingContext[myDataTable];
                     myBind.Position = 0;
                 }
