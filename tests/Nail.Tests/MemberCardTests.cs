@@ -257,6 +257,19 @@ namespace elvetra.Tests
 			Assert.True(Dialogs.Said("该卡号已存在，请换卡！"));
 			Assert.Single(Rows("SELECT * FROM ConsumptionCardInfor").Rows);
 			Assert.Single(Rows("SELECT * FROM ReceiptBill").Rows);
+
+			GivenCard("00000002", 500);
+			Menu("补卡");
+			var g = Shown<fmCardGetBack>();
+			Find<EditBox>(g, "tb_CardNumber").Text = "00000002";
+			Click(g, "btn_Find");
+			Dialogs.Reset();
+			SwipeCard(g, "00000001");
+			Click(g, "btnSave");
+
+			Assert.True(Dialogs.Said("该卡号已存在，请换卡！"));
+			Assert.Single(Rows("SELECT * FROM ConsumptionCardInfor WHERE 卡号 = '00000001'").Rows);
+			Assert.Single(Rows("SELECT * FROM ConsumptionCardInfor WHERE 卡号 = '00000002'").Rows);
 		}
 
 		[Fact]
