@@ -24,6 +24,7 @@ namespace elvetra.Tests
 			Dialogs.Reset();
 			var login = new loginForm();
 			login.Show();
+			Find<TextBox>(login, "tb_Password").Text = "1234";
 			Find<Button>(login, "btnLogon").PerformClick();
 			main = Application.OpenForms.OfType<fmMain>().Single();
 		}
