@@ -108,10 +108,21 @@ namespace elvetra
 		private void initMenu()
 		{
 			//顾客
+			addMenuItem(menuMember, "顾客资料录入", 5, delegate { openMemberInforSetting(); });
+			addMenuItem(menuMember, "顾客资料查看", 40, delegate { showForm(new fmMemberAllInforBrowse(this)); });
+			addMenuItem(menuMember, "顾客资料卡", 40, new EventHandler(this.menuMemberRecord_Click));
 
 			//收银
 			addMenuItem(menuReceipt, "消费开单", 20, delegate { openServiceReceipt(); });
 			addMenuItem(menuReceipt, "业务单查询", 21, delegate { openBusiBillFind(); });
+			addMenuItem(menuReceipt, "顾客消费流程", -1, delegate { showForm(new fmCardFlow(this)); });
+			addMenuItem(menuReceipt, "发卡", 22, delegate { openCardRegister(); });
+			addMenuItem(menuReceipt, "充值", 27, delegate { openCardFill(); });
+			addMenuItem(menuReceipt, "消费卡查询", 23, delegate { openCardFind(); });
+			addMenuItem(menuReceipt, "补卡", 28, delegate { showForm(new fmCardGetBack()); });
+			addMenuItem(menuReceipt, "应收帐款查询", 26, delegate { showForm(new fmShortMoneyBack()); });
+			addMenuItem(menuReceipt, "顾客帐务查询", 24, delegate { openMemberAccountFind(); });
+			addMenuItem(menuReceipt, "消费卡级设置", 4, delegate { openCardClassSetting(); });
 
 			//产品库存
 			addMenuItem(menuStock, "产品入库销售流程", -1, delegate { showForm(new fmStockFlow(this)); });
@@ -234,6 +245,20 @@ namespace elvetra
 			fm.ShowDialog();
 		}
 
+		/// <summary>顾客资料卡：先选顾客</summary>
+		private void menuMemberRecord_Click(object sender, EventArgs e)
+		{
+			fmMemberSelect fs = new fmMemberSelect();
+			fs.eventSendItemInfor += delegate(DataRow dr)
+			{
+				if (dr == null) return;
+				fmMemberRecord fm = new fmMemberRecord();
+				showForm(fm);
+				fm.SetMemberInfor(dr["顾客编号"].ToString());
+			};
+			fs.ShowDialog(this);
+		}
+
 		private void menuAuthor_Click(object sender, EventArgs e)
 		{
 			Form fm = new fmAuthor();
@@ -250,38 +275,45 @@ namespace elvetra
 		/// <summary>消费卡级设置</summary>
 		public void openCardClassSetting()
 		{
+			showForm(new fmCardClassSetting());
 		}
 
 		/// <summary>充值</summary>
 		public void openCardFill()
 		{
+			showForm(new fmCardFill());
 		}
 
 		/// <summary>消费卡查询</summary>
 		public void openCardFind()
 		{
+			showForm(new fmCardFind(this));
 		}
 
 		/// <summary>发卡</summary>
 		public void openCardRegister()
 		{
+			showForm(new fmCardRegister(this));
 		}
 
 		/// <summary>给顾客发卡</summary>
 		/// <param name="strMemberNumber">顾客编号</param>
 		public void openCardRegister(string strMemberNumber)
 		{
+			showForm(new fmCardRegister(this, strMemberNumber));
 		}
 
 		/// <summary>顾客帐务查询</summary>
 		public void openMemberAccountFind()
 		{
+			showForm(new fmMemberAccountFind());
 		}
 
 		/// <summary>查询某顾客的帐务</summary>
 		/// <param name="strMemberNumber">顾客编号</param>
 		public void openMemberAccountFind(string strMemberNumber)
 		{
+			showForm(new fmMemberAccountFind(strMemberNumber));
 		}
 
 		/// <summary>顾客染发记录</summary>
@@ -293,6 +325,7 @@ namespace elvetra
 		/// <summary>顾客资料录入</summary>
 		public void openMemberInforSetting()
 		{
+			showForm(new fmMemberInforSetting(this));
 		}
 
 		/// <summary>顾客烫发记录</summary>
