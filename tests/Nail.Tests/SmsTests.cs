@@ -114,16 +114,6 @@ namespace elvetra.Tests
 			return Application.OpenForms.OfType<fmSmsManage>().Single();
 		}
 
-		static void Pump(Func<bool> done)
-		{
-			DateTime start = DateTime.Now;
-			while (!done() && DateTime.Now - start < TimeSpan.FromSeconds(10))
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-		}
-
 		DataRow[] SendSmsRows(string number)
 		{
 			return dBo.ExecSQLQuery("SELECT * FROM SendSms").Select().Where(r => r["号码"].ToString().StartsWith(number)).ToArray();
@@ -185,24 +175,49 @@ namespace elvetra.Tests
 			Assert.Equal(result, row["结果"]);
 		}
 
-		/// <summary>The notice fmCardFill opens after a top-up of a stored-value card (auto-send on).</summary>
-		static fmSendMessage TopUpNotice()
+		/// <summary>
+		/// Tops up 张丽's 储值卡 00000001 by 500 in 充值 with the top-up notice on; the notice fmCardFill
+		/// opens sends on its own timer and is closed (确定关闭) once it has; returns what it said.
+		/// </summary>
+		string TopUpWithNotice()
 		{
 			Settings("SmsSupplier", "2", "AutoSendFillMessage", "1",
 				"AutoSendFillMessageContent", "[顾客姓名]您好，卡[卡号]充值[充值金额]元，余额[卡余额]元。");
-			var f = new fmSendMessage("13900000021", "M001", "王五", "K001", "金卡", 0, 500f, 800f, "充值");
-			f.Show();
-			Pump(() => Find<Button>(f, "btnExit").Enabled);
-			return f;
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 提成系数) VALUES ('E1', '王芳', 1)");
+			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 阴历, 积分) VALUES ('M001', '张丽', '13900000021', 0, 0)");
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardClass (类别名称, 类型, 金额, 折扣率, 提成比例, 有效期, 消费提成系数, 发卡积分比例, 充值积分比例) VALUES ('金卡', '储值卡', 1000, 0.8, 0.05, 12, 1, 0.1, 0.1)");
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 顾客姓名, 单号, 卡级, 金额, 余额, 积分, 办卡日期, 终止日期) VALUES ('00000001', 'M001', '张丽', 'B1', '金卡', 1000, 1000, 0, '" + DateTime.Today + "', '" + DateTime.Today.AddYears(1) + "')");
+			fmMain main = Login();
+			main.openCardFill();
+			fmCardFill f = main.MdiChildren.OfType<fmCardFill>().Last();
+			var box = Find<Vallalia.Common.comCardNumber>(f, "comCardNumber");
+			box.Focus();
+			box.Text = "00000001";
+			f.SelectNextControl(box, true, true, true, true);
+			Find<Control>(f, "tb_Money").Text = "500";
+			Find<Control>(f, "mcc_Employee1").Text = "王芳";
+			string said = null;
+			Dialogs.Handle = form =>
+			{
+				if (!(form is fmSendMessage)) return false;
+				if (Find<Button>(form, "btnExit").Enabled)
+				{
+					said = Find<Label>(form, "lb_Caption").Text;
+					Find<Button>(form, "btnExit").PerformClick();
+				}
+				return true;
+			};
+			Find<Button>(f, "btnSave").PerformClick();
+			Assert.True(Dialogs.Said("成功充值！"));
+			return said;
 		}
 
 		[Fact]
 		public void TopUpNoticeIsSentAndLogged()
 		{
-			fmSendMessage f = TopUpNotice();
+			Assert.Equal("发送成功", TopUpWithNotice());
 
-			Assert.Equal("发送成功", Find<Label>(f, "lb_Caption").Text);
-			Assert.Equal("王五您好，卡K001充值500元，余额800元。【美甲店】", gw.Sent("13900000021").Single()[4]);
+			Assert.Equal("张丽您好，卡00000001充值500元，余额1500元。【美甲店】", gw.Sent("13900000021").Single()[4]);
 			DataRow row = SendSmsRows("13900000021").Single();
 			Assert.Equal("充值", row["类别"]);
 			Assert.Equal("发送成功", row["结果"]);
@@ -214,9 +229,7 @@ namespace elvetra.Tests
 			gw.Stop();
 			try
 			{
-				fmSendMessage f = TopUpNotice();
-
-				Assert.Equal("发送失败！网络错误", Find<Label>(f, "lb_Caption").Text);
+				Assert.Equal("发送失败！网络错误", TopUpWithNotice());
 				Assert.Equal("发送失败！网络错误", SendSmsRows("13900000021").Single()["结果"]);
 			}
 			finally { gw.Start(); }
