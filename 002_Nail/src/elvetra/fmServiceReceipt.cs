@@ -1344,6 +1344,7 @@ namespace elvetra
 					ml.GetOutStock(dtOut, strStock);
 				}
 
+				this.openBox();
 				uiTab1.SelectedTab = uitp_PrintView;
 				if (chb_Print.Checked == true)
 					print(printDoc);
@@ -1372,6 +1373,14 @@ namespace elvetra
 				MyMessageBox ff = new MyMessageBox("结帐失败！", "请关闭重新结帐！");
 				ff.ShowDialog();
 			}
+		}
+
+		private void openBox()    //执行开钱箱动作
+		{
+			fileAPI fa = new fileAPI();
+			IntPtr pt = fa.getPort();
+			fa.openMoneyBox(pt);
+			fa.closePort(pt);
 		}
 
 		/// <summary>
