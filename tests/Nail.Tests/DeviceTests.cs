@@ -1,23 +1,64 @@
 using System;
+using System.Data;
 using System.IO;
-using System.Threading;
+using System.Linq;
 using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
 using Xunit;
 
 namespace elvetra.Tests
 {
-	public class DeviceTests
+	/// <summary>The devices at the desk (fingerprint, card readers, caller ID, webcam) through the screens that use them, fed through their stand-ins' files.</summary>
+	public class DeviceTests : IDisposable
 	{
 		static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+		readonly csDataBaseOperator dBo;
+
+		public DeviceTests()
+		{
+			TestDb.Fresh();
+			dBo = new csDataBaseOperator();
+			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 顾客性别, 手机号码, 阴历, 积分) VALUES ('M001', '张丽', '女', '13912345678', 0, 0)");
+			Dialogs.Reset();
+		}
+
+		public void Dispose()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				f.Dispose();
+			csBasicConfig.strCardType = "";
+			File.Delete(Path.Combine(Dir, "card.m1"));
+		}
+
+		static T Find<T>(Control f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true).Single();
+		}
+
+		static void Click(Control f, string button)
+		{
+			Find<Janus.Windows.EditControls.UIButton>(f, button).PerformClick();
+		}
+
+		static void Setting(string key, string value)
+		{
+			string file = Path.Combine(Application.StartupPath, "BasicSettings.xml");
+			File.WriteAllText(file, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), "<" + key + ">[^<]*</" + key + ">", "<" + key + ">" + value + "</" + key + ">"));
+		}
+
+		static fmMain Login()
+		{
+			var login = new loginForm();
+			login.Show();
+			Find<TextBox>(login, "tb_Password").Text = "1234";
+			Find<Button>(login, "btnLogon").PerformClick();
+			return Application.OpenForms.OfType<fmMain>().Single();
+		}
 
 		static void Pump(Func<bool> done)
 		{
-			DateTime start = DateTime.Now;
-			while (!done() && DateTime.Now - start < TimeSpan.FromSeconds(10))
-			{
+			for (DateTime start = DateTime.Now; !done() && DateTime.Now - start < TimeSpan.FromSeconds(10); )
 				Application.DoEvents();
-				Thread.Sleep(10);
-			}
 		}
 
 		/// <summary>Puts a finger on the stand-in sensor and waits till it has been read.</summary>
@@ -26,31 +67,6 @@ namespace elvetra.Tests
 			string file = Path.Combine(Dir, "finger.txt");
 			File.WriteAllText(file, finger);
 			Pump(() => !File.Exists(file));
-		}
-
-		[Fact]
-		public void FingerprintEnrolledIsIdentified()
-		{
-			string template = null;
-			fmBeginEnroll enroll = new fmBeginEnroll();
-			enroll.eventEndRoll += delegate(string t) { template = t; };
-			enroll.Show();
-			Press("张三 右手食指");
-			Press("李四 右手拇指");
-			Assert.Null(template);
-			for (int i = 0; i < 3; i++)
-				Press("张三 右手食指");
-			Assert.False(string.IsNullOrEmpty(template));
-			Assert.True(enroll.IsDisposed);
-
-			int number = -2;
-			fmIdentification identify = new fmIdentification(new int[] { 0, 1 }, new string[] { "", template });
-			identify.eventEndIdentification += delegate(int n) { number = n; };
-			identify.Show();
-			Press("李四 右手拇指");
-			Assert.Equal(-2, number);
-			Press("张三 右手食指");
-			Assert.Equal(1, number);
 		}
 
 		[Fact]
@@ -65,33 +81,90 @@ namespace elvetra.Tests
 			Assert.Equal("零元整", d.ToUpper(0m));
 		}
 
-		[Fact]
-		public void M1CardIssuedIsReadBack()
+		[Theory]
+		[InlineData("M1")]
+		[InlineData("M1MH")]
+		public void M1CardIssuedIsReadBackAtTopUp(string reader)
 		{
-			string card = Path.Combine(Dir, "card.m1");
-			File.Delete(card);
-			Assert.Null(new csM1Card(1, 8).ReadCardNumber());
-			Assert.Equal(2, new csM1Card(1, 8).WriteCardNumber("00000001"));
-			File.WriteAllBytes(card, new byte[0]);
-			Assert.Equal(0, new csM1Card(1, 8).WriteCardNumber("00000001"));
-			Assert.Equal("00000001", new csM1Card(1, 8).ReadCardNumber());
-			Assert.Equal(0, new csM1MHCard(1, 8).WriteCardNumber("00000002"));
-			Assert.Equal("00000002", new csM1MHCard(1, 8).ReadCardNumber());
-			File.Delete(card);
+			Setting("CardType", reader);
+			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardClass (类别名称, 类型, 金额, 折扣率, 提成比例, 有效期, 消费提成系数, 发卡积分比例, 充值积分比例) VALUES ('金卡', '储值卡', 1000, 0.8, 0.05, 12, 1, 0.1, 0.1)");
+			fmMain main = Login();
+			main.openCardRegister("M001");
+			var issue = main.MdiChildren.OfType<fmCardRegister>().Single();
+			var kind = Find<MultiColumnCombo>(issue, "mcc_CardClass");
+			kind.DroppedDown = true;
+			kind.Text = "金卡";
+			kind.DroppedDown = false;
+			var box = Find<Vallalia.Common.comCardNumber>(issue, "comCardNumber");
+			box.Focus();
+			box.Text = "00000001";
+			issue.SelectNextControl(box, true, true, true, true);
+
+			Click(issue, "btnSave");
+			Assert.True(Dialogs.Said("卡无法写入，请检查再试！"));
+			Assert.Empty(dBo.ExecSQLQuery("SELECT * FROM ConsumptionCardInfor").Rows);
+
+			File.WriteAllBytes(Path.Combine(Dir, "card.m1"), new byte[0]);
+			Click(issue, "btnSave");
+			Assert.True(Dialogs.Said("已经发卡！"));
+
+			main.openCardFill();
+			var fill = main.MdiChildren.OfType<fmCardFill>().Single();
+			typeof(fmCardFill).GetMethod("comCardNumber_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fill, new object[] { null, null });
+			Assert.Equal("00000001", Find<Vallalia.Common.comCardNumber>(fill, "comCardNumber").CardNumber);
+			Assert.Equal("张丽", Find<EditBox>(fill, "tb_Name").Text);
+			Assert.Equal("1000", Find<Label>(fill, "tb_CareMoneyLeftDisp").Text);
 		}
 
 		[Fact]
-		public void WebcamCaptureGivesImageFile()
+		public void FingerprintEnrolledOnTheMemberIsIdentified()
 		{
-			using (System.Windows.Forms.Control c = new System.Windows.Forms.Control())
+			fmMain main = Login();
+			main.openMemberInforSetting();
+			var f = main.MdiChildren.OfType<fmMemberInforSetting>().Single();
+			Find<EditBox>(f, "tb_Number").Text = "M100";
+			Find<EditBox>(f, "tb_Name").Text = "王敏";
+			bool pressed = false, openAfterAnotherFinger = false;
+			Dialogs.Handle = form =>
 			{
-				WebCamera w = new WebCamera(c.Handle, 120, 90);
-				w.StartWebCam();
-				w.CaptureImage("webcam.bmp");
-				w.CloseWebcam();
-			}
-			using (System.Drawing.Image i = System.Drawing.Image.FromFile("webcam.bmp"))
-				Assert.Equal(new System.Drawing.Size(120, 90), i.Size);
+				if (!(form is fmBeginEnroll))
+					return false;
+				if (!pressed)
+					form.BeginInvoke(new Action(() =>
+					{
+						foreach (string finger in new[] { "王敏 右手食指", "张丽 右手拇指", "王敏 右手食指", "王敏 右手食指" })
+							Press(finger);
+						openAfterAnotherFinger = form.Visible;
+						Press("王敏 右手食指");
+					}));
+				return pressed = true;
+			};
+			Click(f, "btnBeginEnroll");
+			Assert.True(openAfterAnotherFinger);
+			Dialogs.Handle = null;
+			string template = dBo.ExecSQLQuery("SELECT 指纹1 FROM MemberInfor WHERE 顾客编号 = 'M100'").Rows[0][0].ToString();
+			Assert.NotEqual("", template);
+
+			int number = -2;
+			fmIdentification identify = new fmIdentification(new int[] { 0, 1 }, new string[] { "", template });
+			identify.eventEndIdentification += delegate(int n) { number = n; };
+			identify.Show();
+			Press("张丽 右手拇指");
+			Assert.Equal(-2, number);
+			Press("王敏 右手食指");
+			Assert.Equal(1, number);
+		}
+
+		[Fact]
+		public void WebcamCaptureFillsTheMemberPhoto()
+		{
+			fmMain main = Login();
+			main.openMemberInforSetting();
+			var f = main.MdiChildren.OfType<fmMemberInforSetting>().Single();
+			Click(f, "btnCameraPre");
+			Click(f, "btnCapturePre");
+			PictureBox photo = Find<PictureBox>(f, "pictureBox1");
+			Assert.Equal(photo.Size, photo.Image.Size);
 		}
 	}
 }
