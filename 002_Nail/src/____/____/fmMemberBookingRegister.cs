@@ -579,6 +579,7 @@ namespace elvetra
                 {
                     DataRow dr = (DataRow)app.Tag;
                     lb_ID.Text = dr["编号"].ToString();
+                    strMemberNumber = dr["顾客编号"].ToString();
                     tb_MemberName.Text = dr["顾客姓名"].ToString();
                     tb_ServiceName.Text = dr["项目名称"].ToString();
                     tb_Tel.Text = dr["手机号码"].ToString();
@@ -602,7 +603,7 @@ namespace elvetra
             ml.userEnter(csBasicConfig.fmMemberBookingRegister_Text);
 
             mcc_Employee.DataSource = csBasicConfig.dtEmployeeInfor;
-            mcc_Employee.Text = csBasicConfig.strUserName;
+            if (lb_ID.Text == "") mcc_Employee.Text = csBasicConfig.strUserName;
             mcc_MemberInfor.DataSource = csBasicConfig.dtMemberInfor;
             mcc_ServiceItem.DataSource = csBasicConfig.dtItemInfor;
         }

@@ -107,6 +107,10 @@ namespace elvetra
 		private void initMenu()
 		{
 			//顾客
+			addMenuItem(menuMember, "顾客预约", 41, delegate { showForm(new fmMemberBooking()); });
+			addMenuItem(menuMember, "顾客服务记录", 42, delegate { showForm(new fmMemberCareSuggestion()); });
+			addMenuItem(menuMember, "顾客烫发记录", -1, delegate { showForm(new fmMemberWarmHairRecord()); });
+			addMenuItem(menuMember, "顾客染发记录", -1, delegate { showForm(new fmMemberDyeHairRecord()); });
 
 			//收银
 
@@ -251,6 +255,9 @@ namespace elvetra
 		/// <param name="strNumber">记录编号</param>
 		public void openMemberDyeHairRecord(string strNumber)
 		{
+			fmMemberDyeHairRecord fm = new fmMemberDyeHairRecord();
+			fm.setFillData(strNumber);
+			showForm(fm);
 		}
 
 		/// <summary>顾客资料录入</summary>
@@ -262,6 +269,9 @@ namespace elvetra
 		/// <param name="strNumber">记录编号</param>
 		public void openMemberWarmHairRecord(string strNumber)
 		{
+			fmMemberWarmHairRecord fm = new fmMemberWarmHairRecord();
+			fm.setFillData(strNumber);
+			showForm(fm);
 		}
 
 		/// <summary>其他信息设置</summary>
