@@ -1,8 +1,12 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.Schedule;
 using Xunit;
 
@@ -98,6 +102,10 @@ namespace elvetra.Tests
 		public void BookingOfAMemberForAServiceWithAnEmployeeIsOnTheDaysScheduleAndMoves()
 		{
 			DateTime day = DateTime.Today.AddDays(1);
+			string settings = Path.Combine(Application.StartupPath, "BasicSettings.xml");
+			File.WriteAllText(settings, File.ReadAllText(settings)
+				.Replace("<AutoSendBookingMessage>0<", "<AutoSendBookingMessage>1<")
+				.Replace("<AutoSendBookingMessageContent><", "<AutoSendBookingMessageContent>[顾客姓名]预约了[项目名称]<"));
 			var f = Open<fmMemberBooking>("顾客预约");
 			try
 			{
@@ -105,14 +113,15 @@ namespace elvetra.Tests
 				Raise(schedule, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, SlotX, FirstSlotY, 0));
 				schedule.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "新预约").PerformClick();
 				var register = Application.OpenForms.OfType<fmMemberBookingRegister>().Single();
-				Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(register, "mcc_MemberInfor").Value = "M1";
-				Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(register, "mcc_ServiceItem").Value = "S01";
+				Find<MultiColumnCombo>(register, "mcc_MemberInfor").Value = "M1";
+				Find<MultiColumnCombo>(register, "mcc_ServiceItem").Value = "S01";
 				PickIn<fmEmployeeSelect>("E1");
 				Raise(Find<Control>(register, "mcc_Employee"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
 				Find<TextBox>(register, "tb_RoomNumber").Text = "3";
 				Save(register);
 
 				Assert.True(Dialogs.Said("您输入的数据已经保存"));
+				Assert.True(Dialogs.Said("顾客M1预约了烫发 正在发送短信到【顾客M1-13800000001】"));
 				DataTable booked = Rows("SELECT * FROM MemberBooking");
 				Assert.Single(booked.Rows);
 				Assert.Equal(new object[] { "M1", "顾客M1", "烫发", "13800000001", "小丽", "3", "预约" },
@@ -158,6 +167,183 @@ namespace elvetra.Tests
 				Assert.Single(Dialogs.Messages);
 				Assert.Contains("预约到期", Dialogs.Messages[0]);
 				Assert.Contains("[顾客M1]", Dialogs.Messages[0]);
+			}
+			finally { CloseAll(); }
+		}
+
+		/// <summary>Opens a record through the main window (as fmMemberAllInforBrowse does) and gives the screen it shows.</summary>
+		static T OpenRecord<T>(Action<string> open, string number) where T : Form
+		{
+			var before = main.MdiChildren.OfType<T>().ToList();
+			open(number);
+			return main.MdiChildren.OfType<T>().Except(before).Single();
+		}
+
+		[Fact]
+		public void CareSuggestionIsSavedWithThePhotoFromAFileAndTheOneFromTheCamera()
+		{
+			string jpg = Path.Combine(Application.StartupPath, "before.jpg");
+			using (var b = new Bitmap(400, 300))
+			{
+				using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
+				b.Save(jpg, ImageFormat.Jpeg);
+			}
+			var f = Open<fmMemberCareSuggestion>("顾客服务记录");
+			try
+			{
+				Find<MultiColumnCombo>(f, "mcc_MemberInfor").Value = "M1";
+				PickIn<fmServiceItemSelect>("S01");
+				Raise(Find<Control>(f, "mcc_ServiceItem"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+				PickIn<fmEmployeeSelect>("E1");
+				Raise(Find<Control>(f, "mcc_Employee"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+				Find<TextBox>(f, "rb_ParlorCare").Text = "清洁、按摩";
+				Find<TextBox>(f, "rb_HomeCare").Text = "早晚保湿";
+				Find<TextBox>(f, "rb_Previous").Text = "干燥";
+				Find<TextBox>(f, "rb_After").Text = "滋润";
+				// the photo before: from a file chosen in the open dialog (in a folder that exists: Mono's dialog starts in ~/Desktop)
+				Dialogs.Handle = d =>
+				{
+					if (d.GetType().DeclaringType != typeof(CommonDialog)) return false;
+					Raise(All(d).Single(c => c.Text == "Personal"), "OnClick", EventArgs.Empty);
+					All(d).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = jpg;
+					d.AcceptButton.PerformClick();
+					return true;
+				};
+				Raise(Find<PictureBox>(f, "pb_PhotoPre"), "OnClick", EventArgs.Empty);
+				Dialogs.Handle = null;
+				PictureBox before = Find<PictureBox>(f, "pb_PhotoPre");
+				Assert.Equal(before.Size, before.Image.Size);
+				// the photo after: the camera's preview, then the capture
+				Find<Button>(f, "btnCameraAfter").PerformClick();
+				Find<Button>(f, "btnCaptureAfter").PerformClick();
+				Assert.NotNull(Find<PictureBox>(f, "pb_PhotoAfter").Image);
+				Save(f);
+
+				Assert.True(Dialogs.Said("您输入的数据已经保存"));
+				DataRow r = Rows("SELECT * FROM MemberCareSuggestion").Rows.Cast<DataRow>().Single();
+				Assert.Equal(new object[] { "M1", "顾客M1", "烫发", "小丽", "清洁、按摩", "早晚保湿", "干燥", "滋润" },
+					new[] { "顾客编号", "顾客姓名", "项目名称", "美容师", "美容院护理程序", "家居护理程序", "美容前状态", "美容后状态" }.Select(c => r[c]).ToArray());
+				Assert.Equal(DateTime.Today, Convert.ToDateTime(r["日期"]));
+				Assert.Equal(DateTime.Today.AddDays(3), Convert.ToDateTime(r["下次日期"]));
+				using (var photo = Image.FromStream(new MemoryStream((byte[])r["美容前照片"])))
+				{
+					Assert.Equal(before.Size, photo.Size);
+					Assert.Equal(ImageFormat.Jpeg.Guid, photo.RawFormat.Guid);
+				}
+				Assert.NotEmpty((byte[])r["美容后照片"]);
+			}
+			finally { CloseAll(); }
+		}
+
+		static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control x in All(c)) yield return x;
+			}
+		}
+
+		[Fact]
+		public void PermRecordIsSavedAndOpensAgainThroughTheMainWindow()
+		{
+			var f = Open<fmMemberWarmHairRecord>("顾客烫发记录");
+			try
+			{
+				Find<MultiColumnCombo>(f, "mcc_MemberInfor").Value = "M1";
+				Find<MultiColumnCombo>(f, "mcc_Beautician").Text = "小丽";
+				foreach (string cb in new[] { "cb01", "cb06", "cb13", "cb16", "cb05" })
+					Find<CheckBox>(f, cb).Checked = true;
+				Find<TextBox>(f, "tb05").Text = "自然卷";
+				Find<TextBox>(f, "rb04").Text = "温和型";
+				Find<TextBox>(f, "tb20").Text = "15";
+				Find<TextBox>(f, "tb23").Text = "40";
+				Save(f);
+
+				Assert.True(Dialogs.Said("您输入的数据已经保存"));
+				DataRow r = Rows("SELECT * FROM WarmHairRecord").Rows.Cast<DataRow>().Single();
+				Assert.Equal(new object[] { "M1", "顾客M1", "小丽", "True", "False", "自然卷", "True", "True", "True", "温和型" },
+					new[] { "顾客编号", "顾客姓名", "卷发员", "吹风饰发", "自然干", "希望效果其他", "中等至粗", "短过十", "柔", "烫发剂" }.Select(c => r[c]).ToArray());
+				Assert.Equal(15.0, Convert.ToDouble(r["Climazon"]));
+				Assert.Equal(40.0, Convert.ToDouble(r["总停放时间"]));
+				Assert.Equal(DateTime.Today, Convert.ToDateTime(r["日期"]));
+
+				var shown = OpenRecord<fmMemberWarmHairRecord>(main.openMemberWarmHairRecord, r["编号"].ToString());
+				Assert.Equal("顾客M1", Find<Label>(shown, "tb_MemberName").Text);
+				Assert.Equal("小丽", Find<MultiColumnCombo>(shown, "mcc_Beautician").Text);
+				Assert.True(Find<CheckBox>(shown, "cb01").Checked);
+				Assert.False(Find<CheckBox>(shown, "cb02").Checked);
+				Assert.True(Find<CheckBox>(shown, "cb05").Checked);
+				Assert.Equal("自然卷", Find<TextBox>(shown, "tb05").Text);
+				Assert.Equal("15", Find<TextBox>(shown, "tb20").Text);
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void DyeRecordIsSavedAndOpensAgainThroughTheMainWindow()
+		{
+			var f = Open<fmMemberDyeHairRecord>("顾客染发记录");
+			try
+			{
+				Find<MultiColumnCombo>(f, "mcc_MemberInfor").Value = "M1";
+				Find<MultiColumnCombo>(f, "mcc_Beautician").Text = "小丽";
+				Find<TextBox>(f, "tb01").Text = "5度";
+				Find<TextBox>(f, "tb04").Text = "30%";
+				foreach (string cb in new[] { "cb08", "cb15", "cb17" })
+					Find<CheckBox>(f, cb).Checked = true;
+				Find<TextBox>(f, "tb17").Text = "挑染";
+				Find<TextBox>(f, "tb20").Text = "6/0";
+				Find<TextBox>(f, "tb23").Text = "30";
+				Find<TextBox>(f, "tb28").Text = "6";
+				Find<TextBox>(f, "rb02").Text = "护色洗发水";
+				Save(f);
+
+				Assert.True(Dialogs.Said("您输入的数据已经保存"));
+				DataRow r = Rows("SELECT * FROM DyeHairRecord").Rows.Cast<DataRow>().Single();
+				Assert.Equal(new object[] { "M1", "顾客M1", "小丽", "5度", "30%", "False", "True", "True", "挑染", "6/0", "护色洗发水" },
+					new[] { "顾客编号", "顾客姓名", "涂放员", "头发色度", "白发成份", "半永久", "氧化性半永久", "一次涂放", "染发技巧其他", "颜色一", "染后护理" }.Select(c => r[c]).ToArray());
+				Assert.Equal(new[] { 30, 6, 0 }, new[] { "份量一", "双氧水百分比", "份量二" }.Select(c => Convert.ToInt32(r[c])).ToArray());
+				Assert.Equal(DateTime.Today, Convert.ToDateTime(r["日期"]));
+
+				var shown = OpenRecord<fmMemberDyeHairRecord>(main.openMemberDyeHairRecord, r["编号"].ToString());
+				Assert.Equal("顾客M1", Find<Label>(shown, "tb_MemberName").Text);
+				Assert.Equal("5度", Find<TextBox>(shown, "tb01").Text);
+				Assert.True(Find<CheckBox>(shown, "cb08").Checked);
+				Assert.False(Find<CheckBox>(shown, "cb07").Checked);
+				Assert.True(Find<CheckBox>(shown, "cb17").Checked);
+				Assert.Equal("挑染", Find<TextBox>(shown, "tb17").Text);
+				Assert.Equal("30", Find<TextBox>(shown, "tb23").Text);
+				Assert.Equal("护色洗发水", Find<TextBox>(shown, "rb02").Text);
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void WithNoMemberChosenNothingIsSaved()
+		{
+			var f = Open<fmMemberBooking>("顾客预约");
+			try
+			{
+				Schedule schedule = ShowDay(f, DateTime.Today.AddDays(1));
+				Raise(schedule, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, SlotX, FirstSlotY, 0));
+				schedule.ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "新预约").PerformClick();
+				Save(Application.OpenForms.OfType<fmMemberBookingRegister>().Single());
+				Assert.Single(Dialogs.Messages);
+				Assert.True(Dialogs.Said("顾客姓名不能为空！"));
+				Assert.Empty(schedule.Appointments);
+
+				foreach (string title in new[] { "顾客服务记录", "顾客烫发记录", "顾客染发记录" })
+				{
+					Dialogs.Reset();
+					var menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "顾客(&C)");
+					menu.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == title).PerformClick();
+					Save(main.ActiveMdiChild);
+					Assert.Single(Dialogs.Messages);
+					Assert.True(Dialogs.Said("顾客姓名不能为空！"), title);
+				}
+				foreach (string table in new[] { "MemberBooking", "MemberCareSuggestion", "WarmHairRecord", "DyeHairRecord" })
+					Assert.Empty(Rows("SELECT * FROM " + table).Rows);
 			}
 			finally { CloseAll(); }
 		}
