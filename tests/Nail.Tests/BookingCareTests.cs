@@ -146,6 +146,7 @@ namespace elvetra.Tests
 				Assert.Equal(day.AddHours(10.5), schedule.Appointments.Single().StartTime);
 				ShowDay(f, day);
 				Assert.Equal(day.AddHours(10.5), schedule.Appointments.Single().StartTime);
+				Assert.Equal("小丽", Grid(Browse("tp_Br"), "gridEXBr").Rows.Cast<DataRow>().Single()["预约员工"]);
 			}
 			finally { CloseAll(); }
 		}
@@ -171,7 +172,27 @@ namespace elvetra.Tests
 			finally { CloseAll(); }
 		}
 
-		/// <summary>Opens a record through the main window (as fmMemberAllInforBrowse does) and gives the screen it shows.</summary>
+		/// <summary>The member's records as fmMemberAllInforBrowse (顾客资料查看) shows them: find, click the member, choose the tab.</summary>
+		static fmMemberAllInforBrowse Browse(string tab)
+		{
+			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "顾客(&C)")
+				.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == "顾客资料查看").PerformClick();
+			var b = main.MdiChildren.OfType<fmMemberAllInforBrowse>().Last();
+			Find<RadioButton>(b, "chb_All").Checked = true;
+			Find<Button>(b, "btn_Find").PerformClick();
+			Raise(Find<Control>(b, "gridEX1"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+			var tabs = Find<Janus.Windows.UI.Tab.UITab>(b, "tabControl1");
+			tabs.SelectedTab = Find<Janus.Windows.UI.Tab.UITabPage>(b, tab);
+			return b;
+		}
+
+		static DataTable Grid(Control f, string grid)
+		{
+			return (DataTable)Find<Janus.Windows.GridEX.GridEX>(f, grid).DataSource;
+		}
+
+		/// <summary>Opens a record through fmMain.openMemberWarmHairRecord/openMemberDyeHairRecord, as fmMemberAllInforBrowse's 查看 buttons do
+		/// (their 美发资料 tab is hidden: TabVisible false) and gives the screen shown.</summary>
 		static T OpenRecord<T>(Action<string> open, string number) where T : Form
 		{
 			var before = main.MdiChildren.OfType<T>().ToList();
@@ -180,7 +201,7 @@ namespace elvetra.Tests
 		}
 
 		[Fact]
-		public void CareSuggestionIsSavedWithThePhotoFromAFileAndTheOneFromTheCamera()
+		public void CareSuggestionIsSavedWithThePhotoFromAFileAndTheOneFromTheCameraAndSeenInTheMembersRecords()
 		{
 			string jpg = Path.Combine(Application.StartupPath, "before.jpg");
 			using (var b = new Bitmap(400, 300))
@@ -231,6 +252,7 @@ namespace elvetra.Tests
 					Assert.Equal(ImageFormat.Jpeg.Guid, photo.RawFormat.Guid);
 				}
 				Assert.NotEmpty((byte[])r["美容后照片"]);
+				Assert.Equal("清洁、按摩", Grid(Browse("tp_Cr"), "gridEXCc").Rows.Cast<DataRow>().Single()["美容院护理程序"]);
 			}
 			finally { CloseAll(); }
 		}
