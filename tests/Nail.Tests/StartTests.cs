@@ -99,6 +99,20 @@ namespace elvetra.Tests
 		}
 
 		[Fact]
+		public void MainWindowOpensTheWindowTheSettingsChoose()
+		{
+			string file = Path.Combine(Application.StartupPath, "BasicSettings.xml");
+			File.WriteAllText(file, File.ReadAllText(file).Replace("<AutoMind>0</AutoMind>", "<AutoMind>5</AutoMind>"));
+			Login("1234");
+			try
+			{
+				fmMain main = Application.OpenForms.OfType<fmMain>().Single();
+				Assert.Single(main.MdiChildren.OfType<fmCardFlow>());
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
 		public void SecondStartFindsTheFirstInstance()
 		{
 			string id = "NailTest" + Guid.NewGuid().ToString("N");

@@ -16,7 +16,7 @@ namespace elvetra.Tests
 	/// any csDataBaseOperator or form is made (not from a field initializer, which runs earlier).
 	/// It drops SQLite's pooled connections, deletes the data file App.config's DataSource names under
 	/// Application.StartupPath (the OleDb replacement makes it again from Nail.schema.sql at the next
-	/// Open: seed rows only, operator admin with an empty password) and puts back the shipped BasicSettings.xml.
+	/// Open: seed rows only, operator admin with password 1234) and puts back the shipped BasicSettings.xml.
 	/// First use also makes the test output folder the program's folder, as when Nail.exe runs there:
 	/// Application.StartupPath (Mono reads it from the process's argv[0], the SDK's test host) and the
 	/// current directory (pic/, cur/ are read relative to it).

@@ -226,6 +226,20 @@ namespace elvetra
 			lbUser.Text = "操作员：" + csBasicConfig.strUserName + "  仓库：" + csBasicConfig.strUserStock;
 			lbCompany.Text = csBasicConfig.strCompanyName;
 			lbVersion.Text = strVersion;
+
+			//登录后自动打开基本数据设置中选定的窗口（AutoMind：0不打开，1基本数据设置，2短信提醒，3消费开单，4顾客预约，5顾客消费流程，6产品库存流程），有权限时才打开
+			int iMind = ml.stringToInt(ml.getBasicSettingValue("AutoMind"));
+			int[] iPower = { -1, 0, -1, 20, 41, -1, -1 };
+			if (iMind < 1 || iMind >= iPower.Length || (iPower[iMind] >= 0 && csBasicConfig.strUserPower.Substring(iPower[iMind], 1) != "1")) return;
+			switch (iMind)
+			{
+				case 1: showForm(new fmBasicDataSetting()); break;
+				case 2: showForm(new fmSmsAlarm(this)); break;
+				case 3: openServiceReceipt(); break;
+				case 4: showForm(new fmMemberBooking()); break;
+				case 5: showForm(new fmCardFlow(this)); break;
+				case 6: showForm(new fmStockFlow(this)); break;
+			}
 		}
 
 		private void fmMain_FormClosed(object sender, FormClosedEventArgs e)
