@@ -155,6 +155,30 @@ namespace elvetra.Tests
 			Assert.Equal(1, number);
 		}
 
+		/// <summary>Rings the stand-in caller-ID line with a number; the call window the main window opened.</summary>
+		static fmMemberCall Ring(string number)
+		{
+			string file = Path.Combine(Dir, "ring.txt");
+			File.WriteAllText(file, number);
+			Pump(() => !File.Exists(file));
+			return Application.OpenForms.OfType<fmMemberCall>().Last();
+		}
+
+		[Fact]
+		public void RingingLineShowsTheCallingMember()
+		{
+			Setting("CallDevice", "1");
+			Login();
+			fmMemberCall call = Ring("13912345678");
+			Assert.Equal("电话：13912345678", call.Text);
+			Assert.Equal("M001", Find<EditBox>(call, "tb_Number").Text);
+			Assert.Equal("张丽", Find<EditBox>(call, "tb_Name").Text);
+
+			call = Ring("02087654321");
+			Assert.Equal("电话：02087654321", call.Text);
+			Assert.Equal("", Find<EditBox>(call, "tb_Number").Text);
+		}
+
 		[Fact]
 		public void WebcamCaptureFillsTheMemberPhoto()
 		{

@@ -28,6 +28,8 @@ namespace elvetra
 		private ToolStripStatusLabel lbCompany;
 		private ToolStripStatusLabel lbVersion;
 		private fmSmsManage fmSms;         //短信管理窗体（自动提醒等窗体往其中加短信）
+		private uint hCallDevice;          //来电显示盒（CSM）
+		private Timer timerCall = new Timer();
 
 		/// <summary>
 		/// 构造函数
@@ -227,6 +229,17 @@ namespace elvetra
 			lbCompany.Text = csBasicConfig.strCompanyName;
 			lbVersion.Text = strVersion;
 
+			//基本数据设置中使用来电显示时，在找到设备的串口上打开来电显示盒，来电时显示该号码的顾客
+			if (ml.stringToInt(ml.getBasicSettingValue("CallDevice")) == 1)
+			{
+				hCallDevice = CSM.Device.Create();
+				for (byte i = 1; i < 10; i++)
+					if (CSM.Device.TestComm(hCallDevice, i) == CSM.Constant.CSM_SUCCEEDED && CSM.Device.Open(hCallDevice, i) == CSM.Constant.CSM_SUCCEEDED)
+						break;
+				timerCall.Tick += new EventHandler(this.timerCall_Tick);
+				timerCall.Start();
+			}
+
 			//登录后自动打开基本数据设置中选定的窗口（AutoMind：0不打开，1基本数据设置，2短信提醒，3消费开单，4顾客预约，5顾客消费流程，6产品库存流程），有权限时才打开
 			int iMind = ml.stringToInt(ml.getBasicSettingValue("AutoMind"));
 			int[] iPower = { -1, 0, -1, 20, 41, -1, -1 };
@@ -240,6 +253,17 @@ namespace elvetra
 				case 5: showForm(new fmCardFlow(this)); break;
 				case 6: showForm(new fmStockFlow(this)); break;
 			}
+		}
+
+		/// <summary>
+		/// 接收来电显示盒的事件：来电时显示顾客来电窗口
+		/// </summary>
+		private void timerCall_Tick(object sender, EventArgs e)
+		{
+			CSM.Event ev;
+			CSM.Device.GetEvent(hCallDevice, out ev);
+			if (ev.code == CSM.Constant.CSM_EVENT_CALLIN)
+				new fmMemberCall(ev.data).Show();
 		}
 
 		private void fmMain_FormClosed(object sender, FormClosedEventArgs e)

@@ -783,7 +783,7 @@ namespace elvetra
 			SetMemberInfor(strPhone);
 			//声音提示
 			if(strPhone.Length>0)
-				csPlaySound.PlayWav(Application.StartupPath+"\\sound\\call.wav");
+				csPlaySound.PlayWav(Application.StartupPath+"/sound/call.wav");
 		}
 
 		private void lbClose_Click(object sender, System.EventArgs e)
@@ -798,7 +798,7 @@ namespace elvetra
 			
 			//播放来电号码
 			if((iCount>3)&&((iCount-4)<strPhone.Length))
-				csPlaySound.PlayWav(Application.StartupPath+"\\sound\\"+strPhone.Substring(iCount-4,1)+".wav");
+				csPlaySound.PlayWav(Application.StartupPath+"/sound/"+strPhone.Substring(iCount-4,1)+".wav");
 			if(iCount>60)
 			{
 				timer1.Enabled=false;
