@@ -2,6 +2,7 @@ namespace elvetra
 {
     using Janus.Windows.CalendarCombo;
     using Janus.Windows.EditControls;
+    using ComboStyle = Janus.Windows.EditControls.ComboStyle;
     using Janus.Windows.GridEX;
     using Janus.Windows.GridEX.EditControls;
     using Janus.Windows.UI;
@@ -140,7 +141,7 @@ namespace elvetra
             this.label3.TabIndex = 0x19e;
             this.label3.Text = "单据类型：";
             this.label3.TextAlign = ContentAlignment.MiddleRight;
-            this.cb_Type.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
+            this.cb_Type.ComboStyle = ComboStyle.DropDownList;
             item.FormatStyle.Alpha = 0;
             item.Text = "所有单据";
             item2.FormatStyle.Alpha = 0;
@@ -252,7 +253,7 @@ namespace elvetra
             this.dt_From.TabIndex = 0x1e2;
             this.dt_From.Value = new DateTime(0x7d5, 6, 0x17, 0, 0, 0, 0);
             this.dt_From.VisualStyle = Janus.Windows.CalendarCombo.VisualStyle.Office2007;
-            this.cb_Stock.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
+            this.cb_Stock.ComboStyle = ComboStyle.DropDownList;
             this.cb_Stock.Location = new Point(0x1a8, 0x10);
             this.cb_Stock.Name = "cb_Stock";
             this.cb_Stock.Size = new Size(0x70, 0x15);

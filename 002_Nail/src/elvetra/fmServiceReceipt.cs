@@ -1329,9 +1329,7 @@ namespace elvetra
 					foreach (DataRow drTimes in dtCardTimes.Select("名称 ='" + SqlText(dr["项目名称"].ToString()) + "'"))
 						drTimes["次数"] = SqlNumber(drTimes["次数"].ToString()) - SqlNumber(dr["项目次数"].ToString());
 
-				if (ml.iManualReceiptBillNumber == 1)
-				{ }
-				else
+				if (ml.iManualReceiptBillNumber != 1)
 					ml.UpdateBillNumber(strBillNumber, "收银单");
 
 				//销售减库存（按库存金额出库）

@@ -2,6 +2,8 @@ namespace elvetra
 {
     using Vallalia.UICtrols.MemberCareCard;
     using Janus.Windows.EditControls;
+    using FrameStyle = Janus.Windows.EditControls.FrameStyle;
+    using BorderStyle = System.Windows.Forms.BorderStyle;
     using Janus.Windows.GridEX;
     using System;
     using System.ComponentModel;
@@ -245,7 +247,7 @@ namespace elvetra
             base.SuspendLayout();
             this.uiGroupBox1.BackColor = Color.WhiteSmoke;
             this.uiGroupBox1.Controls.Add(this.btnExit);
-            this.uiGroupBox1.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
+            this.uiGroupBox1.FrameStyle = FrameStyle.None;
             this.uiGroupBox1.Location = new Point(0, 0x255);
             this.uiGroupBox1.Name = "uiGroupBox1";
             this.uiGroupBox1.Size = new Size(0x33a, 40);
@@ -265,7 +267,7 @@ namespace elvetra
             this.uiGroupBox2.BackColor = Color.WhiteSmoke;
             this.uiGroupBox2.Controls.Add(this.uiTab2);
             this.uiGroupBox2.Dock = DockStyle.Fill;
-            this.uiGroupBox2.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
+            this.uiGroupBox2.FrameStyle = FrameStyle.None;
             this.uiGroupBox2.Location = new Point(0, 0x58);
             this.uiGroupBox2.Name = "uiGroupBox2";
             this.uiGroupBox2.Size = new Size(0x33a, 0x225);
@@ -431,7 +433,7 @@ namespace elvetra
             this.uiGroupBox3.Controls.Add(this.lbCardNumber);
             this.uiGroupBox3.Controls.Add(this.label4);
             this.uiGroupBox3.Dock = DockStyle.Top;
-            this.uiGroupBox3.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
+            this.uiGroupBox3.FrameStyle = FrameStyle.None;
             this.uiGroupBox3.Location = new Point(0, 0x23);
             this.uiGroupBox3.Name = "uiGroupBox3";
             this.uiGroupBox3.Size = new Size(0x33a, 0x35);
@@ -489,7 +491,7 @@ namespace elvetra
             this.label4.Text = "查看的卡号是：";
             this.label4.TextAlign = ContentAlignment.MiddleCenter;
             this.lb_Caption.BackColor = Color.SteelBlue;
-            this.lb_Caption.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lb_Caption.BorderStyle = BorderStyle.Fixed3D;
             this.lb_Caption.Dock = DockStyle.Top;
             this.lb_Caption.FlatStyle = FlatStyle.Flat;
             this.lb_Caption.Font = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x86);

@@ -14,9 +14,6 @@ namespace elvetra
 		private SerialPort serialPort = new SerialPort();
 		private int iCardNumberLenth = 8;
 
-		public csICCard()
-		{
-		}
 		public csICCard(int port, int lenth)
 		{
 			serialPort.PortName = this.GetPortByNumber(port);

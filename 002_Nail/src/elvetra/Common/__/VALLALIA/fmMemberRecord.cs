@@ -2,6 +2,7 @@ namespace elvetra
 {
     using Janus.Windows.CalendarCombo;
     using Janus.Windows.EditControls;
+    using TextAlignment = Janus.Windows.GridEX.TextAlignment;
     using Janus.Windows.GridEX;
     using Janus.Windows.GridEX.EditControls;
     using System;
@@ -127,7 +128,7 @@ namespace elvetra
             this.tb_Name.ReadOnly = true;
             this.tb_Name.Size = new Size(80, 0x15);
             this.tb_Name.TabIndex = 0xb1;
-            this.tb_Name.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Name.TextAlignment = TextAlignment.Center;
             this.tb_Name.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.dt_Birthday.BindableValue = new DateTime(0x7d6, 9, 5, 0, 0, 0, 0);
             this.dt_Birthday.DropDownCalendar.Location = new Point(15, 0x23);
@@ -181,7 +182,7 @@ namespace elvetra
             this.tb_Email.ReadOnly = true;
             this.tb_Email.Size = new Size(0x180, 0x15);
             this.tb_Email.TabIndex = 0xb9;
-            this.tb_Email.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Email.TextAlignment = TextAlignment.Center;
             this.tb_Email.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_PostNumber.AutoScrollMargin = new Size(0, 0);
             this.tb_PostNumber.AutoScrollMinSize = new Size(0, 0);
@@ -192,7 +193,7 @@ namespace elvetra
             this.tb_PostNumber.ReadOnly = true;
             this.tb_PostNumber.Size = new Size(0x70, 0x15);
             this.tb_PostNumber.TabIndex = 0xb8;
-            this.tb_PostNumber.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_PostNumber.TextAlignment = TextAlignment.Center;
             this.tb_PostNumber.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.label30.AutoSize = true;
             this.label30.BackColor = Color.Transparent;
@@ -211,7 +212,7 @@ namespace elvetra
             this.tb_Address.ReadOnly = true;
             this.tb_Address.Size = new Size(0x180, 0x15);
             this.tb_Address.TabIndex = 0xb7;
-            this.tb_Address.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Address.TextAlignment = TextAlignment.Center;
             this.tb_Address.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_Company.AutoScrollMargin = new Size(0, 0);
             this.tb_Company.AutoScrollMinSize = new Size(0, 0);
@@ -222,7 +223,7 @@ namespace elvetra
             this.tb_Company.ReadOnly = true;
             this.tb_Company.Size = new Size(0x70, 0x15);
             this.tb_Company.TabIndex = 0xba;
-            this.tb_Company.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Company.TextAlignment = TextAlignment.Center;
             this.tb_Company.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_Company.Click += new EventHandler(this.tb_Company_Click);
             this.tb_CertificateNumber.AutoScrollMargin = new Size(0, 0);
@@ -234,7 +235,7 @@ namespace elvetra
             this.tb_CertificateNumber.ReadOnly = true;
             this.tb_CertificateNumber.Size = new Size(0x70, 0x15);
             this.tb_CertificateNumber.TabIndex = 0xb3;
-            this.tb_CertificateNumber.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_CertificateNumber.TextAlignment = TextAlignment.Center;
             this.tb_CertificateNumber.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_MobilePhone.AutoScrollMargin = new Size(0, 0);
             this.tb_MobilePhone.AutoScrollMinSize = new Size(0, 0);
@@ -246,7 +247,7 @@ namespace elvetra
             this.tb_MobilePhone.ReadOnly = true;
             this.tb_MobilePhone.Size = new Size(0x98, 0x15);
             this.tb_MobilePhone.TabIndex = 0xb5;
-            this.tb_MobilePhone.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_MobilePhone.TextAlignment = TextAlignment.Center;
             this.tb_MobilePhone.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_Telephone.AutoScrollMargin = new Size(0, 0);
             this.tb_Telephone.AutoScrollMinSize = new Size(0, 0);
@@ -258,7 +259,7 @@ namespace elvetra
             this.tb_Telephone.ReadOnly = true;
             this.tb_Telephone.Size = new Size(0xa8, 0x15);
             this.tb_Telephone.TabIndex = 0xb4;
-            this.tb_Telephone.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Telephone.TextAlignment = TextAlignment.Center;
             this.tb_Telephone.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.label17.AutoSize = true;
             this.label17.BackColor = Color.Transparent;
@@ -278,7 +279,7 @@ namespace elvetra
             this.tb_Number.ReadOnly = true;
             this.tb_Number.Size = new Size(0x60, 0x15);
             this.tb_Number.TabIndex = 0xb0;
-            this.tb_Number.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Number.TextAlignment = TextAlignment.Center;
             this.tb_Number.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.label16.AutoSize = true;
             this.label16.BackColor = Color.Transparent;
@@ -436,7 +437,7 @@ namespace elvetra
             this.tb_Memo.Name = "tb_Memo";
             this.tb_Memo.Size = new Size(0x240, 0x30);
             this.tb_Memo.TabIndex = 0xd1;
-            this.tb_Memo.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Memo.TextAlignment = TextAlignment.Center;
             this.tb_Memo.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_Sex.AutoScrollMargin = new Size(0, 0);
             this.tb_Sex.AutoScrollMinSize = new Size(0, 0);
@@ -448,7 +449,7 @@ namespace elvetra
             this.tb_Sex.ReadOnly = true;
             this.tb_Sex.Size = new Size(0x40, 0x15);
             this.tb_Sex.TabIndex = 0xd0;
-            this.tb_Sex.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Sex.TextAlignment = TextAlignment.Center;
             this.tb_Sex.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_Child.AutoScrollMargin = new Size(0, 0);
             this.tb_Child.AutoScrollMinSize = new Size(0, 0);
@@ -459,7 +460,7 @@ namespace elvetra
             this.tb_Child.Name = "tb_Child";
             this.tb_Child.Size = new Size(0x40, 0x15);
             this.tb_Child.TabIndex = 0xcf;
-            this.tb_Child.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_Child.TextAlignment = TextAlignment.Center;
             this.tb_Child.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.tb_MemberClass.AutoScrollMargin = new Size(0, 0);
             this.tb_MemberClass.AutoScrollMinSize = new Size(0, 0);
@@ -471,7 +472,7 @@ namespace elvetra
             this.tb_MemberClass.ReadOnly = true;
             this.tb_MemberClass.Size = new Size(0x70, 0x15);
             this.tb_MemberClass.TabIndex = 0xce;
-            this.tb_MemberClass.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            this.tb_MemberClass.TextAlignment = TextAlignment.Center;
             this.tb_MemberClass.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.label32.Location = new Point(0, 0);
             this.label32.Name = "label32";
