@@ -23,7 +23,7 @@ namespace System.Data.OleDb
 	internal static class JetSql
 	{
 		static readonly string[] Comparisons = { "=", "<>", "<", ">", "<=", ">=", "!=" };
-		static readonly string[] DateFunctions = { "now", "date", "dateadd", "datevalue", "cdate" };
+		static readonly string[] DateFunctions = { "now", "date", "dateadd", "datevalue" };
 		static readonly string[] Renamed = { "now", "date", "dateadd", "datediff", "datepart", "datevalue", "format", "round" };
 
 		/// <summary>Splits SQL text into tokens.</summary>
@@ -347,7 +347,7 @@ namespace System.Data.OleDb
 				int last = p;
 				if (p + 1 < tk.Count && Op(tk[p + 1], "("))
 					while (last < tk.Count - 1 && !Op(tk[last], ")")) last++;
-				if (jet == "COUNTER" || jet == "AUTOINCREMENT")
+				if (jet == "COUNTER")
 				{
 					for (int q = p + 1; q <= last; q++) tk[q].T = "";
 					if (last + 2 < tk.Count && Is(tk[last + 1], "PRIMARY") && Is(tk[last + 2], "KEY")) tk[last + 1].T = tk[last + 2].T = "";
@@ -360,23 +360,21 @@ namespace System.Data.OleDb
 		}
 	}
 
-	/// <summary>Jet column types, their SQLite declared types and the .NET types Jet hands back.</summary>
+	/// <summary>The Jet column types the schema and the program declare, their SQLite declared types and the .NET types Jet hands back.</summary>
 	internal static class JetTypes
 	{
 		internal static string SqliteType(string jet)
 		{
 			switch (jet)
 			{
-				case "COUNTER": case "AUTOINCREMENT": case "INT": case "INTEGER": case "LONG": case "SMALLINT": case "SHORT": case "BYTE":
-					return "INTEGER";
+				case "COUNTER": case "INT": case "INTEGER": return "INTEGER";
 				case "SINGLE": case "REAL": return "REAL";
-				case "DOUBLE": case "FLOAT": return "DOUBLE";
-				case "DECIMAL": case "NUMERIC": case "CURRENCY": case "MONEY": return "DECIMAL";
-				case "BIT": case "YESNO": case "LOGICAL": case "BOOLEAN": return "BIT";
-				case "DATETIME": case "DATE": case "TIME": return "DATETIME";
-				case "TEXT": case "VARCHAR": case "CHAR": case "NVARCHAR": case "STRING": return "TEXT";
-				case "MEMO": case "LONGTEXT": case "NOTE": return "LONGTEXT";
-				case "OLEOBJECT": case "LONGBINARY": case "IMAGE": case "BINARY": case "BLOB": return "BLOB";
+				case "DECIMAL": return "DECIMAL";
+				case "BIT": return "BIT";
+				case "DATETIME": return "DATETIME";
+				case "TEXT": return "TEXT";
+				case "MEMO": case "LONGTEXT": return "LONGTEXT";
+				case "OLEOBJECT": case "BLOB": return "BLOB";
 			}
 			return null;
 		}
@@ -391,7 +389,6 @@ namespace System.Data.OleDb
 			{
 				case "INTEGER": return typeof(int);
 				case "REAL": return typeof(float);
-				case "DOUBLE": return typeof(double);
 				case "DECIMAL": return typeof(decimal);
 				case "BIT": return typeof(bool);
 				case "DATETIME": return typeof(DateTime);

@@ -4,7 +4,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-	public sealed class OleDbCommand : IDisposable
+	public sealed class OleDbCommand
 	{
 		public OleDbCommand(string commandText, OleDbConnection connection)
 		{
@@ -21,7 +21,6 @@ namespace System.Data.OleDb
 		/// <summary>Runs the statement; the number of rows changed.</summary>
 		public int ExecuteNonQuery()
 		{
-			if (Connection == null) throw new InvalidOperationException("ExecuteNonQuery: Connection property has not been initialized.");
 			try
 			{
 				using (SqliteCommand cmd = Connection.Command(CommandText, Transaction))
@@ -37,10 +36,6 @@ namespace System.Data.OleDb
 				if (s.StartsWith("CREATE") || s.StartsWith("ALTER") || s.StartsWith("DROP") || (s.StartsWith("SELECT") && s.Contains(" INTO ")))
 					Connection.SchemaChanged();
 			}
-		}
-
-		public void Dispose()
-		{
 		}
 	}
 }

@@ -8,18 +8,11 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-	public sealed class OleDbCommandBuilder : IDisposable
+	public sealed class OleDbCommandBuilder
 	{
 		public OleDbCommandBuilder(OleDbDataAdapter adapter)
 		{
-			DataAdapter = adapter;
 			adapter.Builder = this;
-		}
-
-		public OleDbDataAdapter DataAdapter { get; private set; }
-
-		public void Dispose()
-		{
 		}
 
 		internal int Save(OleDbConnection connection, string select, DataTable dt)

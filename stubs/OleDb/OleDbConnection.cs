@@ -8,11 +8,10 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-	public sealed class OleDbConnection : IDisposable
+	public sealed class OleDbConnection
 	{
 		static readonly object gate = new object();
 		static readonly Dictionary<string, JetSchema> schemas = new Dictionary<string, JetSchema>();
-		string connectionString;
 		string dataSource;
 		internal SqliteConnection Inner;
 
@@ -23,36 +22,20 @@ namespace System.Data.OleDb
 				SqliteFunction.RegisterFunction(t);
 		}
 
+		/// <summary>The Jet connection string; only Data Source is used (its \ read as /).</summary>
 		public OleDbConnection(string connectionString)
 		{
-			ConnectionString = connectionString;
-		}
-
-		/// <summary>The Jet connection string; only Data Source is used (its \ read as /).</summary>
-		public string ConnectionString
-		{
-			get { return connectionString; }
-			set
+			foreach (string part in (connectionString ?? "").Split(';'))
 			{
-				connectionString = value;
-				dataSource = null;
-				foreach (string part in (value ?? "").Split(';'))
-				{
-					int eq = part.IndexOf('=');
-					if (eq > 0 && part.Substring(0, eq).Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
-						dataSource = part.Substring(eq + 1).Trim().Replace('\\', Path.DirectorySeparatorChar);
-				}
+				int eq = part.IndexOf('=');
+				if (eq > 0 && part.Substring(0, eq).Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
+					dataSource = part.Substring(eq + 1).Trim().Replace('\\', Path.DirectorySeparatorChar);
 			}
 		}
 
 		public string DataSource
 		{
 			get { return dataSource; }
-		}
-
-		public ConnectionState State
-		{
-			get { return Inner == null ? ConnectionState.Closed : ConnectionState.Open; }
 		}
 
 		public void Open()
@@ -80,11 +63,6 @@ namespace System.Data.OleDb
 			Inner = null;
 		}
 
-		public void Dispose()
-		{
-			Close();
-		}
-
 		public OleDbTransaction BeginTransaction()
 		{
 			if (Inner == null) throw new InvalidOperationException("BeginTransaction requires an open and available Connection.");
@@ -96,32 +74,21 @@ namespace System.Data.OleDb
 			return new OleDbCommand(null, this);
 		}
 
-		/// <summary>Tables: TABLE_NAME of the user tables; Columns: TABLE_NAME, COLUMN_NAME (restriction 2 = table name).</summary>
+		/// <summary>Tables: TABLE_NAME of the user tables; Columns: COLUMN_NAME of each column (restriction 2 = table name).</summary>
 		public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
 		{
 			if (Inner == null) throw new InvalidOperationException("GetOleDbSchemaTable requires an open and available Connection.");
 			string table = restrictions != null && restrictions.Length > 2 ? restrictions[2] as string : null;
 			JetSchema s = JetSchema.Load(Inner);
-			var dt = new DataTable(schema == OleDbSchemaGuid.Tables ? "Tables" : "Columns");
+			var dt = new DataTable();
 			dt.Columns.Add("TABLE_NAME", typeof(string));
-			if (schema == OleDbSchemaGuid.Tables)
-			{
-				dt.Columns.Add("TABLE_TYPE", typeof(string));
-				foreach (string t in s.Tables)
-					if (table == null || t.Equals(table, StringComparison.OrdinalIgnoreCase)) dt.Rows.Add(t, "TABLE");
-			}
-			else if (schema == OleDbSchemaGuid.Columns)
-			{
-				dt.Columns.Add("COLUMN_NAME", typeof(string));
-				dt.Columns.Add("ORDINAL_POSITION", typeof(long));
-				foreach (string t in s.Tables)
-					if (table == null || t.Equals(table, StringComparison.OrdinalIgnoreCase))
-					{
-						List<string> names = s.ColumnNames(t);
-						for (int i = 0; i < names.Count; i++) dt.Rows.Add(t, names[i], (long)(i + 1));
-					}
-			}
-			else throw new ArgumentException("The schema " + schema + " is not supported.");
+			dt.Columns.Add("COLUMN_NAME", typeof(string));
+			foreach (string t in s.Tables)
+				if (table == null || t.Equals(table, StringComparison.OrdinalIgnoreCase))
+				{
+					if (schema == OleDbSchemaGuid.Tables) dt.Rows.Add(t, null);
+					else foreach (string c in s.ColumnNames(t)) dt.Rows.Add(t, c);
+				}
 			return dt;
 		}
 

@@ -7,7 +7,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-	public sealed class OleDbDataAdapter : IDisposable
+	public sealed class OleDbDataAdapter
 	{
 		readonly string selectText;
 		readonly OleDbConnection connection;
@@ -86,13 +86,9 @@ namespace System.Data.OleDb
 			}
 		}
 
-		public void Dispose()
-		{
-		}
-
 		bool Open()
 		{
-			if (connection.State == ConnectionState.Open) return false;
+			if (connection.Inner != null) return false;
 			connection.Open();
 			return true;
 		}

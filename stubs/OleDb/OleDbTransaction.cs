@@ -3,7 +3,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-	public sealed class OleDbTransaction : IDisposable
+	public sealed class OleDbTransaction
 	{
 		OleDbConnection connection;
 		internal readonly SqliteTransaction Inner;
@@ -43,11 +43,6 @@ namespace System.Data.OleDb
 				throw new OleDbException(e.Message, e);
 			}
 			connection = null;
-		}
-
-		public void Dispose()
-		{
-			Inner.Dispose();
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace http://tempuri.org/) at the addresses App.config gives the two proxies
   GetLeft(name, pwd)                           the account's balance
   smsSend(orgCode, subCode, userName, passWord, mobiles, content, sendTime, extCode, reserve)
                                                "1" sent, "-21" outside the allowed hours,
-                                               "-4" a refused word, "-9" no trailing 【signature】
+                                               "-4" a refused word
   account(orgCode, userName, passWord)         the account's balance
 Both services: "-1" unknown account or wrong password, "-3" balance below the number count.
 dst/mobiles hold numbers separated by ',' (a trailing ',' as the callers send it). Each number
@@ -40,15 +40,13 @@ def main():
     words = [w for w in a.refuse.split(",") if w]
     hour_from, hour_to = (int(h) for h in a.hours.split("-"))
 
-    def send(service, name, pwd, dst, msg, hours=False, signed=False):
+    def send(service, name, pwd, dst, msg, hours=False):
         if name not in accounts or accounts[name][0] != pwd:
             return "-1"
         if hours and not hour_from <= datetime.datetime.now().hour < hour_to:
             return "-21"
         if any(w in msg for w in words):
             return "-4"
-        if signed and not (msg.endswith("】") and 1 < msg.rfind("【") < len(msg) - 2):
-            return "-9"
         numbers = [n.strip() for n in dst.split(",") if n.strip()]
         if accounts[name][1] < len(numbers):
             return "-3"
@@ -69,7 +67,7 @@ def main():
         "Send": lambda p: send("SendSms", p["name"], p["pwd"], p["dst"], p["msg"]),
         "GetLeft": lambda p: left(p["name"], p["pwd"]),
         "smsSend": lambda p: send("ISmsService", p["userName"], p["passWord"], p["mobiles"],
-                                  p["content"], hours=True, signed=True),
+                                  p["content"], hours=True),
         "account": lambda p: left(p["userName"], p["passWord"]),
     }
 

@@ -10,14 +10,8 @@ namespace ZKFPEngXControl
 {
 	public interface IZKFPEngXEvents
 	{
-		void OnFingerLeaving();
-		void OnFingerTouching();
-		void OnEnrollToFile(bool actionResult);
-		void OnCaptureToFile(bool actionResult);
 		void OnCapture(bool actionResult, object aTemplate);
 		void OnEnroll(bool actionResult, object aTemplate);
-		void OnImageReceived(ref bool aImageValid);
-		void OnFeatureInfo(int aQuality);
 	}
 
 	public interface IZKFPEngXEvents_Event
@@ -48,14 +42,8 @@ namespace AxZKFPEngXControl
 		private string enrollTemplate;
 		private string lastTemplate = "";
 
-		public event EventHandler OnFingerLeaving;
-		public event EventHandler OnFingerTouching;
-		public event IZKFPEngXEvents_OnEnrollToFileEventHandler OnEnrollToFile;
-		public event IZKFPEngXEvents_OnCaptureToFileEventHandler OnCaptureToFile;
 		public event IZKFPEngXEvents_OnCaptureEventHandler OnCapture;
 		public event IZKFPEngXEvents_OnEnrollEventHandler OnEnroll;
-		public event IZKFPEngXEvents_OnImageReceivedEventHandler OnImageReceived;
-		public event IZKFPEngXEvents_OnFeatureInfoEventHandler OnFeatureInfo;
 
 		public AxZKFPEngX()
 		{
@@ -68,7 +56,6 @@ namespace AxZKFPEngXControl
 		public int InitEngine() { sensor.Start(); return 0; }
 		public void EndEngine() { sensor.Stop(); }
 		public void BeginEnroll() { enrollLeft = 3; enrollTemplate = null; }
-		public void CancelEnroll() { enrollLeft = 0; }
 		public string GetTemplateAsString() { return lastTemplate; }
 
 		public int CreateFPCacheDB() { cacheDBs[++lastCacheDB] = new Hashtable(); return lastCacheDB; }
@@ -102,18 +89,13 @@ namespace AxZKFPEngXControl
 			string strFinger = File.ReadAllText(strFile).Trim();
 			File.Delete(strFile);
 			string strTemplate = Convert.ToBase64String(SHA1.Create().ComputeHash(Encoding.UTF8.GetBytes(strFinger)));
-			bool bValid = true;
-			sink.OnFingerTouching();
-			sink.OnImageReceived(ref bValid);
 			if (enrollLeft > 0)
 			{
 				if (enrollTemplate == null)
 					enrollTemplate = strTemplate;
 				bool bSame = strTemplate == enrollTemplate;
 				enrollLeft = bSame ? enrollLeft - 1 : 0;
-				if (bSame && enrollLeft > 0)
-					sink.OnFeatureInfo(0);
-				else
+				if (!bSame || enrollLeft == 0)
 				{
 					lastTemplate = bSame ? strTemplate : "";
 					sink.OnEnroll(bSame, lastTemplate);
@@ -124,7 +106,6 @@ namespace AxZKFPEngXControl
 				lastTemplate = strTemplate;
 				sink.OnCapture(true, strTemplate);
 			}
-			sink.OnFingerLeaving();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -134,13 +115,13 @@ namespace AxZKFPEngXControl
 			base.Dispose(disposing);
 		}
 
-		internal void RaiseOnOnFingerLeaving(object sender, EventArgs e) { if (OnFingerLeaving != null) OnFingerLeaving(sender, e); }
-		internal void RaiseOnOnFingerTouching(object sender, EventArgs e) { if (OnFingerTouching != null) OnFingerTouching(sender, e); }
-		internal void RaiseOnOnEnrollToFile(object sender, IZKFPEngXEvents_OnEnrollToFileEvent e) { if (OnEnrollToFile != null) OnEnrollToFile(sender, e); }
-		internal void RaiseOnOnCaptureToFile(object sender, IZKFPEngXEvents_OnCaptureToFileEvent e) { if (OnCaptureToFile != null) OnCaptureToFile(sender, e); }
+		internal void RaiseOnOnFingerLeaving(object sender, EventArgs e) { }
+		internal void RaiseOnOnFingerTouching(object sender, EventArgs e) { }
+		internal void RaiseOnOnEnrollToFile(object sender, IZKFPEngXEvents_OnEnrollToFileEvent e) { }
+		internal void RaiseOnOnCaptureToFile(object sender, IZKFPEngXEvents_OnCaptureToFileEvent e) { }
 		internal void RaiseOnOnCapture(object sender, IZKFPEngXEvents_OnCaptureEvent e) { if (OnCapture != null) OnCapture(sender, e); }
 		internal void RaiseOnOnEnroll(object sender, IZKFPEngXEvents_OnEnrollEvent e) { if (OnEnroll != null) OnEnroll(sender, e); }
-		internal void RaiseOnOnImageReceived(object sender, IZKFPEngXEvents_OnImageReceivedEvent e) { if (OnImageReceived != null) OnImageReceived(sender, e); }
-		internal void RaiseOnOnFeatureInfo(object sender, IZKFPEngXEvents_OnFeatureInfoEvent e) { if (OnFeatureInfo != null) OnFeatureInfo(sender, e); }
+		internal void RaiseOnOnImageReceived(object sender, IZKFPEngXEvents_OnImageReceivedEvent e) { }
+		internal void RaiseOnOnFeatureInfo(object sender, IZKFPEngXEvents_OnFeatureInfoEvent e) { }
 	}
 }

@@ -1,7 +1,7 @@
 /* Stand-in for CSM400.dll, the caller-ID phone box that CSM.Device (csCSMDevice.cs) talks to.
    The line rings when the file "ring.txt" appears beside this library: its text is the calling
    number. CSM_GetEvent reports it once as CSM_EVENT_CALLIN and takes the file away; with no
-   ring it reports no event (code 0). Only the functions CSM.Device's DllImports name. */
+   ring it reports no event (code 0). Only the functions fmMain calls through CSM.Device. */
 #include "beside.h"
 
 typedef struct
@@ -12,12 +12,8 @@ typedef struct
 } CSM_EVENT;
 
 unsigned CSM_Create(void) { return 1; }
-void CSM_Release(unsigned handle) { }
 unsigned CSM_TestComm(unsigned handle, unsigned char com) { return 1; }
 unsigned CSM_Open(unsigned handle, unsigned char com) { return 1; }
-void CSM_Close(unsigned handle) { }
-void CSM_Dial(unsigned handle, const char *phone) { }
-unsigned CSM_AllowDial(unsigned handle) { return 0; }
 
 void CSM_GetEvent(unsigned handle, CSM_EVENT *e)
 {

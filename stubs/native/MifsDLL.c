@@ -1,6 +1,6 @@
 /* Stand-in for MifsDLL.dll, the driver of the M1 card reader (COMn or USB) that csM1Card talks to.
    The card on the reader is the file "card.m1" beside this library (see m1card.h).
-   Only the functions csM1Card's DllImports name; 0 = done, anything else = failed. */
+   Only the functions csM1Card calls; 0 = done, anything else = failed. */
 #include "m1card.h"
 
 int OpenComm(const char *commPort, int baud) { return 0; }

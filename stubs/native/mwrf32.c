@@ -1,6 +1,6 @@
 /* Stand-in for mwrf32.dll, the driver of the Mingwah M1 card reader that csM1MHCard talks to.
    The card on the reader is the file "card.m1" beside this library (see m1card.h).
-   Only the functions csM1MHCard's DllImports name; 0 = done, anything else = failed. */
+   Only the functions csM1MHCard calls; 0 = done, anything else = failed. */
 #include "m1card.h"
 
 int rf_init(short port, int baud) { return 1; }
@@ -25,7 +25,7 @@ short rf_authentication(int icdev, int mode, int secnr) { return 0; }
 short rf_read(int icdev, int blocknr, unsigned char *databuff) { return m1_block(blocknr, databuff, 0); }
 short rf_write(int icdev, int blocknr, unsigned char *databuff) { return m1_block(blocknr, databuff, 1); }
 
-/* "ffffffffffff" (len characters) -> len/2 bytes, and back */
+/* "ffffffffffff" (len characters) -> len/2 bytes */
 short a_hex(const char *asc, unsigned char *hex, int len)
 {
 	int i;
@@ -35,13 +35,5 @@ short a_hex(const char *asc, unsigned char *hex, int len)
 		sscanf(asc + i, "%2x", &v);
 		hex[i / 2] = (unsigned char)v;
 	}
-	return 0;
-}
-
-short hex_a(const unsigned char *hex, char *asc, int len)
-{
-	int i;
-	for (i = 0; i < len; i++)
-		sprintf(asc + 2 * i, "%02x", hex[i]);
 	return 0;
 }
