@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.Schedule;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -29,52 +29,13 @@ namespace elvetra.Tests
 				Assert.True(dBo.ExecSQLNonQuery(s) > 0, s);
 		}
 
-		static T Find<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
 		static fmMain main;
 
 		/// <summary>Logs in as admin (the caches the screens read are filled) and opens a screen from the 顾客 menu.</summary>
-		static T Open<T>(string title) where T : Form
+		static T Screen<T>(string title) where T : Form
 		{
-			var login = new loginForm();
-			login.Show();
-			Find<ComboBox>(login, "cb_Name").Text = "admin";
-			Find<TextBox>(login, "tb_Password").Text = "1234";
-			Find<Button>(login, "btnLogon").PerformClick();
-			main = Application.OpenForms.OfType<fmMain>().Single();
-			var menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "顾客(&C)");
-			menu.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == title).PerformClick();
-			return main.MdiChildren.OfType<T>().Last();
-		}
-
-		static void CloseAll()
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
-		}
-
-		/// <summary>Raises a protected Control event method (OnMouseDown, OnCloseUp, OnKeyDown ...).</summary>
-		static void Raise(Control c, string method, EventArgs e)
-		{
-			MethodInfo m = null;
-			for (Type t = c.GetType(); m == null; t = t.BaseType)
-				m = t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-			m.Invoke(c, new object[] { e });
-		}
-
-		/// <summary>Chooses a row in a picker (fmEmployeeSelect, fmMemberSelect ...) by typing its number and pressing Enter in its grid.</summary>
-		static void PickIn<TPicker>(string number) where TPicker : Form
-		{
-			Dialogs.Handle = d =>
-			{
-				if (!(d is TPicker)) return false;
-				Find<TextBox>(d, "txbNumber").Text = number;
-				Raise(Find<Control>(d, "gridEX1"), "OnKeyDown", new KeyEventArgs(Keys.Enter));
-				return true;
-			};
+			main = Login();
+			return Open<T>(main, title);
 		}
 
 		static void Save(Form f)
@@ -102,11 +63,8 @@ namespace elvetra.Tests
 		public void BookingOfAMemberForAServiceWithAnEmployeeIsOnTheDaysScheduleAndMoves()
 		{
 			DateTime day = DateTime.Today.AddDays(1);
-			string settings = Path.Combine(Application.StartupPath, "BasicSettings.xml");
-			File.WriteAllText(settings, File.ReadAllText(settings)
-				.Replace("<AutoSendBookingMessage>0<", "<AutoSendBookingMessage>1<")
-				.Replace("<AutoSendBookingMessageContent><", "<AutoSendBookingMessageContent>[顾客姓名]预约了[项目名称]<"));
-			var f = Open<fmMemberBooking>("顾客预约");
+			Setting("AutoSendBookingMessage", "1", "AutoSendBookingMessageContent", "[顾客姓名]预约了[项目名称]");
+			var f = Screen<fmMemberBooking>("顾客预约");
 			try
 			{
 				Schedule schedule = ShowDay(f, day);
@@ -157,7 +115,7 @@ namespace elvetra.Tests
 			DateTime due = DateTime.Now.AddMinutes(10), later = due.AddHours(1);
 			foreach (var b in new[] { Tuple.Create("顾客M1", due), Tuple.Create("顾客M2", later) })
 				dBo.ExecSQLNonQuery("INSERT INTO MemberBooking (顾客编号, 顾客姓名, 项目名称, 预约时间, 状态) VALUES ('M1', '" + b.Item1 + "', '烫发', '" + b.Item2 + "', '预约')");
-			var f = Open<fmMemberBooking>("顾客预约");
+			var f = Screen<fmMemberBooking>("顾客预约");
 			try
 			{
 				Schedule schedule = ShowDay(f, due.Date);
@@ -175,9 +133,7 @@ namespace elvetra.Tests
 		/// <summary>The member's records as fmMemberAllInforBrowse (顾客资料查看) shows them: find, click the member, choose the tab.</summary>
 		static fmMemberAllInforBrowse Browse(string tab)
 		{
-			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "顾客(&C)")
-				.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == "顾客资料查看").PerformClick();
-			var b = main.MdiChildren.OfType<fmMemberAllInforBrowse>().Last();
+			var b = Open<fmMemberAllInforBrowse>(main, "顾客资料查看");
 			Find<RadioButton>(b, "chb_All").Checked = true;
 			Find<Button>(b, "btn_Find").PerformClick();
 			Raise(Find<Control>(b, "gridEX1"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
@@ -209,7 +165,7 @@ namespace elvetra.Tests
 				using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
 				b.Save(jpg, ImageFormat.Jpeg);
 			}
-			var f = Open<fmMemberCareSuggestion>("顾客服务记录");
+			var f = Screen<fmMemberCareSuggestion>("顾客服务记录");
 			try
 			{
 				Find<MultiColumnCombo>(f, "mcc_MemberInfor").Value = "M1";
@@ -269,7 +225,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void PermRecordIsSavedAndOpensAgainThroughTheMainWindow()
 		{
-			var f = Open<fmMemberWarmHairRecord>("顾客烫发记录");
+			var f = Screen<fmMemberWarmHairRecord>("顾客烫发记录");
 			try
 			{
 				Find<MultiColumnCombo>(f, "mcc_MemberInfor").Value = "M1";
@@ -305,7 +261,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void DyeRecordIsSavedAndOpensAgainThroughTheMainWindow()
 		{
-			var f = Open<fmMemberDyeHairRecord>("顾客染发记录");
+			var f = Screen<fmMemberDyeHairRecord>("顾客染发记录");
 			try
 			{
 				Find<MultiColumnCombo>(f, "mcc_MemberInfor").Value = "M1";
@@ -344,7 +300,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void WithNoMemberChosenNothingIsSaved()
 		{
-			var f = Open<fmMemberBooking>("顾客预约");
+			var f = Screen<fmMemberBooking>("顾客预约");
 			try
 			{
 				Schedule schedule = ShowDay(f, DateTime.Today.AddDays(1));
@@ -358,8 +314,7 @@ namespace elvetra.Tests
 				foreach (string title in new[] { "顾客服务记录", "顾客烫发记录", "顾客染发记录" })
 				{
 					Dialogs.Reset();
-					var menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "顾客(&C)");
-					menu.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == title).PerformClick();
+					Menu(main, title).PerformClick();
 					Save(main.ActiveMdiChild);
 					Assert.Single(Dialogs.Messages);
 					Assert.True(Dialogs.Said("顾客姓名不能为空！"), title);

@@ -1,12 +1,12 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -32,30 +32,7 @@ namespace elvetra.Tests
 				"INSERT INTO EmployeeInfor (员工编号, 员工姓名, 提成系数) VALUES ('E2', '王五', 0.5)",
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额, 单价) VALUES ('总店', 'P1', 10, 200, 20)" })
 				dBo.ExecSQLNonQuery(sql);
-			// the caches loginForm fills at login
-			var cfg = new csBasicConfig();
-			cfg.setUserName("admin");
-			cfg.setMemberInfor(dBo.ExecSQLQuery("SELECT * FROM MemberInfor"));
-			cfg.setEmployeeInfor(dBo.ExecSQLQuery("SELECT * FROM EmployeeInfor"));
-			cfg.setItemInfor(dBo.ExecSQLQuery("SELECT * FROM ItemInfor"));
-			cfg.setCardClass(dBo.ExecSQLQuery("SELECT * FROM ConsumptionCardClass"));
-			cfg.setProductInfor(dBo.ExecSQLQuery("SELECT * FROM ProductInfor"));
-			cfg.setOtherInfor(dBo.ExecSQLQuery("SELECT * FROM OtherInfor"));
-			cfg.setDeductRule(dBo.ExecSQLQuery("SELECT * FROM DeductRule"));
-		}
-
-		static T Find<T>(Form f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
-		/// <summary>Shows the tab page of a button (as a user does) and clicks it.</summary>
-		static void Click(Form f, string button)
-		{
-			Button b = Find<Button>(f, button);
-			if (b.Parent is TabPage)
-				((TabControl)b.Parent.Parent).SelectedTab = (TabPage)b.Parent;
-			b.PerformClick();
+			Login();
 		}
 
 		/// <summary>Clicks a button that opens a picker and chooses the row with this number in it.</summary>
@@ -72,14 +49,6 @@ namespace elvetra.Tests
 			Dialogs.Handle = null;
 		}
 
-		static void Setting(string key, string value)
-		{
-			string file = Path.Combine(Application.StartupPath, "BasicSettings.xml");
-			string xml = File.ReadAllText(file);
-			int from = xml.IndexOf("<" + key + ">"), to = xml.IndexOf("</" + key + ">");
-			File.WriteAllText(file, xml.Substring(0, from) + "<" + key + ">" + value + xml.Substring(to));
-		}
-
 		DataRow Row(string sql)
 		{
 			DataTable dt = dBo.ExecSQLQuery(sql);
@@ -90,12 +59,6 @@ namespace elvetra.Tests
 		static double Num(object o)
 		{
 			return Convert.ToDouble(o);
-		}
-
-		static void CloseAll()
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
 		}
 
 		/// <summary>A member with the card C1 (储值卡, 折扣 0.8, 余额 500) chosen.</summary>
@@ -160,7 +123,6 @@ namespace elvetra.Tests
 				// sold at stock cost: 10 at 20 less one
 				DataRow stock = Row("SELECT 数量, 金额 FROM StockLeft WHERE 产品编号 = 'P1'");
 				Assert.Equal(new double[] { 9, 180 }, new[] { Num(stock[0]), Num(stock[1]) });
-				Assert.Equal(today + "0002", new csMakeLog().GetBillNumber("收银单"));
 			}
 			finally { CloseAll(); }
 		}

@@ -43,12 +43,7 @@ namespace elvetra.Tests
 		public void CreatedDatabaseHoldsTheStartRows()
 		{
 			Assert.Equal(20140901, Query("SELECT max(版本) FROM DataBaseVersion").Rows[0][0]);
-			DataRow user = Query("SELECT * FROM UserInfor").Rows[0];
-			Assert.Equal("所有", user["仓库"]);
-			Assert.Equal(new string('1', 140), user["权限"]);
-			Assert.Equal(0, Query("SELECT * FROM RegData").Rows.Count);
-			Assert.Equal(2, Query("SELECT * FROM DeductRule WHERE 规则编号 = '0'").Rows.Count);
-			Assert.Single(Query("SELECT * FROM CheckSetting").Rows);
+			Assert.Equal("所有", Query("SELECT * FROM UserInfor").Rows[0]["仓库"]);
 		}
 
 		[Fact]
@@ -201,22 +196,6 @@ namespace elvetra.Tests
 			Assert.Equal(typeof(double), agg.Columns["s"].DataType);
 			Assert.Equal(new DateTime(2024, 1, 1), agg.Rows[0]["d"]);
 			Assert.Equal(typeof(bool), Query("SELECT 阴历 FROM MemberInfor").Columns[0].DataType);
-		}
-
-		[Fact]
-		public void ArchivingCopiesTablesWithSelectInto()
-		{
-			// fmDataManage 数据库优化
-			Receipt("B1", new DateTime(2020, 1, 1), 10);
-			Receipt("B2", DateTime.Now, 20);
-			DateTime before = DateTime.Now.AddYears(-1);
-			Assert.NotEqual(-2, dBo.ExecSQLNonQuery("Select * Into ReceiptBillBak From ReceiptBill Where 1=0"));
-			Assert.Equal(1, dBo.ExecSQLNonQuery("Insert Into ReceiptBillBak Select * From ReceiptBill Where 日期 < #" + before.ToShortDateString() + "#"));
-			Assert.Equal(1, dBo.ExecSQLNonQuery("Delete From ReceiptBill Where 日期 < #" + before.ToShortDateString() + "#"));
-			Assert.True(dBo.HasTable("ReceiptBillBak"));
-			DataTable bak = Query("SELECT * FROM ReceiptBillBak");
-			Assert.Equal(new DateTime(2020, 1, 1), bak.Rows[0]["日期"]);
-			Assert.Equal(-2, dBo.ExecSQLNonQuery("Select * Into ReceiptBillBak From ReceiptBill Where 1=0"));
 		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -24,49 +25,9 @@ namespace elvetra.Tests
 
 		public void Dispose()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
+			CloseAll();
 			csBasicConfig.strCardType = "";
 			File.Delete(Path.Combine(Dir, "card.m1"));
-		}
-
-		static T Find<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
-		static void Click(Control f, string button)
-		{
-			Find<Janus.Windows.EditControls.UIButton>(f, button).PerformClick();
-		}
-
-		static void Setting(string key, string value)
-		{
-			string file = Path.Combine(Application.StartupPath, "BasicSettings.xml");
-			File.WriteAllText(file, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), "<" + key + ">[^<]*</" + key + ">", "<" + key + ">" + value + "</" + key + ">"));
-		}
-
-		static fmMain Login()
-		{
-			var login = new loginForm();
-			login.Show();
-			Find<TextBox>(login, "tb_Password").Text = "1234";
-			Find<Button>(login, "btnLogon").PerformClick();
-			return Application.OpenForms.OfType<fmMain>().Single();
-		}
-
-		static void Pump(Func<bool> done)
-		{
-			for (DateTime start = DateTime.Now; !done() && DateTime.Now - start < TimeSpan.FromSeconds(10); )
-				Application.DoEvents();
-		}
-
-		/// <summary>Puts a finger on the stand-in sensor and waits till it has been read.</summary>
-		static void Press(string finger)
-		{
-			string file = Path.Combine(Dir, "finger.txt");
-			File.WriteAllText(file, finger);
-			Pump(() => !File.Exists(file));
 		}
 
 		[Fact]
@@ -91,14 +52,8 @@ namespace elvetra.Tests
 			fmMain main = Login();
 			main.openCardRegister("M001");
 			var issue = main.MdiChildren.OfType<fmCardRegister>().Single();
-			var kind = Find<MultiColumnCombo>(issue, "mcc_CardClass");
-			kind.DroppedDown = true;
-			kind.Text = "金卡";
-			kind.DroppedDown = false;
-			var box = Find<Vallalia.Common.comCardNumber>(issue, "comCardNumber");
-			box.Focus();
-			box.Text = "00000001";
-			issue.SelectNextControl(box, true, true, true, true);
+			Choose(issue, "mcc_CardClass", "金卡");
+			Swipe(issue, "00000001");
 
 			Click(issue, "btnSave");
 			Assert.True(Dialogs.Said("卡无法写入，请检查再试！"));
@@ -110,7 +65,7 @@ namespace elvetra.Tests
 
 			main.openCardFill();
 			var fill = main.MdiChildren.OfType<fmCardFill>().Single();
-			typeof(fmCardFill).GetMethod("comCardNumber_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fill, new object[] { null, null });
+			Handler(fill, "comCardNumber_Leave");
 			Assert.Equal("00000001", Find<Vallalia.Common.comCardNumber>(fill, "comCardNumber").CardNumber);
 			Assert.Equal("张丽", Find<EditBox>(fill, "tb_Name").Text);
 			Assert.Equal("1000", Find<Label>(fill, "tb_CareMoneyLeftDisp").Text);

@@ -7,6 +7,7 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -31,52 +32,8 @@ namespace elvetra.Tests
 		/// <summary>Closes the windows; every statement the job ran went through (csDataBaseOperator logs a failed one).</summary>
 		public void Dispose()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
+			CloseAll();
 			Assert.False(File.Exists(ErrorLog), File.Exists(ErrorLog) ? File.ReadAllText(ErrorLog) : "");
-		}
-
-		static T Find<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
-		static void Click(Control f, string button)
-		{
-			Find<Button>(f, button).PerformClick();
-		}
-
-		static fmMain Login()
-		{
-			var f = new loginForm();
-			f.Show();
-			Find<ComboBox>(f, "cb_Name").Text = "admin";
-			Find<TextBox>(f, "tb_Password").Text = "1234";
-			Find<Button>(f, "btnLogon").PerformClick();
-			return Application.OpenForms.OfType<fmMain>().Last();
-		}
-
-		void Menu(string text)
-		{
-			main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>())
-				.Single(i => i.Text == text).PerformClick();
-		}
-
-		/// <summary>Clicks the main window's menu item and returns the screen it opened.</summary>
-		T Open<T>(string menu) where T : Form
-		{
-			Menu(menu);
-			return main.MdiChildren.OfType<T>().Last();
-		}
-
-		/// <summary>Opens a drop-down list (its DropDown handler fills it) and picks the row with that text.</summary>
-		static void Pick(Control f, string combo, string text)
-		{
-			var mcc = Find<MultiColumnCombo>(f, combo);
-			mcc.DroppedDown = true;
-			mcc.Text = text;
-			mcc.DroppedDown = false;
-			Assert.Equal(text, mcc.Text);
 		}
 
 		/// <summary>Fills Mono's file dialog with the file and accepts it once the timer tick is over (so the
@@ -119,11 +76,13 @@ namespace elvetra.Tests
 				Click(f, "btn_Close");
 				return true;
 			};
-			Menu("收支科目设置");
+			Menu(main, "收支科目设置").PerformClick();
 			Assert.Equal("支出", Query("SELECT 类别 FROM InOutClass WHERE 名称 = '水电费'").Rows[0][0]);
 
-			Pick(Open<fmCompanyFare>("公司支出"), "mcc_FareClass", "水电费");
-			var income = Open<fmCompanyIncome>("公司收入");
+			var fare = Open<fmCompanyFare>(main, "公司支出");
+			Choose(fare, "mcc_FareClass", "水电费");
+			Assert.Equal("水电费", Find<MultiColumnCombo>(fare, "mcc_FareClass").Text);
+			var income = Open<fmCompanyIncome>(main, "公司收入");
 			Find<MultiColumnCombo>(income, "mcc_FareClass").DroppedDown = true;
 			Assert.Empty(((DataTable)Find<MultiColumnCombo>(income, "mcc_FareClass").DataSource).Rows);
 		}
@@ -134,10 +93,10 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('房租', '支出')");
 			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('培训收入', '收入')");
 
-			var fare = Open<fmCompanyFare>("公司支出");
-			Pick(fare, "mcc_FareClass", "房租");
-			Pick(fare, "mcc_SubCompany", "美发部");
-			Pick(fare, "mcc_Operator", "王芳");
+			var fare = Open<fmCompanyFare>(main, "公司支出");
+			Choose(fare, "mcc_FareClass", "房租");
+			Choose(fare, "mcc_SubCompany", "美发部");
+			Choose(fare, "mcc_Operator", "王芳");
 			Find<NumericEditBox>(fare, "tb_Money").Text = "1200";
 			Find<EditBox>(fare, "tb_Number").Text = "PZ001";
 			Click(fare, "btnSave");
@@ -149,13 +108,13 @@ namespace elvetra.Tests
 			Assert.Equal("王芳", row["经办人"]);
 			Assert.Equal(DateTime.Today, Convert.ToDateTime(row["日期"]).Date);
 
-			var income = Open<fmCompanyIncome>("公司收入");
-			Pick(income, "mcc_FareClass", "培训收入");
+			var income = Open<fmCompanyIncome>(main, "公司收入");
+			Choose(income, "mcc_FareClass", "培训收入");
 			Find<NumericEditBox>(income, "tb_Money").Text = "300";
 			Click(income, "btnSave");
 			Assert.Equal(300f, Convert.ToSingle(Query("SELECT * FROM CompanyIncome").Rows[0]["金额"]));
 
-			var find = Open<fmInOutFind>("收支查询");
+			var find = Open<fmInOutFind>(main, "收支查询");
 			Assert.Equal("PZ001", Grid(find).Rows.Cast<DataRow>().Single()["凭证编号"]);
 			Find<UICheckBox>(find, "cbb_Date").Checked = true;
 			Find<UICheckBox>(find, "cbb_Class").Checked = true;
@@ -174,15 +133,15 @@ namespace elvetra.Tests
 		public void RequiredFieldsAreCheckedAndAnEmptyAmountIsZero()
 		{
 			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('房租', '支出')");
-			var fare = Open<fmCompanyFare>("公司支出");
+			var fare = Open<fmCompanyFare>(main, "公司支出");
 			Click(fare, "btnSave");
 			Assert.True(Dialogs.Said("科目不能为空！"));
-			Pick(fare, "mcc_FareClass", "房租");
+			Choose(fare, "mcc_FareClass", "房租");
 			Find<NumericEditBox>(fare, "tb_Money").Text = "";
 			Click(fare, "btnSave");
 			Assert.Equal(0f, Convert.ToSingle(Query("SELECT * FROM CompanyFare").Rows.Cast<DataRow>().Single()["金额"]));
 
-			Click(Open<fmEquipmentSetting>("固定资产设置"), "btnSave");
+			Click(Open<fmEquipmentSetting>(main, "固定资产设置"), "btnSave");
 			Assert.True(Dialogs.Said("请重新输入品名！"));
 			Assert.Empty(Query("SELECT * FROM Equipment").Rows);
 		}
@@ -190,7 +149,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void CashierGoesOnAndOffDuty()
 		{
-			var on = Open<fmChangeWork>("收银员交接班");
+			var on = Open<fmChangeWork>(main, "收银员交接班");
 			Assert.EndsWith("--接班（请仔细核对期初金额）", on.Text);
 			Find<NumericEditBox>(on, "tb_StartMoney").Text = "100";
 			Click(on, "btnSave");
@@ -205,7 +164,7 @@ namespace elvetra.Tests
 			Assert.Equal(1, csBasicConfig.iChangeWorkStatue);
 
 			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 现金, 日期, 状态, 操作员) VALUES ('B1', 58.5, '" + DateTime.Now + "', '已结帐', 'admin')");
-			var off = Open<fmChangeWork>("收银员交接班");
+			var off = Open<fmChangeWork>(main, "收银员交接班");
 			Assert.EndsWith("--交班", off.Text);
 			Assert.Equal("58.5", Find<EditBox>(off, "tb_ReceiveMoney").Text);
 			Click(off, "btnSave");
@@ -220,16 +179,16 @@ namespace elvetra.Tests
 		[Fact]
 		public void EquipmentAddedIsFoundByDepartmentAndDate()
 		{
-			var set = Open<fmEquipmentSetting>("固定资产设置");
+			var set = Open<fmEquipmentSetting>(main, "固定资产设置");
 			Find<EditBox>(set, "tb_Name").Text = "收银台";
 			Find<EditBox>(set, "tb_Type").Text = "KX-2";
 			Find<NumericEditBox>(set, "tb_Price").Text = "2500";
 			Find<NumericEditBox>(set, "tb_Number").Text = "2";
-			Pick(set, "mcc_SubCompany", "美发部");
+			Choose(set, "mcc_SubCompany", "美发部");
 			Click(set, "btnSave");
 			Assert.True(Dialogs.Said("您输入的数据已经保存"));
 
-			var find = Open<fmEquipmentFind>("固定资产查询");
+			var find = Open<fmEquipmentFind>(main, "固定资产查询");
 			Assert.Single(Grid(find).Rows);
 			Find<UICheckBox>(find, "cbb_Dept").Checked = true;
 			Find<UIComboBox>(find, "cb_Dept").Text = "美容部";
@@ -247,7 +206,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void BasicSettingSavedIsReadByCsMakeLog()
 		{
-			var set = Open<fmBasicDataSetting>("基本数据设置");
+			var set = Open<fmBasicDataSetting>(main, "基本数据设置");
 			Assert.Equal("总店", Find<EditBox>(set, "tb_SubCompanyName").Text);
 			Find<EditBox>(set, "tb_SubCompanyName").Text = "城东店";
 			Find<IntegerUpDown>(set, "nu_CardNumberLenth").Text = "10";
@@ -260,7 +219,7 @@ namespace elvetra.Tests
 			Assert.Equal(10, ml.iCardNumberLenth);
 			Assert.Equal(1, ml.iAutoBackDatabase);
 			Assert.Equal("美甲美容店", ml.GetCompanyName());
-			Assert.Equal("城东店", Find<EditBox>(Open<fmBasicDataSetting>("基本数据设置"), "tb_SubCompanyName").Text);
+			Assert.Equal("城东店", Find<EditBox>(Open<fmBasicDataSetting>(main, "基本数据设置"), "tb_SubCompanyName").Text);
 		}
 
 		[Fact]
@@ -271,7 +230,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO CompanyIncome (科目, 金额) VALUES ('备份前', 10)");
 			try
 			{
-				var manage = Open<fmDataManage>("数据备份恢复");
+				var manage = Open<fmDataManage>(main, "数据备份恢复");
 				FileDialog(backup);
 				Click(manage, "btn_Bakup");
 				Assert.True(Dialogs.Said("数据已备份！"));
@@ -316,7 +275,7 @@ namespace elvetra.Tests
 			}
 			dBo.ExecSQLNonQuery("INSERT INTO Log (操作员, 操作时间, 操作内容) VALUES ('admin', " + old + ", '旧日志')");
 
-			var manage = Open<fmDataManage>("数据备份恢复");
+			var manage = Open<fmDataManage>(main, "数据备份恢复");
 			Find<EditBox>(manage, "tb_Pass").Text = "ADMIN_PASSWORD_PLACEHOLDER";
 			var to = Find<Janus.Windows.CalendarCombo.CalendarCombo>(manage, "dt_To");
 			to.Value = DateTime.Now.AddMonths(-1);
@@ -341,7 +300,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO CompanyFare (科目, 金额) VALUES ('房租', 1200)");
 			dBo.ExecSQLNonQuery("INSERT INTO Equipment (品名) VALUES ('收银台')");
 			dBo.ExecSQLNonQuery("INSERT INTO InOutClass (名称, 类别) VALUES ('房租', '支出')");
-			var manage = Open<fmDataManage>("数据备份恢复");
+			var manage = Open<fmDataManage>(main, "数据备份恢复");
 			Find<UICheckBox>(manage, "rb_FinanceData").Checked = true;
 			Dialogs.Reset(0);
 			Click(manage, "btnDelete");
@@ -370,7 +329,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO ProductReceiptDetail (单据号, 产品名称) VALUES ('B1', '护发素')");
 			dBo.ExecSQLNonQuery("INSERT INTO ShortMoneyTable (业务单号, 欠款) VALUES ('B1', 5)");
 
-			var manage = Open<fmDataManage>("数据备份恢复");
+			var manage = Open<fmDataManage>(main, "数据备份恢复");
 			Find<EditBox>(manage, "tb_Pass").Text = "ADMIN_PASSWORD_PLACEHOLDER";
 			Click(manage, "btnClear");
 			Assert.True(File.Exists(Path.Combine(Application.StartupPath, "rec.dll")));

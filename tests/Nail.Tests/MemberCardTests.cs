@@ -1,10 +1,10 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -22,63 +22,18 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 顾客性别, 手机号码, 阴历, 积分) VALUES ('M001', '张丽', '女', '13912345678', 0, 0)");
 			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardClass (类别名称, 类型, 金额, 折扣率, 提成比例, 有效期, 消费提成系数, 发卡积分比例, 充值积分比例) VALUES ('金卡', '储值卡', 1000, 0.8, 0.05, 12, 1, 0.1, 0.1)");
 			Dialogs.Reset();
-			var login = new loginForm();
-			login.Show();
-			Find<TextBox>(login, "tb_Password").Text = "1234";
-			Find<Button>(login, "btnLogon").PerformClick();
-			main = Application.OpenForms.OfType<fmMain>().Single();
+			main = Login();
 		}
 
 		public void Dispose()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
-		}
-
-		static T Find<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
-		static void Click(Control f, string button)
-		{
-			((Janus.Windows.EditControls.UIButton)f.Controls.Find(button, true).Single()).PerformClick();
+			CloseAll();
 		}
 
 		/// <summary>The screen fmMain shows last.</summary>
 		T Shown<T>() where T : Form
 		{
 			return main.MdiChildren.OfType<T>().Last();
-		}
-
-		/// <summary>Clicks an item of fmMain's menu.</summary>
-		void Menu(string text)
-		{
-			main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Text == text).PerformClick();
-		}
-
-		/// <summary>Runs a private handler when no control path reaches it (a Leave or MouseUp).</summary>
-		static void Raise(object form, string handler)
-		{
-			form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
-		}
-
-		/// <summary>Opens a list (its DropDown handler fills it), chooses the row shown as text, closes it.</summary>
-		static void Choose(Control f, string combo, string text)
-		{
-			var c = Find<MultiColumnCombo>(f, combo);
-			c.DroppedDown = true;
-			c.Text = text;
-			c.DroppedDown = false;
-		}
-
-		/// <summary>Types a number in a card box and leaves it, as the card reader box does.</summary>
-		static void SwipeCard(Control f, string number)
-		{
-			var box = Find<Vallalia.Common.comCardNumber>(f, "comCardNumber");
-			box.Focus();
-			box.Text = number;
-			f.SelectNextControl(box, true, true, true, true);
 		}
 
 		/// <summary>A 金卡 card issued to M001 by bill "B" + number, with its top-up and receipt rows.</summary>
@@ -118,7 +73,7 @@ namespace elvetra.Tests
 			main.openCardRegister("M001");
 			var f = Shown<fmCardRegister>();
 			Choose(f, "mcc_CardClass", "金卡");
-			SwipeCard(f, "00000001");
+			Swipe(f, "00000001");
 			Find<MultiColumnCombo>(f, "mcc_Employee1").Text = "王芳";
 			Dialogs.Reset();
 			Click(f, "btnSave");
@@ -150,7 +105,7 @@ namespace elvetra.Tests
 			GivenCard("00000001", 1000);
 			main.openCardFill();
 			var f = Shown<fmCardFill>();
-			SwipeCard(f, "00000001");
+			Swipe(f, "00000001");
 			Find<NumericEditBox>(f, "tb_Money").Text = "500";
 			Find<MultiColumnCombo>(f, "mcc_Employee1").Text = "王芳";
 			Dialogs.Reset();
@@ -174,7 +129,7 @@ namespace elvetra.Tests
 			GivenCard("00000002", 300);
 			main.openCardFind();
 			var f = Shown<fmCardFind>();
-			SwipeCard(f, "00000002");
+			Swipe(f, "00000002");
 			fmCardDetail detail = null;
 			Dialogs.Reset();
 			Dialogs.Handle = form =>
@@ -182,7 +137,7 @@ namespace elvetra.Tests
 				detail = form as fmCardDetail;
 				return false;
 			};
-			Raise(f, "gridEX1_DoubleClick");
+			Handler(f, "gridEX1_DoubleClick");
 
 			Assert.NotNull(detail);
 			Assert.Equal("00000002", Find<Label>(detail, "lbCardNumber").Text);
@@ -195,11 +150,10 @@ namespace elvetra.Tests
 		public void ReplaceLostCardMovesItsHistory()
 		{
 			GivenCard("00000001", 800);
-			Menu("补卡");
-			var f = Shown<fmCardGetBack>();
+			var f = Open<fmCardGetBack>(main, "补卡");
 			Find<EditBox>(f, "tb_CardNumber").Text = "00000001";
 			Click(f, "btn_Find");
-			SwipeCard(f, "00000009");
+			Swipe(f, "00000009");
 			Dialogs.Reset();
 			Click(f, "btnSave");
 
@@ -214,9 +168,8 @@ namespace elvetra.Tests
 		public void RepayPartOfADebt()
 		{
 			dBo.ExecSQLNonQuery("INSERT INTO ReceiptBill (编号, 顾客编号, 顾客姓名, 性别, 总金额, 应收金额, 现金, 欠款, 日期, 状态, 类型) VALUES ('B7', 'M001', '张丽', '女', 500, 500, 300, 200, '" + DateTime.Now + "', '已结帐', '消费')");
-			Menu("应收帐款查询");
-			var f = Shown<fmShortMoneyBack>();
-			Raise(f, "gridEX1_MouseUp");
+			var f = Open<fmShortMoneyBack>(main, "应收帐款查询");
+			Handler(f, "gridEX1_MouseUp");
 			Find<NumericEditBox>(f, "tb_BackMoney").Text = "120";
 			Dialogs.Reset();
 			Click(f, "btnSave");
@@ -251,7 +204,7 @@ namespace elvetra.Tests
 			main.openCardRegister("M001");
 			var f = Shown<fmCardRegister>();
 			Choose(f, "mcc_CardClass", "金卡");
-			SwipeCard(f, "00000001");
+			Swipe(f, "00000001");
 			Dialogs.Reset();
 			Click(f, "btnSave");
 
@@ -260,12 +213,11 @@ namespace elvetra.Tests
 			Assert.Single(Rows("SELECT * FROM ReceiptBill").Rows);
 
 			GivenCard("00000002", 500);
-			Menu("补卡");
-			var g = Shown<fmCardGetBack>();
+			var g = Open<fmCardGetBack>(main, "补卡");
 			Find<EditBox>(g, "tb_CardNumber").Text = "00000002";
 			Click(g, "btn_Find");
 			Dialogs.Reset();
-			SwipeCard(g, "00000001");
+			Swipe(g, "00000001");
 			Click(g, "btnSave");
 
 			Assert.True(Dialogs.Said("该卡号已存在，请换卡！"));
@@ -288,7 +240,7 @@ namespace elvetra.Tests
 			main.openCardRegister("M001");
 			var r = Shown<fmCardRegister>();
 			Choose(r, "mcc_CardClass", "金卡");
-			SwipeCard(r, "00000099");
+			Swipe(r, "00000099");
 			Click(r, "btnSave");
 
 			Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.Name == "TaskbarNotifier");
@@ -311,7 +263,7 @@ namespace elvetra.Tests
 			Assert.Equal(2, csBasicConfig.dtCardClass.Rows.Count);
 
 			f.BindingContext[csBasicConfig.dtCardClass].Position = 1;
-			Raise(f, "gridEX1_MouseUp");
+			Handler(f, "gridEX1_MouseUp");
 			Dialogs.Handle = d =>
 			{
 				var tree = Find<TreeView>(d, "myTree");
@@ -328,7 +280,7 @@ namespace elvetra.Tests
 			main.openCardRegister("M001");
 			var r = Shown<fmCardRegister>();
 			Choose(r, "mcc_CardClass", "十次卡");
-			SwipeCard(r, "C0000001");
+			Swipe(r, "C0000001");
 			Dialogs.Reset();
 			Click(r, "btnSave");
 			DataRow times = Rows("SELECT * FROM CardTimes WHERE 卡号 = 'C0000001'").Rows[0];

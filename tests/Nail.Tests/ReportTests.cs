@@ -1,11 +1,11 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -25,31 +25,6 @@ namespace elvetra.Tests
 		{
 			foreach (string s in statements)
 				Assert.True(dBo.ExecSQLNonQuery(s) >= 0, s);
-		}
-
-		static T Find<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
-		/// <summary>Logs in as admin and opens a report from the main window's 报表 menu.</summary>
-		static T Open<T>(string title) where T : Form
-		{
-			var login = new loginForm();
-			login.Show();
-			Find<ComboBox>(login, "cb_Name").Text = "admin";
-			Find<TextBox>(login, "tb_Password").Text = "1234";
-			Find<Button>(login, "btnLogon").PerformClick();
-			fmMain main = Application.OpenForms.OfType<fmMain>().Single();
-			var menu = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "报表(&T)");
-			menu.DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == title).PerformClick();
-			return main.MdiChildren.OfType<T>().Single();
-		}
-
-		static void CloseAll()
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
 		}
 
 		static CrystalReportViewer Viewer(Form f)
@@ -101,7 +76,7 @@ namespace elvetra.Tests
 				"INSERT INTO MemberInfor (顾客编号, 顾客姓名, 开户日期) VALUES ('M1', '顾客M1', '" + t + "')",
 				"INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 办卡日期) VALUES ('C1', 'M1', '" + t + "')",
 				"INSERT INTO ConsumptionCardFill (单号, 类别, 卡号, 日期) VALUES ('B5', '充值', 'C1', '" + t + "')");
-			var f = Open<fmReportBusiness>("营业总表");
+			var f = Open<fmReportBusiness>(Login(), "营业总表");
 			try
 			{
 				Make(f);
@@ -128,7 +103,7 @@ namespace elvetra.Tests
 		public void BusinessReportRefusesDatesOlderThanThreeDaysWithoutTheRight()
 		{
 			Sql("UPDATE UserInfor SET 权限 = '" + new string('1', 131) + "0" + new string('1', 8) + "' WHERE 用户名称 = 'admin'");
-			var f = Open<fmReportBusiness>("营业总表");
+			var f = Open<fmReportBusiness>(Login(), "营业总表");
 			try
 			{
 				Find<DateTimePicker>(f, "dt_Day").Value = DateTime.Today.AddDays(-5);
@@ -155,7 +130,7 @@ namespace elvetra.Tests
 				Receipt("AFTER", t, "", "", 20, 20, 0, 0),
 				"INSERT INTO ItemReceiptDetail (单据号, 项目名称, 其他金额) VALUES ('IN', '洗发', 20)",
 				"INSERT INTO ProductReceiptDetail (单据号, 产品名称, 其他金额) VALUES ('IN', '护发素', 5)");
-			var f = Open<fmReportInOutDetail>("收支明细表");
+			var f = Open<fmReportInOutDetail>(Login(), "收支明细表");
 			try
 			{
 				Find<DateTimePicker>(f, "dt_From").Value = DateTime.Today.AddDays(-3);
@@ -166,12 +141,6 @@ namespace elvetra.Tests
 				Assert.Equal(25m, shown.Rows[0]["其他支付金额"]);
 			}
 			finally { CloseAll(); }
-		}
-
-		/// <summary>Raises a control's Click (a text box has no PerformClick).</summary>
-		static void Click(Control c)
-		{
-			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 		}
 
 		static double Sum(DataTable t, string column)
@@ -199,7 +168,7 @@ namespace elvetra.Tests
 				"INSERT INTO ItemInfor (编号, 名称, 单价) VALUES ('S02', '洗发', 20)",
 				"INSERT INTO CardTimesHistory (卡号, 名称, 单据号, 次数, 金额) VALUES ('C1', '烫发', 'R1', 10, 150)",
 				"INSERT INTO CardTimesHistory (卡号, 名称, 单据号, 次数, 金额) VALUES ('C1', '洗发', 'R2', 5, 50)");
-			var f = Open<fmReportConsumption>("顾客消费报表");
+			var f = Open<fmReportConsumption>(Login(), "顾客消费报表");
 			try
 			{
 				Make(f);
@@ -218,15 +187,8 @@ namespace elvetra.Tests
 
 				Find<RadioButton>(f, "rb_TimesHistory").Checked = true;
 				Find<CheckBox>(f, "uicb_Item").Checked = true;
-				Dialogs.Handle = d =>
-				{
-					if (!(d is fmServiceItemSelect)) return false;
-					Find<TextBox>(d, "txbNumber").Text = "S01";
-					typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-						.Invoke(Find<Control>(d, "gridEX1"), new object[] { new KeyEventArgs(Keys.Enter) });
-					return true;
-				};
-				Click(Find<TextBox>(f, "tb_ServiceSelect"));
+				PickIn<fmServiceItemSelect>("S01");
+				Raise(Find<TextBox>(f, "tb_ServiceSelect"), "OnClick", EventArgs.Empty);
 				Assert.Equal("烫发", Find<TextBox>(f, "tb_ServiceSelect").Text);
 				Make(f);
 				Assert.Equal(new object[] { "R1" }, Column(Shown(f), "单据号"));
@@ -244,7 +206,7 @@ namespace elvetra.Tests
 				Receipt("R3", t, "", "", 500, 500, 0, 0, sex: "女"),
 				Receipt("R4", t, "M1", "", 70, 70, 0, 0, note: "补款"),
 				Receipt("R5", t.AddDays(-9), "M1", "", 90, 90, 0, 0));
-			var f = Open<fmReportMemberAmount>("顾客总量报表");
+			var f = Open<fmReportMemberAmount>(Login(), "顾客总量报表");
 			try
 			{
 				Make(f);
@@ -289,7 +251,7 @@ namespace elvetra.Tests
 				Deduct("P1", "王五", "产品", 40, t),
 				Deduct("X1", "王五", "还款", 20, t),
 				Deduct("R9", "王五", "服务", 999, t.AddMonths(-2), "是"));
-			var f = Open<fmReportAchievement>("员工业绩排名");
+			var f = Open<fmReportAchievement>(Login(), "员工业绩排名");
 			try
 			{
 				Make(f);
@@ -314,7 +276,7 @@ namespace elvetra.Tests
 				Deduct("R2", "王五", "产品", 50, t),
 				Deduct("R3", "王五", "服务", 70, t),
 				Deduct("R1", "王五", "服务", 10, t.AddDays(-1)));
-			var f = Open<fmReportDeduct>("提成报表");
+			var f = Open<fmReportDeduct>(Login(), "提成报表");
 			try
 			{
 				Make(f);
@@ -337,7 +299,7 @@ namespace elvetra.Tests
 				"INSERT INTO SalaryBill (月份, 员工姓名, 应发工资) VALUES ('" + month + "', '王五', 3000)",
 				"INSERT INTO SalaryBill (月份, 员工姓名, 应发工资) VALUES ('" + month + "', '离职员工', 2000)",
 				"INSERT INTO SalaryBill (月份, 员工姓名, 应发工资) VALUES ('" + DateTime.Now.AddMonths(-1).ToString("yyyy年MM月") + "', '王五', 2800)");
-			var f = Open<fmReportSalary>("工资报表");
+			var f = Open<fmReportSalary>(Login(), "工资报表");
 			try
 			{
 				Make(f);
@@ -357,7 +319,7 @@ namespace elvetra.Tests
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('分店', 'P1', 5, 50)",
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P2', 0, 0)",
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P9', 3, 30)");
-			var f = Open<fmReportStock>("库存总量分析");
+			var f = Open<fmReportStock>(Login(), "库存总量分析");
 			try
 			{
 				Make(f);
@@ -380,7 +342,7 @@ namespace elvetra.Tests
 			foreach (string bill in new[] { "PB1", "PB2", "PB3" })
 				Sql("INSERT INTO ProductBillDetail (单据号, 产品编号, 产品名称, 数量, 单价, 金额) VALUES ('" + bill + "', 'P1', '甲', 2, 10, 20)",
 					"INSERT INTO ProductBillDetail (单据号, 产品编号, 产品名称, 数量, 单价, 金额) VALUES ('" + bill + "', 'P2', '乙', 1, 5, 5)");
-			var f = Open<fmReportProductBill>("产品单据报表");
+			var f = Open<fmReportProductBill>(Login(), "产品单据报表");
 			try
 			{
 				Find<ComboBox>(f, "cb_Type").Text = "采购单";
@@ -400,7 +362,7 @@ namespace elvetra.Tests
 				"INSERT INTO ChangeWork (收银员, 接班时间, 交班时间, 状态) VALUES ('admin', '" + t.AddHours(-2) + "', '" + t + "', '交班')",
 				"INSERT INTO ChangeWork (收银员, 接班时间, 交班时间, 状态) VALUES ('cashier', '" + t + "', '" + t.AddHours(2) + "', '交班')",
 				"INSERT INTO ChangeWork (收银员, 接班时间, 交班时间, 状态) VALUES ('admin', '" + t.AddDays(-1) + "', '" + t.AddDays(-1).AddHours(2) + "', '交班')");
-			var f = Open<fmReportChangeWork>("交接班报表");
+			var f = Open<fmReportChangeWork>(Login(), "交接班报表");
 			try
 			{
 				Make(f);

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -61,51 +62,17 @@ namespace elvetra.Tests
 			TestDb.Fresh();
 			Dialogs.Reset();
 			dBo = new csDataBaseOperator();
-			Settings("SmsUserName", "salon", "SmsPassword", "secret", "SmsSub", "美甲店");
+			Setting("SmsUserName", "salon", "SmsPassword", "secret", "SmsSub", "美甲店");
 		}
 
 		public void Dispose()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
-		}
-
-		/// <summary>Writes settings into BasicSettings.xml as 基本数据设置 saves them.</summary>
-		static void Settings(params string[] pairs)
-		{
-			string file = Path.Combine(Application.StartupPath, "BasicSettings.xml");
-			var ds = new DataSet();
-			ds.ReadXml(file);
-			for (int i = 0; i < pairs.Length; i += 2)
-				ds.Tables[1].Rows[0][pairs[i]] = pairs[i + 1];
-			ds.WriteXml(file, XmlWriteMode.IgnoreSchema);
-		}
-
-		static T Find<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
+			CloseAll();
 		}
 
 		static object Field(object o, string name)
 		{
 			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		/// <summary>Logs in as admin through the login window; returns the main window.</summary>
-		static fmMain Login()
-		{
-			var f = new loginForm();
-			f.Show();
-			Find<ComboBox>(f, "cb_Name").Text = "admin";
-			Find<TextBox>(f, "tb_Password").Text = "1234";
-			Find<Button>(f, "btnLogon").PerformClick();
-			return Application.OpenForms.OfType<fmMain>().Single();
-		}
-
-		static void Menu(fmMain main, string menu, string item)
-		{
-			ToolStripMenuItem m = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == menu);
-			m.DropDownItems.Cast<ToolStripItem>().Single(x => x.Text == item).PerformClick();
 		}
 
 		static fmSmsManage SmsManage(fmMain main)
@@ -125,7 +92,7 @@ namespace elvetra.Tests
 		[InlineData("2", "SendSms")]
 		public void ManageSendsThroughTheChosenChannelAndLogsIt(string supplier, string service)
 		{
-			Settings("SmsSupplier", supplier);
+			Setting("SmsSupplier", supplier);
 			fmMain main = Login();
 			string number = "1390000000" + supplier;
 			fmSmsManage f = SmsManage(main);
@@ -145,7 +112,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void GroupBeyondTheBalanceIsNotSent()
 		{
-			Settings("SmsSupplier", "1", "SmsUserName", "poor");
+			Setting("SmsSupplier", "1", "SmsUserName", "poor");
 			fmMain main = Login();
 			fmSmsManage f = SmsManage(main);
 			Assert.Equal(1, main.addToSmsTable("张三;李四;", "13900000011;13900000012;", "周末有空来做指甲", true));
@@ -163,7 +130,7 @@ namespace elvetra.Tests
 		[InlineData("2", "", "周末有空来做指甲", "发送失败, 请加上签名【店名】")]
 		public void RefusedMessageIsLoggedWithTheReason(string supplier, string sub, string content, string result)
 		{
-			Settings("SmsSupplier", supplier, "SmsSub", sub);
+			Setting("SmsSupplier", supplier, "SmsSub", sub);
 			fmMain main = Login();
 			fmSmsManage f = SmsManage(main);
 			main.addToSmsTable("张三", "13900000041", content.Replace("【美甲店】", ""));
@@ -181,7 +148,7 @@ namespace elvetra.Tests
 		/// </summary>
 		string TopUpWithNotice()
 		{
-			Settings("SmsSupplier", "2", "AutoSendFillMessage", "1",
+			Setting("SmsSupplier", "2", "AutoSendFillMessage", "1",
 				"AutoSendFillMessageContent", "[顾客姓名]您好，卡[卡号]充值[充值金额]元，余额[卡余额]元。");
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 提成系数) VALUES ('E1', '王芳', 1)");
 			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 阴历, 积分) VALUES ('M001', '张丽', '13900000021', 0, 0)");
@@ -190,10 +157,7 @@ namespace elvetra.Tests
 			fmMain main = Login();
 			main.openCardFill();
 			fmCardFill f = main.MdiChildren.OfType<fmCardFill>().Last();
-			var box = Find<Vallalia.Common.comCardNumber>(f, "comCardNumber");
-			box.Focus();
-			box.Text = "00000001";
-			f.SelectNextControl(box, true, true, true, true);
+			Swipe(f, "00000001");
 			Find<Control>(f, "tb_Money").Text = "500";
 			Find<Control>(f, "mcc_Employee1").Text = "王芳";
 			string said = null;
@@ -239,11 +203,11 @@ namespace elvetra.Tests
 		[Fact]
 		public void BirthdayReminderIsSentThroughSmsManage()
 		{
-			Settings("SmsSupplier", "1", "MemberBirthMind", "1", "MemberBirthMindContent", "生日快乐！本月到店护理八折");
+			Setting("SmsSupplier", "1", "MemberBirthMind", "1", "MemberBirthMindContent", "生日快乐！本月到店护理八折");
 			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 生日, 阴历) VALUES ('M001', '赵六', '13900000031', '" + DateTime.Today.AddYears(-30) + "', 0)");
 			dBo.ExecSQLNonQuery("INSERT INTO MemberInfor (顾客编号, 顾客姓名, 手机号码, 生日, 阴历) VALUES ('M002', '钱七', '13900000032', '" + DateTime.Today.AddYears(-30).AddDays(-1) + "', 0)");
 			fmMain main = Login();
-			Menu(main, "短信(&M)", "自动提醒");
+			Menu(main, "自动提醒").PerformClick();
 			fmSmsAlarm alarm = Application.OpenForms.OfType<fmSmsAlarm>().Single();
 			((Thread)Field(alarm, "thread1")).Join();
 			Application.DoEvents();
@@ -262,7 +226,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void LogFindsTodaysFailuresAndResendsThem()
 		{
-			Settings("SmsSupplier", "1");
+			Setting("SmsSupplier", "1");
 			string sql = "INSERT INTO SendSms (号码, 姓名, 内容, 时间, 结果, 类别) VALUES ('{0};', '孙八', '周末见【美甲店】', '{1}', '{2}', '手工发送')";
 			dBo.ExecSQLNonQuery(string.Format(sql, "13900000051", DateTime.Now, "发送失败！网络错误"));
 			dBo.ExecSQLNonQuery(string.Format(sql, "13900000052", DateTime.Now, "发送成功"));
@@ -285,7 +249,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void SettingsShowTheBalanceAndTurnAutoSendOffWithoutOne()
 		{
-			Menu(Login(), "系统(&S)", "基本数据设置");
+			Menu(Login(), "基本数据设置").PerformClick();
 			fmBasicDataSetting set = Application.OpenForms.OfType<fmBasicDataSetting>().Single();
 			Find<ComboBox>(set, "cbSmsSupplier").SelectedValue = "0";
 			Find<Control>(set, "tb_SmsUserName").Text = "poor";

@@ -1,10 +1,9 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -22,58 +21,7 @@ namespace elvetra.Tests
 
 		public void Dispose()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
-		}
-
-		static T Find<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
-		static void Click(Control f, string button)
-		{
-			Find<Button>(f, button).PerformClick();
-		}
-
-		/// <summary>Logs in through loginForm's controls; the main window it opens.</summary>
-		static fmMain Login(string user, string password)
-		{
-			var f = new loginForm();
-			f.Show();
-			Find<ComboBox>(f, "cb_Name").Text = user;
-			Find<TextBox>(f, "tb_Password").Text = password;
-			Click(f, "btnLogon");
-			return Application.OpenForms.OfType<fmMain>().Last();
-		}
-
-		static ToolStripMenuItem Menu(fmMain main, string title)
-		{
-			return main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Text == title);
-		}
-
-		/// <summary>Clicks the main window's menu item; the screen it opened.</summary>
-		static T Open<T>(fmMain main, string title) where T : Form
-		{
-			Menu(main, title).PerformClick();
-			return main.MdiChildren.OfType<T>().Single();
-		}
-
-		/// <summary>Opens a combo's list (its DropDown handler fills it) and picks the row shown as text.</summary>
-		static void Choose(Janus.Windows.GridEX.EditControls.MultiColumnCombo combo, string text)
-		{
-			combo.DroppedDown = true;
-			combo.Text = text;
-			combo.DroppedDown = false;
-		}
-
-		/// <summary>Types a card number into a card box and leaves it, as a card reader does.</summary>
-		static void Swipe(Form f, string card, string next)
-		{
-			TextBox box = Find<TextBox>(f, "comCardNumber");
-			box.Focus();
-			box.Text = card;
-			Find<Control>(f, next).Focus();
+			CloseAll();
 		}
 
 		/// <summary>Puts a finger on the stand-in sensor, later, from the message loop of the dialog that waits for it.</summary>
@@ -81,13 +29,8 @@ namespace elvetra.Tests
 		{
 			dialog.BeginInvoke(new Action(() =>
 			{
-				string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "finger.txt");
 				for (int i = 0; i < times; i++)
-				{
-					File.WriteAllText(file, finger);
-					for (DateTime start = DateTime.Now; File.Exists(file) && DateTime.Now - start < TimeSpan.FromSeconds(10); )
-						Application.DoEvents();
-				}
+					Ui.Press(finger);
 			}));
 			return true;
 		}
@@ -97,23 +40,16 @@ namespace elvetra.Tests
 			return dBo.ExecSQLQuery(sql);
 		}
 
-		/// <summary>Raises a control's MouseUp, as a click on its current row does.</summary>
-		static void MouseUp(Control f, string name)
-		{
-			typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(Find<Control>(f, name), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-		}
-
 		[Fact]
 		public void AddEmployeeAndRefuseADuplicateNumber()
 		{
-			fmMain main = Login("admin", "1234");
+			fmMain main = Login();
 			var f = Open<fmEmployeeInforSetting>(main, "员工信息设置");
 			Find<TextBox>(f, "tb_Number").Text = "E01";
 			Find<TextBox>(f, "tb_Name").Text = "小美";
 			Find<TextBox>(f, "comCardNumber").Text = "10000001";
 			Find<TextBox>(f, "tb_Salary").Text = "2000";
-			Choose(Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "mcc_WorkType"), "发型师");
+			Choose(f, "mcc_WorkType", "发型师");
 			Find<TextBox>(f, "comCardNumber").Focus();
 			Find<TextBox>(f, "tb_Name").Focus();
 			Click(f, "btnSave");
@@ -136,7 +72,7 @@ namespace elvetra.Tests
 		public void OperatorWithLimitedRightsIsRefusedTheOtherScreens()
 		{
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小美')");
-			fmMain main = Login("admin", "1234");
+			fmMain main = Login();
 			var f = Open<fmOperatorInforSetting>(main, "操作员设置");
 			var tree = Find<TreeListView>(f, "treeListView1");
 			Assert.Equal(new[] { "系统管理", "收银管理", "顾客管理", "产品管理", "员工管理", "收支管理", "经营分析" }, tree.Items.Select(i => i.Text));
@@ -149,7 +85,7 @@ namespace elvetra.Tests
 			Assert.Single(Rows("SELECT * FROM UserInfor").Rows);
 
 			Dialogs.Reset();
-			Choose(Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "mcc_Operator"), "小美");
+			Choose(f, "mcc_Operator", "小美");
 			Click(f, "btnSave");
 			Assert.True(Dialogs.Said("用户权限设置成功！"));
 			string power = Rows("SELECT 权限 FROM UserInfor WHERE 用户名称 = '小美'").Rows[0][0].ToString();
@@ -176,7 +112,7 @@ namespace elvetra.Tests
 				dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 员工卡号) VALUES ('" + e[0] + "', '" + e[1] + "', '" + e[2] + "')");
 			DateTime now = DateTime.Now;
 			dBo.ExecSQLNonQuery("INSERT INTO WorkTime (班次, 上班时间, 下班时间) VALUES ('早班', '" + now.ToString("HH:mm") + "', '" + now.AddHours(6).ToString("HH:mm") + "')");
-			fmMain main = Login("admin", "1234");
+			fmMain main = Login();
 
 			var arrange = Open<fmWorkCheckArrange>(main, "考勤排班");
 			Find<Janus.Windows.CalendarCombo.CalendarCombo>(arrange, "dt_To").Value = now;
@@ -186,9 +122,9 @@ namespace elvetra.Tests
 
 			var register = Open<fmWorkCheckRegister>(main, "考勤登记");
 			Find<CheckBox>(register, "cb_AutoRecord").Checked = true;
-			Swipe(register, "99999999", "rb_Memo");
+			Swipe(register, "99999999");
 			Assert.Equal("系统提示：无此员工记录！", Find<Label>(register, "lbInfor").Text);
-			Swipe(register, "10000001", "rb_Memo");
+			Swipe(register, "10000001");
 			Assert.Equal("[小美]考勤成功，请继续!", Find<Label>(register, "lbInfor").Text);
 			DataTable rows = Rows("SELECT 员工姓名, 上班结果, 下班结果 FROM WorkCheck WHERE 上班结果 IS NOT NULL");
 			Assert.Equal("小美", Assert.Single(rows.Select())[0]);
@@ -235,7 +171,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeFine (员工, 扣款, 日期) VALUES ('小美', 20, '" + now + "')");
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeReward (员工, 金额, 日期) VALUES ('小美', 88, '" + now + "')");
 			string month = now.ToString("yyyy年MM月");
-			fmMain main = Login("admin", "1234");
+			fmMain main = Login();
 
 			var make = Open<fmMakeSalaryBill>(main, "生成工资单");
 			Click(make, "btn_AddMonth");
@@ -252,7 +188,7 @@ namespace elvetra.Tests
 			Dialogs.Reset();
 			Click(modify, "btnSave");
 			Assert.True(Dialogs.Said("请选择员工！"));
-			MouseUp(modify, "gridEX5");
+			Raise(Find<Control>(modify, "gridEX5"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 			Find<TextBox>(modify, "tb_Prize").Text = "300";
 			Assert.Equal("2368", Find<TextBox>(modify, "tb_SalaryPay").Text);
 			Click(modify, "btnSave");
@@ -271,7 +207,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery(insert + "('B1', '小美', '服务', '剪发', 200, 1, 0.1, 1.2, 1, 5, '是', 0, '" + now + "')");
 			dBo.ExecSQLNonQuery(insert + "('B1', '小美', '产品', '洗发水', 100, 2, 0.1, 1, 0.8, 0, '否', 0, '" + now + "')");
 			dBo.ExecSQLNonQuery(insert + "('B2', '小美', '发卡', '金卡', 1000, 1, 0.1, 1.5, 1, 0, '否', 0, '" + now + "')");
-			fmMain main = Login("admin", "1234");
+			fmMain main = Login();
 			var f = Open<fmDeductModify>(main, "业绩提成修改");
 
 			// 业绩提成设置: the tiers of 发型师
@@ -292,7 +228,7 @@ namespace elvetra.Tests
 			Assert.Equal(2, Rows("SELECT * FROM DeductTable WHERE 工种 = '发型师'").Rows.Count);
 
 			Find<CheckBox>(f, "chb_Employee").Checked = true;
-			Choose(Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(f, "mcc_Employee"), "小美");
+			Choose(f, "mcc_Employee", "小美");
 			Click(f, "btn_Find");
 			Assert.Contains("【 1300 】元", Find<RichTextBox>(f, "rb_Infor").Text);
 			Click(f, "btnReCal");
@@ -311,14 +247,14 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小美')");
 			foreach (string[] a in new[] { new[] { "小美", "非常满意", "0" }, new[] { "小美", "非常满意", "0" }, new[] { "小美", "一般", "0" }, new[] { "小丽", "不满意", "0" }, new[] { "小丽", "非常满意", "-3" } })
 				dBo.ExecSQLNonQuery("INSERT INTO EmployeeAbility (员工姓名, 评定人, 顾客满意度, 日期) VALUES ('" + a[0] + "', 'M01', '" + a[1] + "', '" + now.AddMonths(int.Parse(a[2])) + "')");
-			fmMain main = Login("admin", "1234");
+			fmMain main = Login();
 
 			var reward = Open<fmEmployeeReward>(main, "员工奖励");
 			Find<TextBox>(reward, "tb_Money").Text = "100";
 			Click(reward, "btnSave");
 			Assert.True(Dialogs.Said("员工姓名不能为空！"));
 			Assert.Empty(Rows("SELECT * FROM EmployeeReward").Rows);
-			Choose(Find<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(reward, "mcc_Employee"), "小美");
+			Choose(reward, "mcc_Employee", "小美");
 			Find<TextBox>(reward, "tb_Money").Text = "100";
 			Find<TextBox>(reward, "tb_Memo").Text = "全勤";
 			Click(reward, "btnSave");
@@ -337,11 +273,9 @@ namespace elvetra.Tests
 		[Fact]
 		public void FingerprintEnrolledOnTheEmployeeRegistersAttendance()
 		{
-			string settings = Path.Combine(Application.StartupPath, "BasicSettings.xml");
-			File.WriteAllText(settings, File.ReadAllText(settings).Replace("<FingerRegister>0</FingerRegister>", "<FingerRegister>1</FingerRegister>")
-				.Replace("<DirectWorkCheckRegister>0</DirectWorkCheckRegister>", "<DirectWorkCheckRegister>1</DirectWorkCheckRegister>"));
+			Setting("FingerRegister", "1", "DirectWorkCheckRegister", "1");
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小丽')");
-			fmMain main = Login("admin", "1234");
+			fmMain main = Login();
 			var f = Open<fmEmployeeInforSetting>(main, "员工信息设置");
 			Find<TextBox>(f, "tb_Number").Text = "E02";
 			Find<TextBox>(f, "tb_Name").Text = "小美";

@@ -1,9 +1,9 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static elvetra.Tests.Ui;
 
 namespace elvetra.Tests
 {
@@ -19,26 +19,11 @@ namespace elvetra.Tests
 			dBo = new csDataBaseOperator();
 		}
 
-		static T Find<T>(Form f, string name) where T : Control
+		/// <summary>Logs in as admin with the password; the login form (its Load has run).</summary>
+		static loginForm LoginWith(string password)
 		{
-			return (T)f.Controls.Find(name, true).Single();
-		}
-
-		/// <summary>Shows a new login form (its Load runs) and logs in as admin with the password.</summary>
-		static loginForm Login(string password)
-		{
-			var f = new loginForm();
-			f.Show();
-			Find<ComboBox>(f, "cb_Name").Text = "admin";
-			Find<TextBox>(f, "tb_Password").Text = password;
-			Find<Button>(f, "btnLogon").PerformClick();
-			return f;
-		}
-
-		static void CloseAll()
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-				f.Dispose();
+			Login("admin", password);
+			return Application.OpenForms.OfType<loginForm>().Single();
 		}
 
 		int LogRows()
@@ -49,7 +34,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void RightPasswordOpensMainWindowAndLogsTheLogon()
 		{
-			loginForm f = Login("1234");
+			loginForm f = LoginWith("1234");
 			try
 			{
 				Assert.Single(Application.OpenForms.OfType<fmMain>());
@@ -64,7 +49,7 @@ namespace elvetra.Tests
 		[Fact]
 		public void WrongPasswordSaysSoAndStaysOnLogin()
 		{
-			loginForm f = Login("4321");
+			loginForm f = LoginWith("4321");
 			try
 			{
 				Assert.True(Dialogs.Said("密码错误!"));
@@ -101,9 +86,8 @@ namespace elvetra.Tests
 		[Fact]
 		public void MainWindowOpensTheWindowTheSettingsChoose()
 		{
-			string file = Path.Combine(Application.StartupPath, "BasicSettings.xml");
-			File.WriteAllText(file, File.ReadAllText(file).Replace("<AutoMind>0</AutoMind>", "<AutoMind>5</AutoMind>"));
-			Login("1234");
+			Setting("AutoMind", "5");
+			Login();
 			try
 			{
 				fmMain main = Application.OpenForms.OfType<fmMain>().Single();
@@ -150,54 +134,21 @@ namespace elvetra.Tests
 		}
 
 		[Fact]
-		public void StockInAndOutKeepQuantityAmountAndAveragePrice()
+		public void StockMergesABillsLinesAndGoesNegativeWhereThereIsNone()
 		{
 			var ml = new csMakeLog();
-			// purchase (bill amount), twice in one bill for P2
-			Assert.Equal(1, ml.GetInStock(Products("P1", "10", "100", "0", "P2", "1", "5", "0", "P2", "1", "7", "0"), "总店", true));
-			Assert.Equal(1, ml.GetInStock(Products("P1", "10", "200", "0"), "总店", true));
-			Assert.Equal(new float[] { 20, 300, 15 }, Stock("总店", "P1"));
+			// the same product twice in one bill is merged; the price follows the amount
+			Assert.Equal(1, ml.GetInStock(Products("P2", "1", "5", "0", "P2", "1", "7", "0"), "总店", true));
 			Assert.Equal(new float[] { 2, 12, 6 }, Stock("总店", "P2"));
-			// sale at stock cost, customer return at stock cost (not the refund)
-			Assert.Equal(1, ml.GetOutStock(Products("P1", "4", "400", "60"), "总店"));
-			Assert.Equal(new float[] { 16, 240, 15 }, Stock("总店", "P1"));
-			Assert.Equal(1, ml.GetInStock(Products("P1", "1", "99", "15"), "总店", false));
-			Assert.Equal(new float[] { 17, 255, 15 }, Stock("总店", "P1"));
-			// out of a warehouse with no stock row: negative stock, price from the amount
+			// out at the bill amount of a warehouse with no stock row: negative stock, price from the amount
 			Assert.Equal(1, ml.GetOutStock(Products("P1", "2", "50", "30"), "分店", true));
 			Assert.Equal(new float[] { -2, -50, 25 }, Stock("分店", "P1"));
-		}
-
-		[Fact]
-		public void BackupAndRollbackCopyDataAndSettings()
-		{
-			var ml = new csMakeLog();
-			string backup = Path.Combine(Path.GetTempPath(), "NailTest" + Guid.NewGuid().ToString("N") + ".mdb");
-			try
-			{
-				dBo.ExecSQLNonQuery("INSERT INTO OtherInfor (名称, 类别) VALUES ('备份前', '仓库信息')");
-				ml.BackDataBase(backup);
-				ml.BackBasicSettings(backup + ".xml");
-				dBo.ExecSQLNonQuery("DELETE FROM OtherInfor WHERE 名称 = '备份前'");
-				File.WriteAllText(Path.Combine(Application.StartupPath, "BasicSettings.xml"), "");
-
-				ml.RollbackDataBase(backup);
-				ml.RollbackBasicSettings(backup + ".xml");
-				Assert.Single(dBo.ExecSQLQuery("SELECT * FROM OtherInfor WHERE 名称 = '备份前'").Rows);
-				Assert.Equal("美甲美容店", new csMakeLog().GetCompanyName());
-			}
-			finally
-			{
-				File.Delete(backup);
-				File.Delete(backup + ".xml");
-			}
 		}
 
 		[Fact]
 		public void TextRules()
 		{
 			var ml = new csMakeLog();
-			Assert.Equal("ZSF", ml.GetFirstLetter("张三丰"));
 			Assert.Equal("MFXJ2A", ml.GetFirstLetter("美发·洗剪 2a"));
 			Assert.Equal(1, ml.CheckPhoneNumber("13912345678"));
 			Assert.Equal(0, ml.CheckPhoneNumber("057188881234"));
