@@ -120,6 +120,7 @@ INSERT INTO UserInfor (用户名称, 密码, 权限, 项目消费折扣, 产品�
 INSERT INTO DeductRule (规则类别, 规则编号) VALUES ('服务', '0');
 INSERT INTO DeductRule (规则类别, 规则编号) VALUES ('产品', '0');
 INSERT INTO CheckSetting (迟到, 早退, 缺勤, 加班, 无效) VALUES (10, 10, 240, 60, 60);
+INSERT INTO WorkTime (班次, 上班时间, 下班时间) VALUES ('白班', '09:00', '18:00');
 INSERT INTO OtherInfor (名称, 类别) VALUES ('总店', '仓库信息');
 INSERT INTO OtherInfor (名称, 类别) VALUES ('现金', '支付方式');
 INSERT INTO OtherInfor (名称, 类别) VALUES ('银行卡', '支付方式');

@@ -151,9 +151,9 @@ namespace elvetra.Tests
 		/// (their 美发资料 tab is hidden: TabVisible false) and gives the screen shown.</summary>
 		static T OpenRecord<T>(Action<string> open, string number) where T : Form
 		{
-			var before = main.MdiChildren.OfType<T>().ToList();
+			var before = main.OwnedForms.OfType<T>().ToList();
 			open(number);
-			return main.MdiChildren.OfType<T>().Except(before).Single();
+			return main.OwnedForms.OfType<T>().Except(before).Single();
 		}
 
 		[Fact]
@@ -315,7 +315,7 @@ namespace elvetra.Tests
 				{
 					Dialogs.Reset();
 					Menu(main, title).PerformClick();
-					Save(main.ActiveMdiChild);
+					Save(main.OwnedForms.Last());
 					Assert.Single(Dialogs.Messages);
 					Assert.True(Dialogs.Said("顾客姓名不能为空！"), title);
 				}

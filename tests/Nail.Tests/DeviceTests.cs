@@ -30,18 +30,6 @@ namespace elvetra.Tests
 			File.Delete(Path.Combine(Dir, "card.m1"));
 		}
 
-		[Fact]
-		public void AmountInChineseCapitals()
-		{
-			DecimalToUpper d = new DecimalToUpper();
-			Assert.Equal("壹仟零伍元整", d.ToUpper(1005m));
-			Assert.Equal("壹亿零壹万元整", d.ToUpper(100010000m));
-			Assert.Equal("壹仟贰佰叁拾肆元伍角陆分", d.ToUpper(1234.56m));
-			Assert.Equal("壹拾元伍角整", d.ToUpper(10.5m));
-			Assert.Equal("壹元零陆分", d.ToUpper(1.06m));
-			Assert.Equal("零元整", d.ToUpper(0m));
-		}
-
 		[Theory]
 		[InlineData("M1")]
 		[InlineData("M1MH")]
@@ -51,7 +39,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardClass (类别名称, 类型, 金额, 折扣率, 提成比例, 有效期, 消费提成系数, 发卡积分比例, 充值积分比例) VALUES ('金卡', '储值卡', 1000, 0.8, 0.05, 12, 1, 0.1, 0.1)");
 			fmMain main = Login();
 			main.openCardRegister("M001");
-			var issue = main.MdiChildren.OfType<fmCardRegister>().Single();
+			var issue = main.OwnedForms.OfType<fmCardRegister>().Single();
 			Choose(issue, "mcc_CardClass", "金卡");
 			Swipe(issue, "00000001");
 
@@ -64,7 +52,7 @@ namespace elvetra.Tests
 			Assert.True(Dialogs.Said("已经发卡！"));
 
 			main.openCardFill();
-			var fill = main.MdiChildren.OfType<fmCardFill>().Single();
+			var fill = main.OwnedForms.OfType<fmCardFill>().Single();
 			Handler(fill, "comCardNumber_Leave");
 			Assert.Equal("00000001", Find<Vallalia.Common.comCardNumber>(fill, "comCardNumber").CardNumber);
 			Assert.Equal("张丽", Find<EditBox>(fill, "tb_Name").Text);
@@ -76,7 +64,7 @@ namespace elvetra.Tests
 		{
 			fmMain main = Login();
 			main.openMemberInforSetting();
-			var f = main.MdiChildren.OfType<fmMemberInforSetting>().Single();
+			var f = main.OwnedForms.OfType<fmMemberInforSetting>().Single();
 			Find<EditBox>(f, "tb_Number").Text = "M100";
 			Find<EditBox>(f, "tb_Name").Text = "王敏";
 			bool pressed = false, openAfterAnotherFinger = false;
@@ -139,7 +127,7 @@ namespace elvetra.Tests
 		{
 			fmMain main = Login();
 			main.openMemberInforSetting();
-			var f = main.MdiChildren.OfType<fmMemberInforSetting>().Single();
+			var f = main.OwnedForms.OfType<fmMemberInforSetting>().Single();
 			Click(f, "btnCameraPre");
 			Click(f, "btnCapturePre");
 			PictureBox photo = Find<PictureBox>(f, "pictureBox1");

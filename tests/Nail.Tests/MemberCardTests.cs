@@ -33,7 +33,7 @@ namespace elvetra.Tests
 		/// <summary>The screen fmMain shows last.</summary>
 		T Shown<T>() where T : Form
 		{
-			return main.MdiChildren.OfType<T>().Last();
+			return main.OwnedForms.OfType<T>().Last();
 		}
 
 		/// <summary>A 金卡 card issued to M001 by bill "B" + number, with its top-up and receipt rows.</summary>
@@ -105,6 +105,7 @@ namespace elvetra.Tests
 			GivenCard("00000001", 1000);
 			main.openCardFill();
 			var f = Shown<fmCardFill>();
+			Assert.Empty(Dialogs.Messages);
 			Swipe(f, "00000001");
 			Find<NumericEditBox>(f, "tb_Money").Text = "500";
 			Find<MultiColumnCombo>(f, "mcc_Employee1").Text = "王芳";

@@ -43,7 +43,7 @@ namespace elvetra.Tests
 
 		static T Child<T>(fmMain main) where T : Form
 		{
-			return main.MdiChildren.OfType<T>().Last();
+			return main.OwnedForms.OfType<T>().Last();
 		}
 
 		DataTable Rows(string sql)
@@ -565,10 +565,10 @@ namespace elvetra.Tests
 				foreach (var o in opened)
 				{
 					Click(flow, o.Button);
-					Assert.IsType(o.Form, main.ActiveMdiChild);
+					Assert.IsType(o.Form, main.OwnedForms.Last());
 				}
 				Menu(main, "库存变动明细").PerformClick();
-				Assert.IsType<fmStockChangeDetail>(main.ActiveMdiChild);
+				Assert.IsType<fmStockChangeDetail>(main.OwnedForms.Last());
 			}
 			finally { CloseAll(); }
 		}

@@ -156,7 +156,7 @@ namespace elvetra.Tests
 			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardInfor (卡号, 顾客编号, 顾客姓名, 单号, 卡级, 金额, 余额, 积分, 办卡日期, 终止日期) VALUES ('00000001', 'M001', '张丽', 'B1', '金卡', 1000, 1000, 0, '" + DateTime.Today + "', '" + DateTime.Today.AddYears(1) + "')");
 			fmMain main = Login();
 			main.openCardFill();
-			fmCardFill f = main.MdiChildren.OfType<fmCardFill>().Last();
+			fmCardFill f = main.OwnedForms.OfType<fmCardFill>().Last();
 			Swipe(f, "00000001");
 			Find<Control>(f, "tb_Money").Text = "500";
 			Find<Control>(f, "mcc_Employee1").Text = "王芳";
@@ -251,7 +251,8 @@ namespace elvetra.Tests
 		{
 			Menu(Login(), "基本数据设置").PerformClick();
 			fmBasicDataSetting set = Application.OpenForms.OfType<fmBasicDataSetting>().Single();
-			Find<ComboBox>(set, "cbSmsSupplier").SelectedValue = "0";
+			ComboBox supplier = Find<ComboBox>(set, "cbSmsSupplier");
+			supplier.SelectedIndex = supplier.FindStringExact("0号通道-818");
 			Find<Control>(set, "tb_SmsUserName").Text = "poor";
 			Find<Button>(set, "btnSmsTest").PerformClick();
 			Assert.Equal("短信账号[poor]名下的短信余量是：1，请保存设置！", Find<Label>(set, "lb_Left").Text);

@@ -69,6 +69,22 @@ namespace elvetra.Tests
 		}
 
 		[Fact]
+		public void EditedEmployeeKeepsTheirCardJobAndDepartment()
+		{
+			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 员工卡号, 工种, 部门, 基本工资) VALUES ('E01', '小美', '10000001', '发型师', '美发部', 2000)");
+			fmMain main = Login();
+			var f = Open<fmEmployeeInforSetting>(main, "员工信息设置");
+			Swipe(f, "10000002");
+			Raise(Find<Control>(f, "gridEX1"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+			Find<TextBox>(f, "tb_Salary").Text = "2500";
+			Click(f, "btnSave");
+			Assert.True(Dialogs.Said("您输入的数据已经保存"));
+			DataRow r = Rows("SELECT * FROM EmployeeInfor WHERE 员工编号 = 'E01'").Rows[0];
+			Assert.Equal(new object[] { "10000001", "发型师", "美发部", 2500f },
+				new object[] { r["员工卡号"], r["工种"], r["部门"], Convert.ToSingle(r["基本工资"]) });
+		}
+
+		[Fact]
 		public void OperatorWithLimitedRightsIsRefusedTheOtherScreens()
 		{
 			dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名) VALUES ('E01', '小美')");
@@ -101,7 +117,7 @@ namespace elvetra.Tests
 			Assert.False(Menu(main, "操作员设置").Enabled);
 			Assert.False(Menu(main, "生成工资单").Enabled);
 			Menu(main, "生成工资单").PerformClick();
-			Assert.Empty(main.MdiChildren);
+			Assert.Empty(main.OwnedForms);
 			Assert.IsType<fmWorkCheckRegister>(Open<fmWorkCheckRegister>(main, "考勤登记"));
 		}
 
@@ -111,14 +127,15 @@ namespace elvetra.Tests
 			foreach (string[] e in new[] { new[] { "E01", "小美", "10000001" }, new[] { "E02", "小丽", "10000002" }, new[] { "E03", "小芳", "10000003" }, new[] { "E04", "小红", "10000004" } })
 				dBo.ExecSQLNonQuery("INSERT INTO EmployeeInfor (员工编号, 员工姓名, 员工卡号) VALUES ('" + e[0] + "', '" + e[1] + "', '" + e[2] + "')");
 			DateTime now = DateTime.Now;
-			dBo.ExecSQLNonQuery("INSERT INTO WorkTime (班次, 上班时间, 下班时间) VALUES ('早班', '" + now.ToString("HH:mm") + "', '" + now.AddHours(6).ToString("HH:mm") + "')");
+			// the data file's own shift (白班 09:00-18:00); a clock-in counts at any hour of the test's day
+			dBo.ExecSQLNonQuery("UPDATE CheckSetting SET 无效 = 1440");
 			fmMain main = Login();
 
 			var arrange = Open<fmWorkCheckArrange>(main, "考勤排班");
 			Find<Janus.Windows.CalendarCombo.CalendarCombo>(arrange, "dt_To").Value = now;
 			Click(arrange, "btn_SelectAllEmployee");
 			Click(arrange, "btn_MakeTable");
-			Assert.Equal(4, Rows("SELECT * FROM WorkCheck WHERE 班次 = '早班' AND 日期 = #" + now.ToShortDateString() + "#").Rows.Count);
+			Assert.Equal(4, Rows("SELECT * FROM WorkCheck WHERE 班次 = '白班' AND 日期 = #" + now.ToShortDateString() + "#").Rows.Count);
 
 			var register = Open<fmWorkCheckRegister>(main, "考勤登记");
 			Find<CheckBox>(register, "cb_AutoRecord").Checked = true;
@@ -126,12 +143,11 @@ namespace elvetra.Tests
 			Assert.Equal("系统提示：无此员工记录！", Find<Label>(register, "lbInfor").Text);
 			Swipe(register, "10000001");
 			Assert.Equal("[小美]考勤成功，请继续!", Find<Label>(register, "lbInfor").Text);
-			DataTable rows = Rows("SELECT 员工姓名, 上班结果, 下班结果 FROM WorkCheck WHERE 上班结果 IS NOT NULL");
+			DataTable rows = Rows("SELECT 员工姓名, IIf(上班结果 IS NULL, 下班结果, 上班结果) FROM WorkCheck WHERE 上班结果 IS NOT NULL OR 下班结果 IS NOT NULL");
 			Assert.Equal("小美", Assert.Single(rows.Select())[0]);
 			Assert.Equal(now.ToString("HH:mm"), Convert.ToDateTime(rows.Rows[0][1]).ToString("HH:mm"));
 
-			// the day's clock times, against a 09:00-18:00 shift and CheckSetting's 10/10/240 minutes
-			dBo.ExecSQLNonQuery("UPDATE WorkTime SET 上班时间 = '09:00', 下班时间 = '18:00'");
+			// the day's clock times, against the 09:00-18:00 shift and CheckSetting's 10/10/240 minutes
 			foreach (string[] t in new[] { new[] { "小美", "09:25", "18:00" }, new[] { "小丽", "09:00", "17:30" }, new[] { "小芳", "09:00", "13:00" }, new[] { "小红", "09:05", "17:55" } })
 				dBo.ExecSQLNonQuery("UPDATE WorkCheck SET 上班结果 = '" + t[1] + "', 下班结果 = '" + t[2] + "' WHERE 员工姓名 = '" + t[0] + "'");
 			var calculate = Open<fmWorkArrangeCalculate>(main, "考勤处理");

@@ -91,7 +91,7 @@ namespace elvetra.Tests
 			try
 			{
 				fmMain main = Application.OpenForms.OfType<fmMain>().Single();
-				Assert.Single(main.MdiChildren.OfType<fmCardFlow>());
+				Assert.Single(main.OwnedForms.OfType<fmCardFlow>());
 			}
 			finally { CloseAll(); }
 		}

@@ -166,7 +166,8 @@ namespace Janus.Windows.GridEX.EditControls
 				else
 				{
 					selected = -1;
-					SetBoxText(comboStyle == ComboStyle.DropDownList ? "" : value ?? "");
+					// a drop-down list keeps a text set before its rows are filled (the forms fill it when it opens)
+					SetBoxText(comboStyle == ComboStyle.DropDownList && list != null && list.Count > 0 ? "" : value ?? "");
 				}
 			}
 		}

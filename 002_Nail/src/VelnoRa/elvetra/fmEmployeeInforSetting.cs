@@ -956,6 +956,7 @@ namespace elvetra
 			tb_Number.Enabled = true;
 			tb_Name.Text = "";
             comCardNumber.TextBox.Text = "";
+            strCardNumber = "";
             cb_Sex.Text = "女";
 			tb_Telephone.Text = "";
 			tb_Mobile.Text = "";
@@ -1206,6 +1207,7 @@ namespace elvetra
                 tb_Number.Text = myDataRow["员工编号"].ToString();
                 tb_Name.Text = myDataRow["员工姓名"].ToString();
                 comCardNumber.TextBox.Text = myDataRow["员工卡号"].ToString();           
+                strCardNumber = comCardNumber.TextBox.Text;
                 tb_Telephone.Text = myDataRow["电话号码"].ToString();
                 cb_Sex.Text = myDataRow["性别"].ToString();
                 tb_Mobile.Text = myDataRow["手机号"].ToString();

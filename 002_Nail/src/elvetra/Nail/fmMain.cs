@@ -208,11 +208,11 @@ namespace elvetra
 		}
 
 		/// <summary>
-		/// 在主窗口中显示业务窗体
+		/// 在主窗口中显示业务窗体（作为主窗口所属的窗体：Mono 下 MDI 子窗体激活时会对其 Load 中选定的控件误发 Leave）
 		/// </summary>
 		private Form showForm(Form f)
 		{
-			f.MdiParent = this;
+			f.Owner = this;
 			f.Show();
 			f.Activate();
 			return f;
