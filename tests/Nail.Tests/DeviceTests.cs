@@ -28,12 +28,14 @@ namespace elvetra.Tests
 			CloseAll();
 			csBasicConfig.strCardType = "";
 			File.Delete(Path.Combine(Dir, "card.m1"));
+			File.Delete(Path.Combine(Dir, "card.ic"));
 		}
 
 		[Theory]
-		[InlineData("M1")]
-		[InlineData("M1MH")]
-		public void M1CardIssuedIsReadBackAtTopUp(string reader)
+		[InlineData("M1", "card.m1")]
+		[InlineData("M1MH", "card.m1")]
+		[InlineData("IC", "card.ic")]
+		public void CardIssuedIsReadBackAtTopUp(string reader, string card)
 		{
 			Setting("CardType", reader);
 			dBo.ExecSQLNonQuery("INSERT INTO ConsumptionCardClass (类别名称, 类型, 金额, 折扣率, 提成比例, 有效期, 消费提成系数, 发卡积分比例, 充值积分比例) VALUES ('金卡', '储值卡', 1000, 0.8, 0.05, 12, 1, 0.1, 0.1)");
@@ -47,7 +49,7 @@ namespace elvetra.Tests
 			Assert.True(Dialogs.Said("卡无法写入，请检查再试！"));
 			Assert.Empty(dBo.ExecSQLQuery("SELECT * FROM ConsumptionCardInfor").Rows);
 
-			File.WriteAllBytes(Path.Combine(Dir, "card.m1"), new byte[0]);
+			File.WriteAllBytes(Path.Combine(Dir, card), new byte[0]);
 			Click(issue, "btnSave");
 			Assert.True(Dialogs.Said("已经发卡！"));
 
