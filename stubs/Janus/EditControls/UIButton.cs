@@ -36,7 +36,7 @@ namespace Janus.Windows.EditControls
 				else r = Rectangle.FromLTRB(x + s.Width, r.Y, r.Right, r.Bottom);
 			}
 			Font font = StateStyles.FormatStyle.Font ?? Font;
-			TextFormatFlags flags = TextFormatFlags.NoClipping
+			TextFormatFlags flags = TextFormatFlags.NoClipping | TextFormatFlags.NoPadding
 				| (TextVerticalAlignment == TextAlignment.Near ? TextFormatFlags.Top
 					: TextVerticalAlignment == TextAlignment.Far || TextVerticalAlignment == TextAlignment.Bottom ? TextFormatFlags.Bottom : TextFormatFlags.VerticalCenter)
 				| (TextHorizontalAlignment == TextAlignment.Near ? TextFormatFlags.Left
@@ -55,14 +55,14 @@ namespace Janus.Windows.EditControls
 			foreach (Match word in Regex.Matches(text, @"\s*\S+"))
 			{
 				string next = line + word.Value;
-				if (line != "" && TextRenderer.MeasureText(next, font).Width > width)
+				if (line != "" && TextRenderer.MeasureText(next, font, Size.Empty, TextFormatFlags.NoPadding).Width > width)
 				{
 					lines.Append(line).Append('\n');
 					next = word.Value.TrimStart();
 				}
-				for (int n = next.Length; n > 1 && TextRenderer.MeasureText(next, font).Width > width; n = next.Length)
+				for (int n = next.Length; n > 1 && TextRenderer.MeasureText(next, font, Size.Empty, TextFormatFlags.NoPadding).Width > width; n = next.Length)
 				{
-					while (n > 1 && TextRenderer.MeasureText(next.Substring(0, n), font).Width > width) n--;
+					while (n > 1 && TextRenderer.MeasureText(next.Substring(0, n), font, Size.Empty, TextFormatFlags.NoPadding).Width > width) n--;
 					lines.Append(next, 0, n).Append('\n');
 					next = next.Substring(n);
 				}
