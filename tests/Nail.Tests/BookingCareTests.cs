@@ -159,7 +159,8 @@ namespace elvetra.Tests
 		[Fact]
 		public void CareSuggestionIsSavedWithThePhotoFromAFileAndTheOneFromTheCameraAndSeenInTheMembersRecords()
 		{
-			string jpg = Path.Combine(Application.StartupPath, "before.jpg");
+			// outside the folder the dialog lists, where Mono would still be making thumbnails when the dialog is answered
+			string jpg = Path.Combine(Directory.CreateDirectory(Path.Combine(Application.StartupPath, "photos")).FullName, "before.jpg");
 			using (var b = new Bitmap(400, 300))
 			{
 				using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Red);
@@ -177,15 +178,8 @@ namespace elvetra.Tests
 				Find<TextBox>(f, "rb_HomeCare").Text = "早晚保湿";
 				Find<TextBox>(f, "rb_Previous").Text = "干燥";
 				Find<TextBox>(f, "rb_After").Text = "滋润";
-				// the photo before: from a file chosen in the open dialog (in a folder that exists: Mono's dialog starts in ~/Desktop)
-				Dialogs.Handle = d =>
-				{
-					if (d.GetType().DeclaringType != typeof(CommonDialog)) return false;
-					Raise(All(d).Single(c => c.Text == "Personal"), "OnClick", EventArgs.Empty);
-					All(d).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = jpg;
-					d.AcceptButton.PerformClick();
-					return true;
-				};
+				// the photo before: from a file whose full path is typed into the open dialog
+				FileDialog(jpg);
 				Raise(Find<PictureBox>(f, "pb_PhotoPre"), "OnClick", EventArgs.Empty);
 				Dialogs.Handle = null;
 				PictureBox before = Find<PictureBox>(f, "pb_PhotoPre");
@@ -211,15 +205,6 @@ namespace elvetra.Tests
 				Assert.Equal("清洁、按摩", Grid(Browse("tp_Cr"), "gridEXCc").Rows.Cast<DataRow>().Single()["美容院护理程序"]);
 			}
 			finally { CloseAll(); }
-		}
-
-		static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				yield return c;
-				foreach (Control x in All(c)) yield return x;
-			}
 		}
 
 		[Fact]

@@ -36,24 +36,6 @@ namespace elvetra.Tests
 			Assert.False(File.Exists(ErrorLog), File.Exists(ErrorLog) ? File.ReadAllText(ErrorLog) : "");
 		}
 
-		/// <summary>Fills Mono's file dialog with the file and accepts it once the timer tick is over (so the
-		/// boxes it shows are answered too); seen again, it refused the name and is cancelled.</summary>
-		static void FileDialog(string file)
-		{
-			int seen = 0;
-			Dialogs.Handle = f =>
-			{
-				if (f.GetType().Name != "DialogForm") return false;
-				if (seen++ == 0)
-				{
-					f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-					f.BeginInvoke((Action)(() => f.AcceptButton.PerformClick()));
-				}
-				else if (Application.OpenForms.Cast<Form>().Last() == f) f.Close();
-				return true;
-			};
-		}
-
 		static DataTable Grid(Control f)
 		{
 			return (DataTable)Find<GridEX>(f, "gridEX1").DataSource;

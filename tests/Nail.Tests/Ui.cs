@@ -43,6 +43,24 @@ namespace elvetra.Tests
 				f.Dispose();
 		}
 
+		/// <summary>Fills Mono's file dialog with the file and accepts it once the timer tick is over (so the
+		/// boxes it shows are answered too); seen again, it refused the name and is cancelled.</summary>
+		public static void FileDialog(string file)
+		{
+			int seen = 0;
+			Dialogs.Handle = f =>
+			{
+				if (f.GetType().Name != "DialogForm") return false;
+				if (seen++ == 0)
+				{
+					f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+					f.BeginInvoke((Action)(() => f.AcceptButton.PerformClick()));
+				}
+				else if (Application.OpenForms.Cast<Form>().Last() == f) f.Close();
+				return true;
+			};
+		}
+
 		/// <summary>The main window's menu item with this title.</summary>
 		public static ToolStripMenuItem Menu(fmMain main, string title)
 		{
