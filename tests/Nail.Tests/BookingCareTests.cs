@@ -178,7 +178,9 @@ namespace elvetra.Tests
 				Find<TextBox>(f, "rb_HomeCare").Text = "早晚保湿";
 				Find<TextBox>(f, "rb_Previous").Text = "干燥";
 				Find<TextBox>(f, "rb_After").Text = "滋润";
-				// the photo before: from a file whose full path is typed into the open dialog
+				// the photo before: from a file whose full path is typed into the open dialog, which Mono opens where the
+				// last one was left (~/.mono/mwf_config, kept from earlier runs): here, in the bin folder, which exists and holds no photo
+				typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Application.StartupPath });
 				FileDialog(jpg);
 				Raise(Find<PictureBox>(f, "pb_PhotoPre"), "OnClick", EventArgs.Empty);
 				Dialogs.Handle = null;
