@@ -22,7 +22,7 @@ namespace elvetra
 		/// <returns>中文大写金额</returns>
 		public string ToUpper(decimal money)
 		{
-			long lFen = (long)Math.Round(money * 100, MidpointRounding.AwayFromZero);
+			long lFen = Math.Abs((long)Math.Round(money * 100, MidpointRounding.AwayFromZero));
 			string strYuan = (lFen / 100).ToString();
 			int iJiao = (int)(lFen / 10 % 10);
 			int iFen = (int)(lFen % 10);
@@ -58,7 +58,7 @@ namespace elvetra
 				strResult = "零元整";
 			else
 				strResult += "整";
-			return strResult;
+			return (money < 0 && lFen != 0 ? "负" : "") + strResult;
 		}
 	}
 }
