@@ -629,10 +629,10 @@ namespace elvetra
 
 		private void fmSmsAlarm_Load(object sender, System.EventArgs e)
 		{
+			this.dtTable = (DataTable) this.gridEX1.DataSource;
+			
 			thread1=new Thread(new ThreadStart(setAutoMind));
 			thread1.Start();
-			
-			this.dtTable = (DataTable) this.gridEX1.DataSource;
 			
 			this.timer1.Interval = 1000 * this.ml.iAutoRemind * 60;
 
