@@ -339,14 +339,14 @@ namespace elvetra
             if (this.rb_Product.Checked)
             {
                 sqlQuery = sqlQuery + " AND (ProductInfor.产品编号 ='";
-                sqlQuery = sqlQuery + EscapeSql(this.mcc_ProductInfor.Value.ToString()) + "')";
+                sqlQuery = sqlQuery + EscapeSql(Convert.ToString(this.mcc_ProductInfor.Value)) + "')";
             }
             if (this.rb_Select.Checked)
             {
                 sqlQuery = sqlQuery + " and ProductBill.往来单位 = '";
                 sqlQuery = sqlQuery + EscapeSql(this.mcc_Supplier.Text) + "'";
             }
-            if (this.rb_Stock.Checked)
+            if (this.rb_Stock.Checked || csBasicConfig.strUserStock != "所有")
             {
                 sqlQuery = sqlQuery + " and ProductBill.存放仓库 = '";
                 sqlQuery = sqlQuery + EscapeSql(this.cb_Stock.Text) + "'";
