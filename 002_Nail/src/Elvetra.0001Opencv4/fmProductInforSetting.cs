@@ -1142,7 +1142,10 @@ namespace elvetra
 					arrLength = data.GetUpperBound(0);
 					MemoryStream MStream = new MemoryStream(data, true);
 					MStream.Write(data, 0, arrLength);
-					Bitmap bmpLoadDB = new Bitmap(MStream);
+					MStream.Position = 0;
+					Bitmap bmpStream = new Bitmap(MStream);
+					Bitmap bmpLoadDB = new Bitmap(bmpStream);
+					bmpStream.Dispose();
 					MStream.Close();
 
 					if (bmpLoadDB.Width>pictureBox1.Size.Width && bmpLoadDB.Height>pictureBox1.Size.Height)
