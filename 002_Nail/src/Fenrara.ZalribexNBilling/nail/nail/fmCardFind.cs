@@ -1111,7 +1111,7 @@ namespace elvetra
             {
                 if (iCount > 0)
                 {
-                    if (mcc_Member.Text != "")
+                    if (mcc_Member.Text != "" && mcc_Member.Value != null)
                     {
                         MyMessageBox ms = new MyMessageBox("卡过户", "是否过户给【" + mcc_Member.Value.ToString() + "】，是选确定，否选取消？", 1);
                         ms.ShowDialog();
@@ -1245,6 +1245,7 @@ namespace elvetra
                 if (myBind != null && myBind.Position > -1)
                 {
                     string strCardID = tmpDataSet.Tables["ConsumptionCardInfor"].Rows[myBind.Position]["卡号"].ToString();
+                    System.Data.DataRow drCard = tmpDataSet.Tables["ConsumptionCardInfor"].Rows[myBind.Position];
 
                     string strUpdateSQL = " SELECT * FROM ConsumptionCardClass WHERE 类别名称 ='" + quoteSql(tmpDataSet.Tables["ConsumptionCardInfor"].Rows[myBind.Position]["卡级"].ToString()) + "'";
                     System.Data.DataTable myDataTabl = dBo.ExecSQLQuery(strUpdateSQL);
@@ -1257,10 +1258,10 @@ namespace elvetra
 
 
                         string temp = "会员卡升级：";
-                        temp = temp + "会员卡号[" + tmpDataSet.Tables["ConsumptionCardInfor"].Rows[myBind.Position]["卡号"].ToString() + "]，";
-                        temp = temp + "顾客编号[" + tmpDataSet.Tables["ConsumptionCardInfor"].Rows[myBind.Position]["顾客编号"].ToString() + "]，";
-                        temp = temp + "顾客姓名[" + tmpDataSet.Tables["ConsumptionCardInfor"].Rows[myBind.Position]["顾客姓名"].ToString() + "]，";
-                        temp = temp + "余额[" + tmpDataSet.Tables["ConsumptionCardInfor"].Rows[myBind.Position]["余额"].ToString() + "],";
+                        temp = temp + "会员卡号[" + drCard["卡号"].ToString() + "]，";
+                        temp = temp + "顾客编号[" + drCard["顾客编号"].ToString() + "]，";
+                        temp = temp + "顾客姓名[" + drCard["顾客姓名"].ToString() + "]，";
+                        temp = temp + "余额[" + drCard["余额"].ToString() + "],";
                         temp = temp + "新卡级[" + mcc_CardUpdate.Text + "],";
                         ml.userOperate(temp);
                     }
