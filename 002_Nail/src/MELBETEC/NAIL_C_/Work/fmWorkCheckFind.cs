@@ -59,6 +59,8 @@ namespace elvetra
 			InitializeComponent();
 
 			this.mcc_Employee.Text = strEmployeeName;
+			dt_From.Value = DateTime.Now.AddDays(-7);
+			dt_To.Value = DateTime.Now;
 			dataRefresh();
 		}
 
