@@ -394,7 +394,7 @@ namespace elvetra
 						+ dt_Time.Value + "','"
 						+ "在岗','"
 						+ SqlText(tb_SubCompany.Text) + "',"					
-						+ tb_StartMoney.Text + ", '"					
+						+ System.Convert.ToDecimal(tb_StartMoney.Value).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", '"					
 						+ SqlText(tb_Memo.Text) + "')";
 					if(dBo.ExecSQLNonQuery(str)> -2)
 					{					
