@@ -36,6 +36,7 @@ namespace elvetra
 		}
 		private int init()
 		{
+			this.DisposeSerialPort();
 			icdev = auto_init(iPort, 9600);
 			if(icdev < 0)
 				return 1;
@@ -71,6 +72,7 @@ namespace elvetra
 		{
 			if(icdev >= 0)
 				ic_exit(icdev);
+			icdev = -1;
 		}
 	}
 }
