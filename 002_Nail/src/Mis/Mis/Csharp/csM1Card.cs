@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using System.Runtime.InteropServices;
 
@@ -108,7 +109,8 @@ namespace elvetra
 			if(iState > 0)
 				return iState;
 			byte[] dataBytes = new byte[32];
-			dataBytes = Encoding.Default.GetBytes(strCardNumber);
+			byte[] encodedBytes = Encoding.Default.GetBytes(strCardNumber);
+			Array.Copy(encodedBytes, dataBytes, Math.Min(encodedBytes.Length, dataBytes.Length));
 			iState = mifs_write(4,dataBytes);
 			if(iState == 0)
 				return 0;
