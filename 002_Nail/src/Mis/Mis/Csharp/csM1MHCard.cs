@@ -108,7 +108,7 @@ namespace elvetra
 			{
 				byte[] dataBytes = new byte[32];
 				string str = strCardNumber;
-				dataBytes = Encoding.ASCII.GetBytes(str);
+				Encoding.ASCII.GetBytes(str, 0, System.Math.Min(str.Length, dataBytes.Length), dataBytes, 0);
 				iState = rf_write(icdv, sec * 4 + 1, dataBytes);
 				if(iState == 0)
 				{
