@@ -748,12 +748,17 @@ namespace elvetra
         private void SaveXml(string[] tableName)
         {
             DataSet dataset = new DataSet();
+            int rowCount = 0;
             for (int i = 0; i < tableName.Length; i++)
             {
                 DataTable dt = dBo.ExecSQLQuery("Select * FROM " + tableName[i]);
                 dt.TableName = tableName[i];
+                rowCount += dt.Rows.Count;
                 dataset.Tables.Add(dt);
             }
+            //没有数据时保留原有的备份文件
+            if (rowCount == 0 && File.Exists(Application.StartupPath + "/rec.dll"))
+                return;
             dataset.WriteXml(Application.StartupPath + "/rec.dll");
         }
         /// <summary>
