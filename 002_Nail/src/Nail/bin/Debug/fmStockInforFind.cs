@@ -540,7 +540,7 @@ namespace elvetra
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			string stringStockName=null;
-			if(myBind.Position>-1)
+			if(myBind!=null && myBind.Position>-1)
 			{
 				if(cb_Stock.Text!="所有仓库")
 				{
@@ -559,7 +559,7 @@ namespace elvetra
 
 		private void gridEX1_DoubleClick(object sender, System.EventArgs e)
 		{
-			if(myBind.Position>-1)fatherForm.openStockChangeDetail(myDataTable.Rows[myBind.Position]["产品编号"].ToString());
+			if(myBind!=null && fatherForm!=null && myBind.Position>-1)fatherForm.openStockChangeDetail(myDataTable.Rows[myBind.Position]["产品编号"].ToString());
 		}
 
 		private void tb_ProductSelect_Click(object sender, System.EventArgs e)
