@@ -1535,20 +1535,20 @@ namespace elvetra
             //卡级
             if (this.chb_CardClass.Checked)
             {
-                strSelect = " SELECT MemberInfor.* FROM MemberInfor WHERE MemberInfor.顾客编号 In(select ConsumptionCardInfor.顾客编号 from ConsumptionCardInfor where 卡级 ='";
+                strSelect += " AND MemberInfor.顾客编号 In(select ConsumptionCardInfor.顾客编号 from ConsumptionCardInfor where 卡级 ='";
                 strSelect += EscapeSql(this.mcc_CardClass.Text) + "')";
             }
             //会员级别
             if (this.cb_MemberClass.Checked) 
             {
-                strSelect = " SELECT MemberInfor.* FROM MemberInfor WHERE 顾客级别 ='";
+                strSelect += " AND 顾客级别 ='";
                 strSelect += EscapeSql(this.mcc_MemberClass.Text) + "'";
             }
 
             //生日
             if (this.cb_Birth.Checked) 
             {
-                strSelect = " SELECT * FROM MemberInfor Where DATEADD('yyyy',DATEDIFF('yyyy', 生日, Date()),生日) between  '";
+                strSelect += " AND DATEADD('yyyy',DATEDIFF('yyyy', 生日, Date()),生日) between  '";
                 strSelect += this.dt_BirthFrom.Value.ToShortDateString() + "' and '";
                 strSelect += this.dt_BirthTo.Value.ToShortDateString() + "'";
             }
