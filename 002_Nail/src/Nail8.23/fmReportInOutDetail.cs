@@ -349,7 +349,7 @@ namespace elvetra
 				strSQL+=" ,(select sum(其他金额) from ItemReceiptDetail where 单据号=编号) as 项目其他支付金额" ;
 				strSQL+=" ,(select sum(其他金额) from ProductReceiptDetail where 单据号=编号) as 产品其他支付金额";
 				
-				strSQL+= "\t FROM ReceiptBill WHERE 日期 >= #"+dt_From.Value.ToString()+"# and 日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL+= "\t FROM ReceiptBill WHERE 日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"# and 日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"#";
 				strSQL+= " AND 状态 ='已结帐'";
 				
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
