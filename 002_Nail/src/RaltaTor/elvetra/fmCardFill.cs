@@ -1580,7 +1580,8 @@ namespace elvetra
             {
                 //更新内存，不用重新读取会员数据库，提高速度
                 DataRow[] curRows = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + strMemberNumber + "'");
-                curRows[0]["积分"] = iCardPoint + ml.stringToInt(curRows[0]["积分"].ToString());
+                if (curRows.Length > 0)
+                    curRows[0]["积分"] = iCardPoint + ml.stringToInt(curRows[0]["积分"].ToString());
                 csBasicConfig.dtMemberInfor.AcceptChanges();
 
                 DeductCalculate();
@@ -1818,7 +1819,7 @@ namespace elvetra
 				fBankMoney=0;
 			else
 				fBankMoney=System.Convert.ToDouble(tb_BankMoney.Text);
-			fCashMoney=fRealMoney-fExtraMoney-fBankMoney;
+			fCashMoney=fRealMoney-fBankMoney;
 			
 			if (fCashMoney<0) 
 				fCashMoney=0;
@@ -1863,6 +1864,7 @@ namespace elvetra
 		private void comCardNumber_Leave(object sender, System.EventArgs e)
 		{
 			refresh();
+			strCardNumber="";
             //IC卡
             if (csBasicConfig.strCardType == "IC")
             {
