@@ -586,7 +586,7 @@ namespace elvetra
 				fm.ShowDialog();
 				if(fm.result==1)
 				{
-					myDataRow.Delete();
+					((DataRowView)myBind.Current).Row.Delete();
 					dBo.UpdateDataSource(myDataTable,strUpdateSql);
 					dataRefresh();
 				}
