@@ -1003,6 +1003,12 @@ namespace elvetra
 			if(tb_AssistantDeduct.Text=="") tb_AssistantDeduct.Text="0";
 			if(tb_SecondAssistantDeduct.Text=="") tb_SecondAssistantDeduct.Text="0";
 			if(tb_ThirdAssistantDeduct.Text=="") tb_ThirdAssistantDeduct.Text="0";
+			if(tb_FourAssistantDeduct.Text=="") tb_FourAssistantDeduct.Text="0";
+			if(tb_ServiceNameDeduct.Text=="") tb_ServiceNameDeduct.Text="0";
+			if(tb_AssistantNameDeduct.Text=="") tb_AssistantNameDeduct.Text="0";
+			if(tb_SecondAssistantNameDeduct.Text=="") tb_SecondAssistantNameDeduct.Text="0";
+			if(tb_ThirdAssistantNameDeduct.Text=="") tb_ThirdAssistantNameDeduct.Text="0";
+			if(tb_FourAssistantNameDeduct.Text=="") tb_FourAssistantNameDeduct.Text="0";
 
 			if (tb_Number.Text=="") 
 			{
