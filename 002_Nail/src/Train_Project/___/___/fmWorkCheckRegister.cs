@@ -697,7 +697,7 @@ namespace elvetra
                     arraySize = photoData.GetUpperBound(0);
                     MemoryStream strmImage = new MemoryStream(photoData, true);
                     strmImage.Write(photoData, 0, arraySize);
-                    Bitmap imgPhoto = new Bitmap(strmImage);
+                    Bitmap imgPhoto = new Bitmap(Image.FromStream(strmImage));
                     strmImage.Close();
                     if (imgPhoto.Width > pictureBox1.Size.Width && imgPhoto.Height > pictureBox1.Size.Height)
                     {
@@ -783,6 +783,8 @@ namespace elvetra
         private void mcc_Employee_ValueChanged(object sender, EventArgs e)
         {
             //查询是否有这个员工记录
+            if (mcc_Employee.Value == null)
+                return;
             DataRow[] drArrayTmp = (csBasicConfig.dtEmployeeInfor).Select("员工编号 = '" + mcc_Employee.Value.ToString() + "'");
             //如果这个员工已经登记过了
             if (drArrayTmp.Length > 0)
