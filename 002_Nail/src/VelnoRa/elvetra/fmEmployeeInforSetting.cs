@@ -1162,7 +1162,7 @@ namespace elvetra
                     mmb.ShowDialog();
                     if (mmb.result == 1)
                     {
-                        myDataRow.Delete();
+                        ((DataRowView)myBind.Current).Row.Delete();
                         dBo.UpdateDataSource(myDataTable, strUpdateSql);
                     }
 
