@@ -725,7 +725,7 @@ namespace elvetra
         }
         private void mcc_MemberInfor_ValueChanged(object sender, System.EventArgs e)
         {
-            DataRow[] dr = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + mcc_MemberInfor.Value.ToString() + "'");
+            DataRow[] dr = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + Convert.ToString(mcc_MemberInfor.Value) + "'");
             if (dr.Length > 0)
             {
                 tb_MemberName.Text = dr[0]["顾客姓名"].ToString();
@@ -753,7 +753,7 @@ namespace elvetra
 
         private void mcc_ServiceItem_ValueChanged(object sender, System.EventArgs e)
         {
-            DataRow[] dr = csBasicConfig.dtItemInfor.Select("编号 ='" + mcc_ServiceItem.Value.ToString() + "'");
+            DataRow[] dr = csBasicConfig.dtItemInfor.Select("编号 ='" + Convert.ToString(mcc_ServiceItem.Value) + "'");
             if (dr.Length > 0)
             {
                 tb_ServiceName.Text = dr[0]["名称"].ToString();
