@@ -592,6 +592,7 @@ namespace elvetra
 					if(dr1.Length>0) 
 					{
 						dr1[0]["卡收入"]= ddt.Rows[i]["卡收入"];
+						dr1[0]["数量"]= Convert.ToInt32(ml.stringToSingle(dr1[0]["数量"].ToString()) + ml.stringToSingle(ddt.Rows[i]["数量"].ToString()));
 					}
 					else
 					{
@@ -628,6 +629,7 @@ namespace elvetra
 					if(dr1.Length>0) 
 					{
 						dr1[0]["卡收入"]= ddt.Rows[i]["卡收入"];
+						dr1[0]["数量"]= Convert.ToInt32(ml.stringToSingle(dr1[0]["数量"].ToString()) + ml.stringToSingle(ddt.Rows[i]["数量"].ToString()));
 					}
 					else
 					{
