@@ -1021,7 +1021,7 @@ namespace elvetra
 			{
 				DataColumn autoID = new DataColumn();
 				autoID.ColumnName = strItem;
-				dtProductTable.Columns.Add(autoID);
+				if (!dtProductTable.Columns.Contains(strItem)) dtProductTable.Columns.Add(autoID);
 			}
 
 			gridEX1.DataSource = dtProductTable;    
@@ -1033,7 +1033,7 @@ namespace elvetra
 		//初始刷新
 		private void refresh()
 		{
-			cb_Stock.Enabled = true;
+			cb_Stock.Enabled = (csBasicConfig.strUserStock == "所有");
 			cb_OutStock.Enabled = true;
 			cb_Type.Enabled = true;
 			isNew = 1;//设置为新录入
@@ -1131,6 +1131,7 @@ namespace elvetra
 						MyMessageBox msgBox = new MyMessageBox("单据验收","有产品库存不足，无法验收",1);
 						msgBox.ShowDialog();
 						this.Close();
+						break;
 					}
 				}
 			}
@@ -1247,7 +1248,7 @@ namespace elvetra
 		{
 			if (dataValidate() == 1)
 			{
-				saveProductBill();
+				if (!saveProductBill()) return;
 
 				MyMessageBox myMsg = new MyMessageBox("单据录入","单据已保存，是否继续输入？",1);
 				myMsg.ShowDialog();
@@ -1330,6 +1331,7 @@ namespace elvetra
 			}
 			if (dBo.TransExecute(arrList)==1)
 			{
+				isNew = 0;
 				MyMessageBox myMsg = new MyMessageBox("单据打印","是否打印单据？",1);
 				myMsg.ShowDialog();
 				if (myMsg.result == 1)
@@ -1435,7 +1437,7 @@ namespace elvetra
 		/// </summary>
 		private int billSend()
 		{
-			ml.GetOutStock(dtProductTable, cb_Stock.Text);
+			if (ml.GetOutStock(dtProductTable, cb_Stock.Text) != 1) return 0;
 
 			DataTable dtTemp = dtProductTable.Copy();
 
@@ -1908,7 +1910,7 @@ namespace elvetra
 		private void lb_BillNumber_Leave(object sender, System.EventArgs e)
 		{
 			string sqlTxt = "Select 单据号 From ProductBill Where 单据号 ='" + sqlEscape(lb_BillNumber.Text) + "'";
-			if(dBo.ExecSQLQuery(sqlTxt).Rows.Count > 0)
+			if(isNew == 1 && dBo.ExecSQLQuery(sqlTxt).Rows.Count > 0)
 			{
 				MyMessageBox msgBox = new MyMessageBox("单据编号重复，请重新输入！");
 				msgBox.ShowDialog();
