@@ -40,6 +40,7 @@ namespace elvetra
         private WebCamera wcPre;
         private WebCamera wcAfter;
         private string strMemberNumber;
+        private bool formLoaded = false;
         private Janus.Windows.GridEX.EditControls.MultiColumnCombo mcc_ServiceItem;
         private Janus.Windows.GridEX.EditControls.MultiColumnCombo mcc_MemberInfor;
         private Janus.Windows.GridEX.EditControls.EditBox rb_After;
@@ -707,6 +708,8 @@ namespace elvetra
 
         private void fmMemberCareSuggestion_Load(object sender, System.EventArgs e)
         {
+            if (formLoaded) return;
+            formLoaded = true;
             this.Text = csBasicConfig.fmMemberCareSuggestion_Text;
             ml.userEnter(csBasicConfig.fmMemberCareSuggestion_Text);
             this.dt_Time.Value = System.DateTime.Now;
@@ -920,7 +923,7 @@ namespace elvetra
 
         private void btnCameraPre_Click(object sender, System.EventArgs e)
         {
-            if (this.pb_PhotoPre.Image != null) this.pb_PhotoPre.Image.Dispose();
+            if (this.pb_PhotoPre.Image != null) { this.pb_PhotoPre.Image.Dispose(); this.pb_PhotoPre.Image = null; }
             if (wcAfter != null) wcAfter.CloseWebcam();
             this.cb_PhotoPre.Visible = true;
             wcPre = new WebCamera(this.cb_PhotoPre.Handle, this.pb_PhotoPre.Width, this.pb_PhotoPre.Height);
@@ -928,6 +931,7 @@ namespace elvetra
         }
         private void btnCapturePre_Click(object sender, System.EventArgs e)
         {
+            if (wcPre == null) return;
             wcPre.CaptureImage("MCS01.bmp");
             wcPre.CloseWebcam();
             this.cb_PhotoPre.Visible = false;
@@ -936,7 +940,7 @@ namespace elvetra
 
         private void btnCameraAfter_Click(object sender, System.EventArgs e)
         {
-            if (this.pb_PhotoAfter.Image != null) this.pb_PhotoAfter.Image.Dispose();
+            if (this.pb_PhotoAfter.Image != null) { this.pb_PhotoAfter.Image.Dispose(); this.pb_PhotoAfter.Image = null; }
             if (wcPre != null) wcPre.CloseWebcam();
             this.cb_PhotoAfter.Visible = true;
             wcAfter = new WebCamera(this.cb_PhotoAfter.Handle, this.pb_PhotoAfter.Width, this.pb_PhotoAfter.Height);
@@ -945,6 +949,7 @@ namespace elvetra
 
         private void btnCaptureAfter_Click(object sender, System.EventArgs e)
         {
+            if (wcAfter == null) return;
             wcAfter.CaptureImage("MCS02.bmp");
             wcAfter.CloseWebcam();
             this.cb_PhotoAfter.Visible = false;
