@@ -1096,17 +1096,17 @@ namespace elvetra
 			{
 				string stemp;
 				stemp=" UPDATE SalaryBill SET 应发工资 = "; 
-				stemp = stemp + this.tb_SalaryPay.Text + ", 基本工资 = ";
-				stemp = stemp + this.tb_SalaryBasic.Text + ", 奖金 = ";
-				stemp = stemp + this.tb_Prize.Text + ", 项目提成 = ";
-				stemp = stemp + this.tb_ServiceDeduct.Text + ", 产品提成 = ";
-				stemp = stemp + this.tb_SaleDeduct.Text + ", 质量扣款 = ";
-				stemp = stemp + this.tb_Subtract.Text + ", 员工奖励 = ";
-				stemp = stemp + this.tb_Reward.Text + ", 补贴 = ";
-				stemp=stemp + this.tb_Add.Text + ", 员工借款 = "; 
-				stemp = stemp + this.tb_Loan.Text + ", 备注 = '";
+				stemp = stemp + sqlAmount(this.tb_SalaryPay.Text) + ", 基本工资 = ";
+				stemp = stemp + sqlAmount(this.tb_SalaryBasic.Text) + ", 奖金 = ";
+				stemp = stemp + sqlAmount(this.tb_Prize.Text) + ", 项目提成 = ";
+				stemp = stemp + sqlAmount(this.tb_ServiceDeduct.Text) + ", 产品提成 = ";
+				stemp = stemp + sqlAmount(this.tb_SaleDeduct.Text) + ", 质量扣款 = ";
+				stemp = stemp + sqlAmount(this.tb_Subtract.Text) + ", 员工奖励 = ";
+				stemp = stemp + sqlAmount(this.tb_Reward.Text) + ", 补贴 = ";
+				stemp=stemp + sqlAmount(this.tb_Add.Text) + ", 员工借款 = "; 
+				stemp = stemp + sqlAmount(this.tb_Loan.Text) + ", 备注 = '";
 				stemp=stemp + this.tb_Memo.Text.Replace("'", "''") + "', 开卡提成 = "; 
-				stemp=stemp + this.tb_CardSaleDeduct.Text;
+				stemp=stemp + sqlAmount(this.tb_CardSaleDeduct.Text);
 				stemp = stemp + " WHERE 月份 = '" + strSelectMonth.Replace("'", "''") + "' and 员工姓名 = '";
 				stemp = stemp + strSelectEmployee.Replace("'", "''") +"'";
 				dBo.ExecSQLNonQuery(stemp);				
@@ -1234,9 +1234,15 @@ namespace elvetra
             wt = wt  + strSelectEmployee.Replace("'", "''") +"'";
 			gridEX6.DataSource = dBo.ExecSQLQuery(wt);
 		}
+		private string sqlAmount(string strAmount)
+		{
+			return strAmount == "" ? "0" : strAmount;
+		}
 		//计算月份工资
 		private void salaryCal()
 		{
+			try
+			{
 			if (this.tb_SalaryBasic.Text == "")
 			{
 				fSalaryBasic = 0; 
@@ -1312,23 +1318,45 @@ namespace elvetra
 			
 			this.tb_SalaryPay.Text = (fSalaryBasic + fPrize + fSaleDeduct + fServiceDeduct + fAdd + fReward
 				- fSubtract - fLoan + fCardSaleDeduct ).ToString();
+			}
+			catch (FormatException)
+			{
+			}
 		}
 
 		#region
 		private void btn_Loan_Click(object sender, System.EventArgs e)
 		{
+			if (strSelectEmployee == "" || strSelectMonth == "")
+			{
+				MyMessageBox myMessageBox = new MyMessageBox("请选择员工！");
+				myMessageBox.ShowDialog();
+				return;
+			}
 			setLoan();
 			this.tbc_Salary.SelectedTab = tp_Loan;
 		}
 
 		private void btn_Fine_Click(object sender, System.EventArgs e)
 		{
+			if (strSelectEmployee == "" || strSelectMonth == "")
+			{
+				MyMessageBox myMessageBox = new MyMessageBox("请选择员工！");
+				myMessageBox.ShowDialog();
+				return;
+			}
 			setFine();
 			this.tbc_Salary.SelectedTab = tp_Fine;
 		}
 
 		private void btn_Reward_Click(object sender, System.EventArgs e)
 		{
+			if (strSelectEmployee == "" || strSelectMonth == "")
+			{
+				MyMessageBox myMessageBox = new MyMessageBox("请选择员工！");
+				myMessageBox.ShowDialog();
+				return;
+			}
 			setReward();
 			this.tbc_Salary.SelectedTab = tp_Reward;
 		}
