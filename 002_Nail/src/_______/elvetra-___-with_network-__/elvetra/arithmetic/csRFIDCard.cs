@@ -50,11 +50,14 @@ namespace elvetra
                         {
                             SendPci.dwProtocol = RecvPci.dwProtocol = ActiveProtocol;
                             SendPci.cbPciLength = RecvPci.cbPciLength = 0x08;
-                            if (SCardTransmit(CardHandle, ref SendPci, SendBuffer, SendBuffer.Length, ref RecvPci, ref result[0], ref resultLength) == 0)
+                            if (SCardTransmit(CardHandle, ref SendPci, SendBuffer, SendBuffer.Length, ref RecvPci, ref result[0], ref resultLength) == 0
+                                && resultLength == 2 && result[0] == 0x90 && result[1] == 0x00)
                             {
-                                if (SCardTransmit(CardHandle, ref SendPci, ReadBuffer, ReadBuffer.Length, ref RecvPci, ref CardNumber[0], ref CardNumberLength) == 0)
+                                if (SCardTransmit(CardHandle, ref SendPci, ReadBuffer, ReadBuffer.Length, ref RecvPci, ref CardNumber[0], ref CardNumberLength) == 0
+                                    && CardNumberLength == 0x12 && CardNumber[16] == 0x90 && CardNumber[17] == 0x00)
                                     number = "卡号是:" + Encoding.Default.GetString(CardNumber, 0, 16);
                             }
+                            SCardDisconnect(CardHandle, 0);
                         }
                     }
                 }
