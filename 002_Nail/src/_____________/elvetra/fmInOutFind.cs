@@ -15,6 +15,7 @@ namespace elvetra
 	{
 
 		private int				iCount;
+		private string			sQueryTable = " CompanyFare ";
 		
 		private  System.Windows.Forms.BindingManagerBase myBind ;
 		private Janus.Windows.EditControls.UIGroupBox uiGroupBox1;
@@ -384,7 +385,7 @@ namespace elvetra
                 if (MyMessageBox.result == 1)
                 {
                     string sql = " DELETE  FROM ";
-                    if (this.rb_Out.Checked) { sql += " CompanyFare "; } else { sql += " CompanyIncome "; }
+                    sql += sQueryTable;
                     sql += " WHERE 编号 =";
                     sql += myDataTable.Rows[myBind.Position]["编号"].ToString();
                     dBo.ExecSQLNonQuery(sql);
@@ -410,9 +411,11 @@ namespace elvetra
             ss_to = "23:59:59";
             ss_to = dt_DateTo.Value.ToString("yyyy-MM-dd") + " " + ss_to;
             sql += " SELECT * FROM ";
-            if (rb_Income.Checked) { sql += " CompanyIncome "; } else { sql += " CompanyFare "; }
+            if (rb_Income.Checked) { sQueryTable = " CompanyIncome "; } else { sQueryTable = " CompanyFare "; }
+            sql += sQueryTable;
             sql += " WHERE 1=1 ";
             if (cbb_Class.Checked) sql = sql + " AND 科目 = '" + (cb_Class.Text ?? "").Replace("'", "''") + "'";
+            if (cbb_Dept.Checked) sql = sql + " AND 部门 = '" + (cb_Dept.Text ?? "").Replace("'", "''") + "'";
             if (cbb_Date.Checked) { sql += " AND 日期 >= #"; sql = sql + ss_from + "# and 日期 <= #"; sql = sql + ss_to + "#"; }
             myDataTable = dBo.ExecSQLQuery(sql);
             gridEX1.DataSource = myDataTable;
