@@ -350,7 +350,8 @@ namespace elvetra
 			ltb_AllEmployee.BeginUpdate();
 			for(int i=0;i<myDataTable.Rows.Count;i++)
 				ltb_AllEmployee.Items.Add(myDataTable.Rows[i]["员工姓名"].ToString());
-			ltb_AllEmployee.SetSelected(0,true);
+			if(ltb_AllEmployee.Items.Count>0)
+				ltb_AllEmployee.SetSelected(0,true);
 			ltb_AllEmployee.EndUpdate();
 			//读取去年本月至今年本月的所有月份
 			ltb_AllMonth.BeginUpdate();
