@@ -1293,6 +1293,7 @@ namespace elvetra
 			{
 				DataRow dr = myDataTable.Rows[0];
 				tb_MemberName.Text = dr["顾客姓名"].ToString();
+				strMemberNumber = dr["顾客编号"].ToString();
 				dt_Date.Text = dr["日期"].ToString();
 				mcc_Beautician.Text = dr["涂放员"].ToString();
 				mcc_Operator.Text = dr["接待员"].ToString();
