@@ -1210,6 +1210,7 @@ namespace elvetra
 			if(myDataTable.Rows.Count>0)
 			{
 				tb_MemberName.Text = myDataTable.Rows[0]["顾客姓名"].ToString();
+				strMemberNumber = myDataTable.Rows[0]["顾客编号"].ToString();
 				dt_Date.Text = myDataTable.Rows[0]["日期"].ToString();
 				mcc_Beautician.Text = myDataTable.Rows[0]["卷发员"].ToString();
 				mcc_Assitant.Text = myDataTable.Rows[0]["中和员"].ToString();
