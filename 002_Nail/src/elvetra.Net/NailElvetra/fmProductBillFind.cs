@@ -615,7 +615,8 @@ namespace elvetra
             {
                 dt.Columns.Remove("单价");
                 dt.Columns.Remove("金额");
-                tmpDataSet.Tables["ProductBill"].Columns.Remove("库存金额");
+                if (tmpDataSet.Tables["ProductBill"].Columns.Contains("库存金额"))
+                    tmpDataSet.Tables["ProductBill"].Columns.Remove("库存金额");
                 tmpDataSet.Tables["ProductBill"].Columns.Remove("总金额");
             }
             gridEX1.SetDataBinding(tmpDataSet, "ProductBill");
