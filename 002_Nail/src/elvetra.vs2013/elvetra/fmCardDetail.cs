@@ -163,6 +163,10 @@ namespace elvetra
             this.iCount = this.tmpDataSet.Tables["ReceiptBill"].Rows.Count;
             this.gridItem.SetDataBinding(this.tmpDataSet, "ItemReceiptDetail");
             this.gridProduct.SetDataBinding(this.tmpDataSet, "ProductReceiptDetail");
+            if (this.drCard == null)
+            {
+                return;
+            }
             this.cardFillInfor(this.drCard["卡号"].ToString());
             this.cardPointInfor(this.drCard["卡号"].ToString());
             this.cardTimesHistory(this.drCard["卡号"].ToString());
@@ -181,6 +185,10 @@ namespace elvetra
         {
             this.Text = csBasicConfig.fmCardDetail_Text;
             this.ml.userEnter(csBasicConfig.fmCardDetail_Text);
+            if (this.drCard == null)
+            {
+                return;
+            }
             this.lbCardNumber.Text = this.drCard["卡号"].ToString();
             this.lbMemberNumber.Text = this.drCard["顾客编号"].ToString();
             this.lbMemberName.Text = this.drCard["顾客姓名"].ToString();
