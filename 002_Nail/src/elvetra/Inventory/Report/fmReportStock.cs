@@ -173,8 +173,6 @@ namespace elvetra
 			strSql += " SELECT ProductInfor.产品系列, ProductInfor.产品类别, ProductInfor.产品编号, ProductInfor.产品名称, round(sum(StockLeft.数量),0) as 数量, round(sum(StockLeft.金额),2) as 库存金额  From ProductInfor ";
 			strSql += " right join StockLeft ON StockLeft.产品编号 = ProductInfor.产品编号  WHERE 1=1";
             
-            //只显示库存为0的
-            if (this.cb_DispNull.Checked) strSql += " And 数量 = 0";
             if (this.cb_Stock.Text != "所有仓库")
             {
                 strSql += " And StockLeft.仓库 ='";
@@ -182,6 +180,9 @@ namespace elvetra
             }
 
 			strSql += " Group By ProductInfor.产品系列, ProductInfor.产品类别,ProductInfor.产品编号, ProductInfor.产品名称 ";
+
+            //只显示库存为0的
+            if (this.cb_DispNull.Checked) strSql += " Having round(sum(StockLeft.数量),0) = 0";
 
 			System.Data.DataTable dtTemp = dBo.ExecSQLQuery(strSql); 
 
