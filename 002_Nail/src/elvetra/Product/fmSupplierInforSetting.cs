@@ -347,9 +347,15 @@ namespace elvetra
 				dialog.ShowDialog();
 				if (dialog.result == 1)
 				{
-					ml.userOperate("删除往来单位：" + myDataTable.Rows[myBind.Position]["往来单位名称"].ToString());
-					myDataTable.Rows[myBind.Position].Delete();
-					dBo.UpdateDataSource(myDataTable, strUpdateSql);
+					DataRow delRow = ((DataRowView)myBind.Current).Row;
+					ml.userOperate("删除往来单位：" + delRow["往来单位名称"].ToString());
+					delRow.Delete();
+					if (dBo.UpdateDataSource(myDataTable, strUpdateSql) <= 0)
+					{
+						delRow.RejectChanges();
+						MyMessageBox failDialog = new MyMessageBox("数据删除失败！");
+						failDialog.ShowDialog();
+					}
 					dataRefresh();
 				}
 			}
@@ -366,7 +372,7 @@ namespace elvetra
 			if (myBind.Position > -1)
 			{
 				isNew = 0;
-				myDataRow = myDataTable.Rows[myBind.Position];
+				myDataRow = ((DataRowView)myBind.Current).Row;
 				tb_Number.Enabled = false;
 				tb_Number.Text = myDataRow["往来单位编号"].ToString();
 				tb_Name.Text = myDataRow["往来单位名称"].ToString();
