@@ -515,9 +515,9 @@ namespace elvetra
 				double dPrice = 0;
 				if (dtStock.Rows.Count > 0)
 				{
-					dCount += stringToSingle(dtStock.Rows[0]["数量"].ToString());
-					dMoney += stringToSingle(dtStock.Rows[0]["金额"].ToString());
-					dPrice = stringToSingle(dtStock.Rows[0]["单价"].ToString());
+					dCount += stringToDouble(dtStock.Rows[0]["数量"].ToString());
+					dMoney += stringToDouble(dtStock.Rows[0]["金额"].ToString());
+					dPrice = stringToDouble(dtStock.Rows[0]["单价"].ToString());
 				}
 				if (Math.Round(dCount, 4) != 0)
 					dPrice = Math.Round(dMoney / dCount, 8);
@@ -676,6 +676,12 @@ namespace elvetra
 		private string sqlText(string str)
 		{
 			return (str ?? "").Replace("'", "''");
+		}
+
+		private double stringToDouble(string str)
+		{
+			double d;
+			return double.TryParse(str, out d) ? d : 0;
 		}
 
 		private string sqlNumber(double d)
