@@ -40,6 +40,9 @@ namespace elvetra
 			catch (IOException)
 			{
 			}
+			catch (UnauthorizedAccessException)
+			{
+			}
 		}
 	}
 }
