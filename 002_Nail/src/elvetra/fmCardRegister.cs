@@ -1354,6 +1354,7 @@ namespace elvetra
 						{
                             MyMessageBox m4 = new MyMessageBox("卡无法写入，请检查再试！");
 							m4.ShowDialog();
+							ic.DisposeSerialPort();
 							return;
 						}
 						ic.DisposeSerialPort();
@@ -1366,6 +1367,7 @@ namespace elvetra
 						{
                             MyMessageBox m5 = new MyMessageBox("卡无法写入，请检查再试！");
 							m5.ShowDialog();
+							ic.DisposeSerialPort();
 							return;
 						}
 						ic.DisposeSerialPort();
@@ -1378,6 +1380,7 @@ namespace elvetra
 						{
                             MyMessageBox m5 = new MyMessageBox("卡无法写入，请检查再试！");
 							m5.ShowDialog();
+							ic.DisposeSerialPort();
 							return;
 						}
 						ic.DisposeSerialPort();
@@ -1791,7 +1794,7 @@ namespace elvetra
 			else fExtraMoney = System.Convert.ToDouble(tb_ExtraMoney.Text);
 			if (tb_BankMoney.Text == "") fBankMoney = 0;
 			else fBankMoney = System.Convert.ToDouble(tb_BankMoney.Text);
-			fCashMoney = fRealMoney- fExtraMoney - fBankMoney;
+			fCashMoney = fRealMoney - fBankMoney;
 			if (fCashMoney < 0) fCashMoney = 0;
 			tb_CashMoney.Text = fCashMoney.ToString();
 		}
@@ -1966,7 +1969,7 @@ namespace elvetra
 
 		private void mcc_MemberInfor_ValueChanged(object sender, System.EventArgs e)
         {
-            DataRow[] foundRows = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + safeText(mcc_MemberInfor.Value.ToString()) + "'");
+            DataRow[] foundRows = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + safeText(Convert.ToString(mcc_MemberInfor.Value)) + "'");
             if (foundRows.Length > 0)
             {
                 strMemberNumber = foundRows[0]["顾客编号"].ToString();
@@ -1980,7 +1983,9 @@ namespace elvetra
                     iUpper = photo.GetUpperBound(0);
                     MemoryStream stream = new MemoryStream(photo, true);
                     stream.Write(photo, 0, iUpper);
-                    Bitmap img = new Bitmap(stream);
+                    Bitmap srcImg = new Bitmap(stream);
+                    Bitmap img = new Bitmap(srcImg);
+                    srcImg.Dispose();
                     stream.Close();
                     if (img.Width > pictureBox1.Size.Width)
                     {
