@@ -1325,6 +1325,8 @@ namespace elvetra {
       }
     }
     private void mcc_MemberInfor_ValueChanged(object sender, System.EventArgs e) {
+      if(mcc_MemberInfor.Value==null)
+        return;
       DataRow[] drMember=csBasicConfig.dtMemberInfor.Select("顾客编号 ='"+sqlQuote(mcc_MemberInfor.Value.ToString())+"'");
       strMemberNumber=mcc_MemberInfor.Value.ToString();
       if(drMember.Length>0)
