@@ -1280,7 +1280,7 @@ namespace elvetra
                     System.IO.MemoryStream ms = new MemoryStream(imgBytesOut, true);
                     ms.Write(imgBytesOut, 0, iLength);
                     System.Drawing.Bitmap bm;
-                    bm = new Bitmap(ms);
+                    bm = new Bitmap(new Bitmap(ms));
                     ms.Close();
 
                     if (bm.Width > pictureBox1.Size.Width && bm.Height > pictureBox1.Size.Height)//原始图片大小超过规定的大小，则进行缩小
@@ -1386,9 +1386,12 @@ namespace elvetra
 
         private void btnCapturePre_Click(object sender, System.EventArgs e)
         {
+            if (wcPre == null)
+                return;
             string filename = DateTime.Now.ToString("yyyyMMddHHmmssff") + ".bmp";
             wcPre.CaptureImage(filename);
             wcPre.CloseWebcam();
+            wcPre = null;
             cb_PhotoPre.Visible = false;
             pictureBox1.Image = System.Drawing.Image.FromFile(filename);
         }
