@@ -565,13 +565,13 @@ namespace elvetra
                 if (drA1q.Length > 0)
                 {
                     dtBasicTable.Rows[i]["本期调出数量"] = Math.Round(Convert.ToDouble(drA1q[0]["本期调出数量"].ToString()) + Convert.ToDouble(dtBasicTable.Rows[i]["本期调出数量"].ToString()),2);
-                    dtBasicTable.Rows[i]["本期调出金额"] = Math.Round(Convert.ToDouble(drA1q[0]["本期调出金额"].ToString()) + Convert.ToDouble(dtBasicTable.Rows[i]["本期调出金额"].ToString()));
+                    dtBasicTable.Rows[i]["本期调出金额"] = Math.Round(Convert.ToDouble(drA1q[0]["本期调出金额"].ToString()) + Convert.ToDouble(dtBasicTable.Rows[i]["本期调出金额"].ToString()), 2);
                 }
                 DataRow[] drA2 = dtOut2.Select("产品编号 ='" + dtBasicTable.Rows[i]["产品编号"] + "'");
                 if (drA2.Length > 0)
                 {
                     dtBasicTable.Rows[i]["本期调出数量"] = Math.Round(-Convert.ToDouble(drA2[0]["本期调出数量"].ToString()) + Convert.ToDouble(dtBasicTable.Rows[i]["本期调出数量"].ToString()), 2);
-                    dtBasicTable.Rows[i]["本期调出金额"] = Math.Round(-Convert.ToDouble(drA2[0]["本期调出金额"].ToString()) + Convert.ToDouble(dtBasicTable.Rows[i]["本期调出金额"].ToString()));
+                    dtBasicTable.Rows[i]["本期调出金额"] = Math.Round(-Convert.ToDouble(drA2[0]["本期调出金额"].ToString()) + Convert.ToDouble(dtBasicTable.Rows[i]["本期调出金额"].ToString()), 2);
                 }
             }
             dtBasicTable.AcceptChanges();
