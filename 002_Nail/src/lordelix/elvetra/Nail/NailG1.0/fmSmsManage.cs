@@ -1063,8 +1063,14 @@ namespace elvetra
         private void btn_ResSend_Click(object sender, System.EventArgs e)
         {
             for(int i=0;i<gridEX2.SelectedItems.Count ;i++)
+            {
+                string strContent = gridEX2.SelectedItems[i].GetRow().Cells["内容"].Value.ToString();
+                string strSub = "【" + ml.sSmsSub + "】";
+                if (ml.sSmsSub.Length > 0 && strContent.EndsWith(strSub))
+                    strContent = strContent.Substring(0, strContent.Length - strSub.Length);
                 this.addToSmsTable(gridEX2.SelectedItems[i].GetRow().Cells["姓名"].Value.ToString(), gridEX2.SelectedItems[i].GetRow().Cells["号码"].Value.ToString(),
-                                        gridEX2.SelectedItems[i].GetRow().Cells["内容"].Value.ToString(), true);
+                                        strContent, true);
+            }
         }
         #endregion
 	}
