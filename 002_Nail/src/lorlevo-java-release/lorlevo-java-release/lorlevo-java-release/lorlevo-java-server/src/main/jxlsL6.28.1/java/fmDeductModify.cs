@@ -173,7 +173,7 @@ namespace elvetra
             string strSql = null;
             float num2;
             float num = 0f;
-            if (this.mcc_Employee.Text.Length > 0)
+            if (this.chb_Employee.Checked && (this.mcc_Employee.Text.Length > 0))
             {
                 strSql = " SELECT * FROM DeductTable ";
                 strSql = ((strSql + " WHERE 工种 = '") + EscapeSql(this.employeeType)) + "' order by 累计金额 desc ";
@@ -220,6 +220,7 @@ namespace elvetra
             {
                 this.cb_Name.Text = "";
                 this.chb_Name.Checked = false;
+                return;
             }
             if (this.cb_Type.Text == "服务")
             {
@@ -792,7 +793,7 @@ namespace elvetra
             }
             this.gridEX1.DataSource = this.myDataTable;
             this.myBind = base.BindingContext[this.myDataTable];
-            if (this.mcc_Employee.Text.Length > 0)
+            if (this.chb_Employee.Checked && (this.mcc_Employee.Text.Length > 0))
             {
                 string strSQL = " SELECT 工种 FROM EmployeeInfor";
                 strSQL = (strSQL + " WHERE  员工姓名 = '") + EscapeSql(this.mcc_Employee.Text) + "'";
