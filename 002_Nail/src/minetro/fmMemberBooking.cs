@@ -358,7 +358,7 @@ namespace elvetra
 		private void ctmDelete_Click(object sender, System.EventArgs e)
 		{
 			int iDelete;
-			for(iDelete=0 ;iDelete < this.schedule1.SelectedAppointments.Count ;++iDelete  )
+			for(iDelete=this.schedule1.SelectedAppointments.Count-1 ;iDelete >= 0 ;--iDelete  )
 			{
 				if(this.schedule1.SelectedAppointments[iDelete].Tag!=null)
 				{
