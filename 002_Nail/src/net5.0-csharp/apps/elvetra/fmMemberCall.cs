@@ -733,7 +733,7 @@ namespace elvetra
 		{
 			DataTable dt=csBasicConfig.dtMemberInfor;
 			DataRow[] drArray=dt.Select("手机号码 ='"+strNumber+"' or 固定电话='"+strNumber+"'");
-			if(drArray.Length>0)
+			if(strNumber.Length>0&&drArray.Length>0)
 			{
 				//显示基本资料
 				DisplayBasicInfor(drArray[0]);
