@@ -508,7 +508,7 @@ namespace elvetra
                 if (this.uicb_Member.Checked == true)
                 {
                     strSQLCommand += " And 顾客编号 = '";
-                    strSQLCommand = strSQLCommand + SqlText(this.mcc_MemberInfor.Value.ToString()) + "'";
+                    strSQLCommand = strSQLCommand + SqlText(Convert.ToString(this.mcc_MemberInfor.Value)) + "'";
                 }
                 if (this.uicb_Card.Checked == true)
                 {
@@ -540,7 +540,7 @@ namespace elvetra
                 if (this.uicb_Member.Checked == true)
                 {
                     strSQLCommand += " And 顾客编号 = '";
-                    strSQLCommand = strSQLCommand + SqlText(this.mcc_MemberInfor.Value.ToString()) + "'";
+                    strSQLCommand = strSQLCommand + SqlText(Convert.ToString(this.mcc_MemberInfor.Value)) + "'";
                 }
                 if (this.uicb_Card.Checked == true)
                 {
@@ -667,7 +667,7 @@ namespace elvetra
                 if (this.uicb_Member.Checked == true)
                 {
                     strSQLCommand += " WHERE MemberInfor.顾客编号 = '";
-                    strSQLCommand = strSQLCommand + SqlText(this.mcc_MemberInfor.Value.ToString()) + "'";
+                    strSQLCommand = strSQLCommand + SqlText(Convert.ToString(this.mcc_MemberInfor.Value)) + "'";
                 }
 
                 strSQLCommand += " UNION ";
@@ -810,7 +810,7 @@ namespace elvetra
                 if (this.uicb_Member.Checked == true)
                 {
                     strSQLCommand += " And ReceiptBill.顾客编号 = '";
-                    strSQLCommand = strSQLCommand + SqlText(this.mcc_MemberInfor.Value.ToString()) + "'";
+                    strSQLCommand = strSQLCommand + SqlText(Convert.ToString(this.mcc_MemberInfor.Value)) + "'";
                 }
                 if (this.uicb_Card.Checked == true)
                 {
