@@ -623,7 +623,7 @@ namespace elvetra
                 }
                 else
                 {
-                    if (ml.isValueExistInTable("UserInfor", "用户名称", this.mcc_Operator.Text) && isNew == 1)
+                    if (ml.isValueExistInTable("UserInfor", "用户名称", this.mcc_Operator.Text) && (isNew == 1 || this.mcc_Operator.Text != myDataRow["用户名称"].ToString()))
                     {
                         MyMessageBox myMessageBox = new MyMessageBox("您输入的编号已经存在!");
                         myMessageBox.ShowDialog();
