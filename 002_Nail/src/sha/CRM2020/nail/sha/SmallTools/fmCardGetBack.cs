@@ -711,6 +711,7 @@ namespace elvetra
 				{
 					MyMessageBox pop = new MyMessageBox ("该卡号已存在，请换卡！");
 					pop.ShowDialog();
+					strCardNumber="";
 					comCardNumber.Focus();
 				}
 				else
