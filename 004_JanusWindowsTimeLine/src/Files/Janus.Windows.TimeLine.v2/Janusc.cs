@@ -313,9 +313,19 @@ namespace Janus.Windows.TimeLine
             }
             CreateHandle(cp);
             Januss.ShowWindow(Handle, SW_SHOWNOACTIVATE);
-            if (layeredWindows && fadeIn)
+            if (layeredWindows)
             {
-                fadeTimer.Start();
+                UpdateLayered(location);
+                if (fadeIn || opacity < 255)
+                {
+                    if (fadeTimer == null)
+                    {
+                        fadeTimer = new Timer();
+                        fadeTimer.Interval = 70;
+                        fadeTimer.Tick += OnFadeTick;
+                    }
+                    fadeTimer.Start();
+                }
             }
         }
 
