@@ -149,7 +149,7 @@ namespace Janus.Windows.TimeLine
 			}
 			set
 			{
-				if (this.AllDayEvent != value || value)
+				if (this.AllDayEvent != value)
 				{
 					this.allDayEvent = value;
 					if (this.allDayEvent)
@@ -681,11 +681,8 @@ namespace Janus.Windows.TimeLine
 						}
 						else
 						{
-							if (this.endTime == System.DateTime.MinValue)
-							{
-								this.startTime = value;
-								this.EndTime = value;
-							}
+							this.startTime = value;
+							this.EndTime = value;
 						}
 						if (this.TimeLine != null)
 						{
@@ -839,7 +836,7 @@ namespace Janus.Windows.TimeLine
 				formatStyle = new Janus.Windows.TimeLine.TimeLineFormatStyle(this.formatStyle),
 				image = this.Image,
 				imageIndex = this.ImageIndex,
-				itemBarFormatStyle = new Janus.Windows.TimeLine.TimeLineFormatStyle(this.formatStyle),
+				itemBarFormatStyle = new Janus.Windows.TimeLine.TimeLineFormatStyle(this.itemBarFormatStyle),
 				key = this.Key,
 				selected = this.Selected,
 				startTime = this.StartTime,
