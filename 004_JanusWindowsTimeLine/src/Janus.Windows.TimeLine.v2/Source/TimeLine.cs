@@ -543,6 +543,7 @@ namespace Janus.Windows.TimeLine
         internal TimeLineLayout b(Janusr persistenceMode)
         {
             TimeLineLayout layout = new TimeLineLayout();
+            layout.PersistenceMode = persistenceMode;
             JanusLayoutWriter writer = new JanusLayoutWriter();
             this.a(writer, layout.PersistenceMode);
             JanusLayoutWriter.StoreInLayout("TimeLineLayoutData", writer, layout);
