@@ -35,8 +35,8 @@ namespace Janus.Windows.TimeLine.Internal
             if (this.Item == null)
                 return true;
 
-            if ((this.ChildItem == null) && (this.Item.Index > stopItem.Index))
-                return false;
+            if (this.ChildItem == null)
+                return this.Item.Index <= stopItem.Index;
 
             return ((TimeLineValue)this.ChildItem).CheckGroupIndexRanges(stopItem);
         }
