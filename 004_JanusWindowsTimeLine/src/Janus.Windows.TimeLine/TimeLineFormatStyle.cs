@@ -133,6 +133,14 @@ namespace Janus.Windows.TimeLine
         public AlphaMode BackColorAlphaMode
         {
             get { return _alphaMode; }
+            set
+            {
+                if (value != _alphaMode)
+                {
+                    _alphaMode = value;
+                    OnFormatChanged();
+                }
+            }
         }
 
         /// <summary>
@@ -164,6 +172,14 @@ namespace Janus.Windows.TimeLine
         public BackgroundImageDrawMode BackgroundImageDrawMode
         {
             get { return _backgroundImageDrawMode; }
+            set
+            {
+                if (value != _backgroundImageDrawMode)
+                {
+                    _backgroundImageDrawMode = value;
+                    OnFormatChanged();
+                }
+            }
         }
 
         /// <summary>
@@ -742,6 +758,14 @@ namespace Janus.Windows.TimeLine
             {
                 return _fontBold;
             }
+            set
+            {
+                if (value != _fontBold)
+                {
+                    _fontBold = value;
+                    OnFormatChanged();
+                }
+            }
         }
 
         /// <summary>
@@ -754,6 +778,14 @@ namespace Janus.Windows.TimeLine
             get
             {
                 return _fontItalic;
+            }
+            set
+            {
+                if (value != _fontItalic)
+                {
+                    _fontItalic = value;
+                    OnFormatChanged();
+                }
             }
         }
 
@@ -831,6 +863,14 @@ namespace Janus.Windows.TimeLine
             {
                 return _fontUnderline;
             }
+            set
+            {
+                if (value != _fontUnderline)
+                {
+                    _fontUnderline = value;
+                    OnFormatChanged();
+                }
+            }
         }
 
         /// <summary>
@@ -843,6 +883,14 @@ namespace Janus.Windows.TimeLine
             get
             {
                 return _fontStrikeout;
+            }
+            set
+            {
+                if (value != _fontStrikeout)
+                {
+                    _fontStrikeout = value;
+                    OnFormatChanged();
+                }
             }
         }
 
