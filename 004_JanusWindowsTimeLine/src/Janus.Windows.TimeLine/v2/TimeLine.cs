@@ -238,7 +238,8 @@ namespace Janus.Windows.TimeLine
 
                     if (style.BackgroundImage != null)
                         this.DrawBackgroundImage(g, backRect, style.BackgroundImage, style.BackgroundImageDrawMode, rectBeforeCurrent);
-                    style.Dispose();
+                    if (style != backgroundStyle)
+                        style.Dispose();
                 }
                 else
                 {
@@ -312,8 +313,10 @@ namespace Janus.Windows.TimeLine
             this.drawSquare(g, squareRect, d8, squareStyle, border, section.IsExpanded(), false, notFlat,
                 section.GetExplorerBarState());
 
-            cellHeaderStyle.Dispose();
-            squareStyle.Dispose();
+            if (cellHeaderStyle != backgroundStyle)
+                cellHeaderStyle.Dispose();
+            if (squareStyle != backgroundStyle && squareStyle != cellHeaderStyle)
+                squareStyle.Dispose();
         }
 
         [Description("Specifies which rule is used to determine the first calendar week of the year.")]
