@@ -301,7 +301,7 @@ namespace Janus.Windows.TimeLine
             }
             set
             {
-                GroupFormatMode = value.FromJanusFormatMode();
+                groupFormatMode = value.FromJanusFormatMode();
             }
         }
 
