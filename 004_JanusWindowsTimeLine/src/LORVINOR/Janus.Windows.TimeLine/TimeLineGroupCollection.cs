@@ -70,7 +70,7 @@ namespace Janus.Windows.TimeLine
 
         #region "Editor Methods"
 
-        bool suspendUpdate = false;
+        bool suspendUpdate = true;
 
         /// <summary>
 		/// Adds a Group to the collection.
@@ -156,10 +156,10 @@ namespace Janus.Windows.TimeLine
 		/// </exception> 
 		internal void MoveTo(int newIndex, TimeLineGroup group)
 		{
-            suspendUpdate = false;
-
 			if (newIndex == group.index || newIndex == group.index + 1)
 				return;
+
+            suspendUpdate = false;
 
 			if (group == null)
 				throw new ArgumentNullException();
@@ -240,6 +240,18 @@ namespace Janus.Windows.TimeLine
                 ((TimeLineGroup)value).index = -1;
                 UpdateGrouping();
             }
+		}
+
+		/// <summary>
+		/// Releases the groups before the collection is cleared
+		/// </summary>
+		protected override void OnClear()
+		{
+			foreach (TimeLineGroup g in InnerList)
+			{
+				g.owner = null;
+				g.index = -1;
+			}
 		}
 
 		/// <summary>
