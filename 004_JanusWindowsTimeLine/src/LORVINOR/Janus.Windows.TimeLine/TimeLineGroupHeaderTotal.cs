@@ -270,7 +270,8 @@ namespace Janus.Windows.TimeLine
             }
             set
             {
-                AggregateFunction = value.FromJanusAggregateFunction();
+                function = value.FromJanusAggregateFunction();
+                Update();
             }
         }
 
@@ -294,7 +295,8 @@ namespace Janus.Windows.TimeLine
             }
             set
             {
-                TotalFormatMode = value.FromJanusFormatMode();
+                totalFormatMode = value.FromJanusFormatMode();
+                Update();
             }
         }
 
