@@ -122,7 +122,13 @@ namespace Janus.Windows.TimeLine
 		protected override void OnRemove(int index, object value)
         {
 			((TimeLineGroupHeaderTotal)value).Owner = null;
+		}
 
+		/// <summary>
+		/// Renumbers the remaining totals after one is removed.
+		/// </summary>
+		protected override void OnRemoveComplete(int index, object value)
+		{
 			this.UpdateIndexes();
 		}
 
