@@ -59,10 +59,12 @@ namespace Janus.Windows.TimeLine
             if (formatStyle != null)
             {
                 clone.formatStyle = formatStyle.Clone();
-                clone.formatStyle.parentHourRange = this;
+                clone.formatStyle.parentHourRange = clone;
             }
 			clone.key = key;
 			clone.startTime = startTime;
+			clone.isWorkingTime = isWorkingTime;
+			clone.tag = tag;
 			return clone;
 		}
 		#endregion
