@@ -328,7 +328,7 @@ namespace Janus.Windows.TimeLine
         JanusCompareTarget IJanusField.CompareTarget
         {
             get { return Janus.Windows.TimeLine.Internal.Janusg.a(CompareTarget); }
-            set { CompareTarget = Janus.Windows.TimeLine.Internal.Janusg.a(value); }
+            set { compareTarget = Janus.Windows.TimeLine.Internal.Janusg.a(value); }
         }
 
         System.Drawing.Image IJanusField.Image
@@ -346,13 +346,13 @@ namespace Janus.Windows.TimeLine
         JanusFormatMode IJanusField.DefaultGroupFormatMode
         {
             get { return Janus.Windows.TimeLine.Internal.Janusg.a(DefaultGroupFormatMode); }
-            set { this.DefaultGroupFormatMode = Janus.Windows.TimeLine.Internal.Janusg.a(value); }
+            set { this.defaultGroupFormatMode = Janus.Windows.TimeLine.Internal.Janusg.a(value); }
         }
 
         JanusGroupInterval IJanusField.DefaultGroupInterval
         {
             get { return Internal.Janusg.a(DefaultGroupInterval); }
-            set { DefaultGroupInterval = Internal.Janusg.a(value); }
+            set { groupInterval = Internal.Janusg.a(value); }
         }
 
         string IJanusField.DisplayName
