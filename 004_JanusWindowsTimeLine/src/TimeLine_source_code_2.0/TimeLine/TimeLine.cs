@@ -374,7 +374,7 @@ namespace Janus.Windows.TimeLine
                 UpdateVerticalScrollProperties(0, 0, (ClientRectangle.Height - this.HeaderHeight)/ (m_RowHeight - 1), 0);
             }
             
-            if ( (ClientRectangle.Height - this.HeaderHeight) / (m_RowHeight - 1) >= m_Rows.Count )
+            if ( m_Rows == null || (ClientRectangle.Height - this.HeaderHeight) / (m_RowHeight - 1) >= m_Rows.Count )
             {
                 if (VScrollVisible)
                 {
@@ -474,7 +474,7 @@ namespace Janus.Windows.TimeLine
 
                     if (maxStart.Month != m_RealStartDate.Month || maxStart.Year != m_RealStartDate.Year)
                     {
-                        m_Left -= (float) ((float)((m_RealStartDate.Year - maxStart.Year) * 12) * (float)m_ColumnWidth) / (int)BottomTier.Interval;
+                        m_Left -= (float) ((float)((m_RealStartDate.Year - maxStart.Year) * 12) * (float)m_ColumnWidth) / m_BottomTier.Count;
                         m_Left -= (float) ((float)(m_RealStartDate.Month - maxStart.Month) * (float)m_ColumnWidth) / m_BottomTier.Count;
                     }
                     m_Left -= (m_RealStartDate.Day - 1) * ((float)m_ColumnWidth / (float)daysInThisMonth) / BottomTier.Count;
@@ -508,13 +508,13 @@ namespace Janus.Windows.TimeLine
                         m_Left -= (float)((float)(m_RealStartDate.Year - maxStart.Year) * (float)m_ColumnWidth) / m_BottomTier.Count;
                     }
                     
-                    if (DateTime.IsLeapYear(FirstDate.Year))
+                    if (DateTime.IsLeapYear(m_RealStartDate.Year))
                     {
-                        m_Left -= (m_RealStartDate.DayOfYear - 1) * (m_ColumnWidth / 366f);
+                        m_Left -= (m_RealStartDate.DayOfYear - 1) * (m_ColumnWidth / 366f) / m_BottomTier.Count;
                     }
                     else
                     {
-                        m_Left -= (m_RealStartDate.DayOfYear - 1) * (m_ColumnWidth / 365f);
+                        m_Left -= (m_RealStartDate.DayOfYear - 1) * (m_ColumnWidth / 365f) / m_BottomTier.Count;
                     }
                     break;
 
