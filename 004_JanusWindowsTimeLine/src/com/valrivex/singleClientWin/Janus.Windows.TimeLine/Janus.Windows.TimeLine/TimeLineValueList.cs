@@ -61,7 +61,7 @@ public class TimeLineValueListItemCollection : ICollection, ITypedList, IJanusXm
 			}
 			string itemText = "";
 			if (textProp != null)
-				itemText = (string)textProp.GetValue(item);
+				itemText = Convert.ToString(textProp.GetValue(item));
 			else
 				itemText = item.ToString();
 			Image tImage;
@@ -78,7 +78,8 @@ public class TimeLineValueListItemCollection : ICollection, ITypedList, IJanusXm
 							s.Position = 0;
 							try
 							{
-								tImage = System.Drawing.Image.FromStream(s);
+								using (Image fromStream = System.Drawing.Image.FromStream(s))
+									tImage = new Bitmap(fromStream);
 							}
 							catch
 							{
@@ -122,7 +123,8 @@ public class TimeLineValueListItemCollection : ICollection, ITypedList, IJanusXm
 					{
 						tBMP.MakeTransparent(imageMaskColor);
 					}
-					tImage.Dispose();
+					if (imageProp.PropertyType == typeof(byte[]))
+						tImage.Dispose();
 					tImage = tBMP;
 				}
 			}
