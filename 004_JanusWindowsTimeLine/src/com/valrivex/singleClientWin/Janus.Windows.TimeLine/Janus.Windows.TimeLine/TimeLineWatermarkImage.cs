@@ -143,6 +143,15 @@ public class TimeLineWatermarkImage : IJanusXmlLayoutsSupport, IJanusWatermarkIm
 	public WashMode WashMode
 	{
 		get { return this._washMode; }
+		set
+		{
+			if (this._washMode != value)
+			{
+				this._washMode = value;
+				this.ChangeWashColor();
+				this.UpdateWatermark();
+			}
+		}
 	}
 
 
