@@ -125,7 +125,8 @@ public class Timescale : IJanusXmlLayoutsSupport
 
 	public void ResetInterval()
 	{
-		this.Interval = this._defaultTimeInterval;
+		this._interval = this._defaultTimeInterval;
+		this.MarkThisTimeScaleTierAsChanged();
 	}
 
 	/// <summary>
