@@ -123,7 +123,7 @@ namespace Janus.Windows.TimeLine
                         throw new InvalidOperationException("The stored filter must belong to the TimeLine.");
                     }
 
-                    if (!value.FilterCondition.a(this))
+                    if (value.FilterCondition != null && !value.FilterCondition.a(this))
                     {
                         throw new InvalidOperationException("Filter is not properly set or is using fields that doesn't belong to the TimeLine.");
                     }
@@ -131,23 +131,23 @@ namespace Janus.Windows.TimeLine
 
                 if (sb != value)
                 {
-                    if (sb != null)
-                    {
-                        if (sb is TimeLineFilterCondition)
-                        {
-                            ((TimeLineFilterCondition)sb).tx = null;
-                        }
-                        else 
-                        {
-                            ((TimeLineStoredFilter)sb).IsCurrent = false;
-                        }
-                    }
-                    
                     CancelEventArgs a = new CancelEventArgs();
                     OnApplyingFilter(a);
                     
                     if (!a.Cancel)
                     {
+                        if (sb != null)
+                        {
+                            if (sb is TimeLineFilterCondition)
+                            {
+                                ((TimeLineFilterCondition)sb).tx = null;
+                            }
+                            else 
+                            {
+                                ((TimeLineStoredFilter)sb).IsCurrent = false;
+                            }
+                        }
+
                         sb = value;
 
                         if (sb != null)
