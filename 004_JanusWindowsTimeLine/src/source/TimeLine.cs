@@ -715,7 +715,7 @@ namespace Janus.Windows.TimeLine
             switch (key)
             {
                 case Keys.Enter:
-                    if (this._SelectedRow.e() == Janusf.b)
+                    if (this._SelectedRow != null && this._SelectedRow.e() == Janusf.b)
                     {
                         this._SelectedRow.b().a(!this._SelectedRow.b().g());
                         this.MapRows();
@@ -742,7 +742,7 @@ namespace Janus.Windows.TimeLine
                     }
                     break;
                 case Keys.Left:
-                    if (this._SelectedRow.e() == Janusf.b)
+                    if (this._SelectedRow != null && this._SelectedRow.e() == Janusf.b)
                     {
                         if (this._SelectedRow.c())
                         {
@@ -769,7 +769,7 @@ namespace Janus.Windows.TimeLine
                     }
                     break;
                 case Keys.Right:
-                    if (this._SelectedRow.e() == Janusf.b)
+                    if (this._SelectedRow != null && this._SelectedRow.e() == Janusf.b)
                     {
                         if (!this._SelectedRow.c())
                         {
