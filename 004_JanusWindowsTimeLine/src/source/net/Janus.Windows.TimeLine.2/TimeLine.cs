@@ -12,6 +12,10 @@ namespace Janus.Windows.TimeLine
                 foreach (Janus.Windows.TimeLine.TimeLineItem item in this.c5)
                 {
                     System.DateTime startTime = this.GetDateTimeAt((int) item.w.X, base.ClientRectangle.Y);
+                    if (startTime == System.DateTime.MinValue)
+                    {
+                        continue;
+                    }
                     System.DateTime endTime = startTime + item.Duration;
                     Janus.Windows.TimeLine.DroppingItemEventArgs e = new Janus.Windows.TimeLine.DroppingItemEventArgs(item.BaseItem, startTime, endTime, groupRow);
                     this.OnDroppingItem(e);
