@@ -834,7 +834,7 @@ namespace elvetra
         }
         private void mcc_MemberInfor_ValueChanged(object sender, System.EventArgs e)
         {
-            DataRow[] drArray = csBasicConfig.dtMemberInfor.Select("顾客编号 ='"+sqlQuote(this.mcc_MemberInfor.Value.ToString())+"'");
+            DataRow[] drArray = csBasicConfig.dtMemberInfor.Select("顾客编号 ='"+sqlQuote(Convert.ToString(this.mcc_MemberInfor.Value))+"'");
             if (drArray.Length > 0)
             {
                 this.tb_MemberName.Text = drArray[0]["顾客姓名"].ToString();
@@ -892,7 +892,7 @@ namespace elvetra
 
         private void mcc_ServiceItem_ValueChanged(object sender, System.EventArgs e)
         {
-            this.tb_ServiceName.Text = this.mcc_ServiceItem.Value.ToString();
+            this.tb_ServiceName.Text = Convert.ToString(this.mcc_ServiceItem.Value);
         }
 
         private void mcc_ProductInfor_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -912,7 +912,7 @@ namespace elvetra
 
         private void mcc_ProductInfor_ValueChanged(object sender, System.EventArgs e)
         {
-            this.tb_ServiceName.Text = this.mcc_ProductInfor.Value.ToString();
+            this.tb_ServiceName.Text = Convert.ToString(this.mcc_ProductInfor.Value);
         }
 
         private void fmMemberCareSuggestion_Closing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -1363,7 +1363,7 @@ namespace elvetra
 		////Value变化
 		private void mcc_MemberInfor_ValueChanged(object sender, System.EventArgs e)
 		{
-			DataRow[] drTmp = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + quoteSql(mcc_MemberInfor.Value.ToString()) + "'");
+			DataRow[] drTmp = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + quoteSql(Convert.ToString(mcc_MemberInfor.Value)) + "'");
 			if(drTmp.Length > 0)
 			{
 				tb_MemberName.Text = drTmp[0]["顾客姓名"].ToString();
