@@ -39,6 +39,7 @@ namespace elvetra
         private Janus.Windows.GridEX.EditControls.EditBox tb_RoomNumber;
         private System.Windows.Forms.Label label9;
         private string strMemberNumber;
+        private bool formLoaded = false;
         System.Data.DataTable myDataTable = new DataTable();
         private csDataBaseOperator dBo = new csDataBaseOperator();
         private csMakeLog ml = new csMakeLog();
@@ -598,6 +599,8 @@ namespace elvetra
 
         private void fmMemberBookingRegister_Load(object sender, System.EventArgs e)
         {
+            if (formLoaded) return;
+            formLoaded = true;
             this.Text = csBasicConfig.fmMemberBookingRegister_Text;
             dt_Time.Value = System.DateTime.Now;
             ml.userEnter(csBasicConfig.fmMemberBookingRegister_Text);
