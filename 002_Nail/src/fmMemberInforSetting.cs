@@ -1378,7 +1378,10 @@ namespace elvetra
         private void btnCameraPre_Click(object sender, System.EventArgs e)
         {
             if (pictureBox1.Image != null)
+            {
                 pictureBox1.Image.Dispose();
+                pictureBox1.Image = null;
+            }
             cb_PhotoPre.Visible = true;
             wcPre = new WebCamera(cb_PhotoPre.Handle, pictureBox1.Width, pictureBox1.Height );
             wcPre.StartWebCam();
