@@ -1233,7 +1233,7 @@ namespace elvetra
                     System.IO.MemoryStream baseMs = new System.IO.MemoryStream(byteBasicImage, true);
                     baseMs.Write(byteBasicImage, 0, intImageLength);
 
-                    System.Drawing.Bitmap basicImage = new System.Drawing.Bitmap(baseMs);
+                    System.Drawing.Bitmap basicImage = new System.Drawing.Bitmap(new System.Drawing.Bitmap(baseMs));
                     baseMs.Close();
                     if (basicImage.Width > pictureBox1.Size.Width && basicImage.Height > pictureBox1.Size.Height)
                     {

@@ -311,7 +311,7 @@ namespace elvetra
 					imgSize=(myImage.GetUpperBound(0));
 					MemoryStream memStream = new MemoryStream(myImage, true); 
 					memStream.Write(myImage, 0, imgSize); 
-					Bitmap myBitmap = new Bitmap(memStream); 
+					Bitmap myBitmap = new Bitmap(new Bitmap(memStream)); 
 					memStream.Close();
                     if (myBitmap.Width > this.pictureBox1.Size.Width && myBitmap.Height > this.pictureBox1.Size.Height)
                     {
