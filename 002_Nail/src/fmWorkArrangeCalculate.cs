@@ -402,8 +402,8 @@ namespace elvetra
         private void dispTable()
         {
             strUpdateSql = " SELECT * FROM WorkCheck WHERE 日期 >= #";
-            strUpdateSql += this.dt_From.Value.ToShortDateString() + "# and 日期 <= #";
-            strUpdateSql += this.dt_To.Value.ToShortDateString() + "#";
+            strUpdateSql += this.dt_From.Value.ToString("yyyy-MM-dd") + "# and 日期 <= #";
+            strUpdateSql += this.dt_To.Value.ToString("yyyy-MM-dd") + "#";
 
             strUpdateSql += " AND 员工姓名 in ( '";
             for (int i = 0; i < lsbEmployee.SelectedItems.Count; i++)

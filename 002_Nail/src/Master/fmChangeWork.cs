@@ -438,7 +438,7 @@ namespace elvetra
 				str=" SELECT sum(现金) as 本期实收现金 FROM ReceiptBill Where 日期 >= #" 
 					+ myDataTable.Rows[0]["接班时间"].ToString()
 					+ "# And 日期 <= #" 
-					+ dt_Time.Value + "# And 状态 = '已结帐' And 操作员 ='" + SqlText(csBasicConfig.strUserName) + "'";
+					+ dt_Time.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# And 状态 = '已结帐' And 操作员 ='" + SqlText(csBasicConfig.strUserName) + "'";
 				myDataTable = dBo.ExecSQLQuery(str);
 				if(myDataTable.Rows[0]["本期实收现金"].ToString().Length > 0)
 				{

@@ -372,7 +372,7 @@ namespace elvetra
 				strSQL="SELECT ItemReceiptDetail.*, ItemInfor.大类, ReceiptBill.日期, ReceiptBill.顾客姓名, ReceiptBill.卡号 FROM";
 				strSQL+=" (ItemReceiptDetail LEFT JOIN ItemInfor ON ItemReceiptDetail.项目名称 = ItemInfor.名称)";
 				strSQL+=" INNER JOIN ReceiptBill ON ItemReceiptDetail.单据号 = ReceiptBill.编号";
-				strSQL+=" WHERE ReceiptBill.日期 >= #"+dt_From.Value.ToString()+"# and ReceiptBill.日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL+=" WHERE ReceiptBill.日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and ReceiptBill.日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				strSQL+="  And ReceiptBill.状态='已结帐'";				
 				
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
@@ -389,7 +389,7 @@ namespace elvetra
 				strSQL="SELECT ProductReceiptDetail.*, ProductInfor.产品类别, ReceiptBill.日期 ,ReceiptBill.顾客姓名, ReceiptBill.卡号 FROM";
 				strSQL+=" (ProductReceiptDetail LEFT JOIN ProductInfor ON ProductReceiptDetail.产品名称 = ProductInfor.产品名称)";
 				strSQL+=" INNER JOIN ReceiptBill ON ProductReceiptDetail.单据号 = ReceiptBill.编号";
-				strSQL+=" WHERE ReceiptBill.日期 >= #"+dt_From.Value.ToString()+"# and ReceiptBill.日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL+=" WHERE ReceiptBill.日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and ReceiptBill.日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				strSQL+="  And ReceiptBill.状态='已结帐'";				
 				
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
@@ -405,7 +405,7 @@ namespace elvetra
 				strSQL="SELECT  ";
 				strSQL+=" ConsumptionCardInfor.*, 现金,银行卡, 欠款, 免单" ;
 				strSQL+="  FROM ConsumptionCardInfor ";
-				strSQL+=" INNER JOIN Receiptbill ON ConsumptionCardInfor.单号=Receiptbill.编号 WHERE Receiptbill.日期 >= #"+dt_From.Value.ToString()+"# and Receiptbill.日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL+=" INNER JOIN Receiptbill ON ConsumptionCardInfor.单号=Receiptbill.编号 WHERE Receiptbill.日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and Receiptbill.日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
 
 				elvetra.Rpt.RptCardRegister myReport = new elvetra.Rpt.RptCardRegister() ;
@@ -420,7 +420,7 @@ namespace elvetra
 				strSQL+=" ConsumptionCardFill.*, 现金,银行卡, 欠款, 免单" ;
 				strSQL+="  FROM ConsumptionCardFill ";
 				strSQL+=" INNER JOIN Receiptbill ON consumptioncardfill.单号=Receiptbill.编号";
-				strSQL+=" WHERE Receiptbill.日期 >= #"+dt_From.Value.ToString()+"# and Receiptbill.日期 <= #"+dt_To.Value.ToString()+"# And consumptioncardfill.类别='充值'";
+				strSQL+=" WHERE Receiptbill.日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and Receiptbill.日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# And consumptioncardfill.类别='充值'";
 
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
 
@@ -432,7 +432,7 @@ namespace elvetra
 			//约其它收入明细表
 			if(rb_OtherInDetail.Checked)
 			{
-				strSQL="SELECT * FROM CompanyIncome WHERE 日期 >= #"+dt_From.Value.ToString()+"# and 日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL="SELECT * FROM CompanyIncome WHERE 日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and 日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
 
 				elvetra.Rpt.RptCompanyIncome myReport = new elvetra.Rpt.RptCompanyIncome();
@@ -443,7 +443,7 @@ namespace elvetra
 			//约其它支出明细表
 			if(rb_OtherOutDetail.Checked)
 			{
-				strSQL="SELECT * FROM CompanyFare WHERE 日期 >= #"+dt_From.Value.ToString()+"# and 日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL="SELECT * FROM CompanyFare WHERE 日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and 日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
 
 				elvetra.Rpt.RptCompanyFare myReport = new elvetra.Rpt.RptCompanyFare() ;
@@ -455,7 +455,7 @@ namespace elvetra
 			if(rb_ShortMoney.Checked)
 			{
 				strSQL=" SELECT * FROM ReceiptBill WHERE 欠款>0";
-				strSQL+=" AND 日期 >= #"+dt_From.Value.ToString()+"# and 日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL+=" AND 日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and 日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
 
 				elvetra.Rpt.RptShortMoney myReport = new elvetra.Rpt.RptShortMoney() ;
@@ -466,7 +466,7 @@ namespace elvetra
 			//约顾客还欠款明细
 			if(rb_ShortMoneyBack.Checked)
 			{
-				strSQL=" SELECT * FROM ShortMoneyTable WHERE 日期 >= #"+dt_From.Value.ToString()+"# and 日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL=" SELECT * FROM ShortMoneyTable WHERE 日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and 日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
 
 				elvetra.Rpt.RptShortMoneyBack myReport = new elvetra.Rpt.RptShortMoneyBack() ;
@@ -477,7 +477,7 @@ namespace elvetra
 			//约应付款明细表
 			if(rb_ProductPay.Checked)
 			{
-				strSQL=" SELECT * FROM PaySupplierFare WHERE 采购 > 0 And 日期 >= #"+dt_From.Value.ToString()+"# and 日期 <= #"+dt_To.Value.ToString()+"#";
+				strSQL=" SELECT * FROM PaySupplierFare WHERE 采购 > 0 And 日期 >= #"+dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss")+"# and 日期 <= #"+dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss")+"#";
 				myDataTable=dBo.ExecSQLQuery(strSQL) ;
 
 				elvetra.Rpt.RptProductPay myReport = new elvetra.Rpt.RptProductPay() ;

@@ -490,7 +490,7 @@ namespace elvetra
 	
 			// SQL语句执行
 			strSQL = " SELECT  * FROM EmployeeDeduct ";
-			strSQL = strSQL + " WHERE 日期 >= #" + dt_From.Value + "# AND 日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			strSQL = strSQL + " AND 员工姓名 = '" + sqlText(employeeName) + "' Order by 编号";
 	
 			dtTmp = dBo.ExecSQLQuery(strSQL);
@@ -545,7 +545,7 @@ namespace elvetra
 //------------—--------------——————————每个客人所做的项目
 			strSQL = " SELECT  ReceiptBill.编号,性别,顾客编号 FROM ReceiptBill ";
 			strSQL = strSQL + " INNER JOIN EmployeeDeduct ON ReceiptBill.编号 = EmployeeDeduct.编号";
-			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			strSQL = strSQL + " AND EmployeeDeduct.员工姓名 = '" + sqlText(employeeName) + "'";
 			strSQL = strSQL + " AND EmployeeDeduct.类别 ='服务' Order by EmployeeDeduct.编号";
 	
@@ -615,14 +615,14 @@ namespace elvetra
 			// SQL语句执行
 
 			strSQL = " SELECT  sum(金额) as 开卡业绩 FROM EmployeeDeduct ";
-			strSQL = strSQL + " WHERE 日期 >= #" + dt_From.Value + "# AND 日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			strSQL = strSQL + " AND 员工姓名 = '" + sqlText(employeeName) + "'";
 			strSQL = strSQL + " AND 类别 ='发卡'";
 			dtTmp = dBo.ExecSQLQuery(strSQL);
 			strCardSingle = dtTmp.Rows[0]["开卡业绩"].ToString();
 
 			strSQL = " SELECT  sum(金额) as 充值业绩 FROM EmployeeDeduct ";
-			strSQL = strSQL + " WHERE 日期 >= #" + dt_From.Value + "# AND 日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			strSQL = strSQL + " AND 员工姓名 = '" + sqlText(employeeName) + "'";
 			strSQL = strSQL + " AND 类别 ='充值'";
 			dtTmp = dBo.ExecSQLQuery(strSQL);
@@ -631,7 +631,7 @@ namespace elvetra
 			//——————————产品销售
 			strSQL = " SELECT  sum(金额) as 产品销售业绩 FROM ReceiptBill ";
 			strSQL = strSQL + " INNER JOIN EmployeeDeduct ON ReceiptBill.编号 = EmployeeDeduct.编号";
-			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 			strSQL = strSQL + " AND EmployeeDeduct.员工姓名 = '" + sqlText(employeeName) + "'";
 			strSQL = strSQL + " AND ReceiptBill.卡号 =''";
@@ -643,7 +643,7 @@ namespace elvetra
 
 			strSQL = " SELECT  sum(金额) as 服务业绩 FROM ReceiptBill ";
 			strSQL = strSQL + " INNER JOIN EmployeeDeduct ON ReceiptBill.编号 = EmployeeDeduct.编号";
-			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 			strSQL = strSQL + " AND EmployeeDeduct.员工姓名 = '" + sqlText(employeeName) + "'";
 			strSQL = strSQL + " AND ReceiptBill.卡号 =''";
@@ -654,7 +654,7 @@ namespace elvetra
 
 			strSQL = " SELECT  sum(金额) as 会员划卡业绩产品 FROM ReceiptBill ";
 			strSQL = strSQL + " INNER JOIN EmployeeDeduct ON ReceiptBill.编号 = EmployeeDeduct.编号";
-			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 			strSQL = strSQL + " AND EmployeeDeduct.员工姓名 = '" + sqlText(employeeName) + "'";
 			strSQL = strSQL + " AND ReceiptBill.卡号 <> ''";
@@ -665,7 +665,7 @@ namespace elvetra
 
 			strSQL = " SELECT  sum(金额) as 会员划卡业绩服务 FROM ReceiptBill ";
 			strSQL = strSQL + " INNER JOIN EmployeeDeduct ON ReceiptBill.编号 = EmployeeDeduct.编号";
-			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value + "#";
+			strSQL = strSQL + " WHERE EmployeeDeduct.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND EmployeeDeduct.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 			strSQL = strSQL + " AND EmployeeDeduct.员工姓名 = '" + sqlText(employeeName) + "'";
 			strSQL = strSQL + " AND ReceiptBill.卡号 <> ''";
@@ -678,7 +678,7 @@ namespace elvetra
 			{
 				strSQL = " SELECT  sum(其他金额) as 其他业绩1服务 FROM ReceiptBill ";
 				strSQL = strSQL + " INNER JOIN ItemReceiptDetail ON ReceiptBill.编号 = ItemReceiptDetail.单据号";
-				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value + "# AND ReceiptBill.日期 <= #" + dt_To.Value + "#";
+				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 				strSQL = strSQL + " AND ItemReceiptDetail.服务师 = '" + sqlText(employeeName) + "'";
 				strSQL = strSQL + " AND ItemReceiptDetail.其他支付 = '" + sqlText(strOther[0]) + "'";
@@ -687,7 +687,7 @@ namespace elvetra
 
 				strSQL = " SELECT  sum(其他金额) as 其他业绩1产品 FROM ReceiptBill ";
 				strSQL = strSQL + " INNER JOIN ProductReceiptDetail ON ReceiptBill.编号 = ProductReceiptDetail.单据号";
-				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value + "# AND ReceiptBill.日期 <= #" + dt_To.Value + "#";
+				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 				strSQL = strSQL + " AND ProductReceiptDetail.销售员1 = '" + sqlText(employeeName) + "'";
 				strSQL = strSQL + " AND ProductReceiptDetail.其他支付 = '" + sqlText(strOther[0]) + "'";
@@ -699,7 +699,7 @@ namespace elvetra
 			{
 				strSQL = " SELECT  sum(其他金额) as 其他业绩2服务 FROM ReceiptBill ";
 				strSQL = strSQL + " INNER JOIN ItemReceiptDetail ON ReceiptBill.编号 = ItemReceiptDetail.单据号";
-				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value + "# AND ReceiptBill.日期 <= #" + dt_To.Value + "#";
+				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 				strSQL = strSQL + " AND ItemReceiptDetail.服务师 = '" + sqlText(employeeName) + "'";
 				strSQL = strSQL + " AND ItemReceiptDetail.其他支付 = '" + sqlText(strOther[1]) + "'";
@@ -708,7 +708,7 @@ namespace elvetra
 
 				strSQL = " SELECT  sum(其他金额) as 其他业绩2产品 FROM ReceiptBill ";
 				strSQL = strSQL + " INNER JOIN ProductReceiptDetail ON ReceiptBill.编号 = ProductReceiptDetail.单据号";
-				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value + "# AND ReceiptBill.日期 <= #" + dt_To.Value + "#";
+				strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			
 				strSQL = strSQL + " AND ProductReceiptDetail.销售员1 = '" + sqlText(employeeName) + "'";
 				strSQL = strSQL + " AND ProductReceiptDetail.其他支付 = '" + sqlText(strOther[1]) + "'";

@@ -428,7 +428,7 @@ namespace elvetra
 			this.schedule1.Date=this.calendarCombo1.Value;
 			this.schedule1.Appointments.Clear();
 
-			string sqlSelect="Select * From MemberBooking where 预约时间 >="+"#"+this.schedule1.Date.ToString()+"# And 预约时间 <="+"#"+this.schedule1.Date.AddDays(1).ToString()+"#";
+			string sqlSelect="Select * From MemberBooking where 预约时间 >="+"#"+this.schedule1.Date.ToString("yyyy-MM-dd HH:mm:ss")+"# And 预约时间 <="+"#"+this.schedule1.Date.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss")+"#";
 			DataTable dtableSelect=this.dBo.ExecSQLQuery(sqlSelect);
 			for(int iSelect=0 ;iSelect < dtableSelect.Rows.Count ;++iSelect  )
 			{

@@ -534,8 +534,8 @@ namespace elvetra
             if (this.rb_CardBill.Checked)
             {
                 strSQLCommand = "SELECT * FROM ReceiptBill WHERE 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "#";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 
                 if (this.uicb_Member.Checked == true)
                 {
@@ -567,8 +567,8 @@ namespace elvetra
                 strSQLCommand += " FROM ((ConsumptionCardInfor INNER JOIN ReceiptBill ON ConsumptionCardInfor.卡号 = ReceiptBill.卡号)";
                 strSQLCommand += " INNER JOIN ItemReceiptDetail ON ReceiptBill.编号 = ItemReceiptDetail.单据号)";
                 strSQLCommand += " WHERE ReceiptBill.日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and ReceiptBill.日期 <= #";
-                strSQLCommand += this.dt_To.Value + "#";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and ReceiptBill.日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 
                 if (this.uicb_Member.Checked == true)
                 {
@@ -604,8 +604,8 @@ namespace elvetra
                 strSQLCommand += " FROM ((ConsumptionCardInfor INNER JOIN ReceiptBill ON ConsumptionCardInfor.卡号 = ReceiptBill.卡号)";
                 strSQLCommand += " INNER JOIN ProductReceiptDetail ON ReceiptBill.编号 = ProductReceiptDetail.单据号)";
                 strSQLCommand += " WHERE ReceiptBill.日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and ReceiptBill.日期 <= #";
-                strSQLCommand += this.dt_To.Value + "#";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and ReceiptBill.日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 
                 if (this.uicb_Member.Checked == true)
                 {
@@ -640,27 +640,27 @@ namespace elvetra
                 strSQLCommand = " SELECT  顾客编号, 顾客姓名,  ";
                 strSQLCommand += " (SELECT SUM(IIf( 项目金额 is null, 0, 项目金额)) FROM ItemReceiptDetail Inner Join ReceiptBill On  ReceiptBill.编号 = ItemReceiptDetail.单据号";
                 strSQLCommand += " WHERE MemberInfor.顾客编号 = ReceiptBill.顾客编号 AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 服务消费, ";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 服务消费, ";
                 strSQLCommand += " (SELECT SUM(IIf( 产品金额 is null, 0, 产品金额)) FROM ProductReceiptDetail Inner Join ReceiptBill On  ReceiptBill.编号 = ProductReceiptDetail.单据号";
                 strSQLCommand += " WHERE MemberInfor.顾客编号 = ReceiptBill.顾客编号 AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 产品消费,";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 产品消费,";
 
                 strSQLCommand += " (SELECT SUM(现金) FROM ReceiptBill ";
                 strSQLCommand += " WHERE MemberInfor.顾客编号 = ReceiptBill.顾客编号 AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 现金,";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 现金,";
 
                 strSQLCommand += " (SELECT SUM(银行卡) FROM ReceiptBill ";
                 strSQLCommand += " WHERE MemberInfor.顾客编号 = ReceiptBill.顾客编号 AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 银行卡,";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 银行卡,";
 
                 strSQLCommand += " (SELECT SUM(免单) FROM ReceiptBill ";
                 strSQLCommand += " WHERE MemberInfor.顾客编号 = ReceiptBill.顾客编号 AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 免单";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 免单";
 
                 strSQLCommand += " FROM MemberInfor ";
 
@@ -674,27 +674,27 @@ namespace elvetra
                 strSQLCommand += "SELECT '' AS 顾客编号, '散客' AS 顾客姓名, ";
                 strSQLCommand += " (SELECT SUM(IIf( 项目金额 is null, 0, 项目金额)) FROM ItemReceiptDetail Inner Join ReceiptBill On  ReceiptBill.编号 = ItemReceiptDetail.单据号";
                 strSQLCommand += " WHERE ReceiptBill.顾客编号 = '' AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 服务消费, ";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 服务消费, ";
                 strSQLCommand += " (SELECT SUM(IIf( 产品金额 is null, 0, 产品金额)) FROM ProductReceiptDetail Inner Join ReceiptBill On  ReceiptBill.编号 = ProductReceiptDetail.单据号";
                 strSQLCommand += " WHERE ReceiptBill.顾客编号 = '' AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 产品消费,";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 产品消费,";
 
                 strSQLCommand += " (SELECT SUM(现金) FROM ReceiptBill ";
                 strSQLCommand += " WHERE ReceiptBill.顾客编号 = '' AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 现金,";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 现金,";
 
                 strSQLCommand += " (SELECT SUM(银行卡) FROM ReceiptBill ";
                 strSQLCommand += " WHERE ReceiptBill.顾客编号 = '' AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 银行卡,";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 银行卡,";
 
                 strSQLCommand += " (SELECT SUM(免单) FROM ReceiptBill ";
                 strSQLCommand += " WHERE ReceiptBill.顾客编号 = '' AND 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "# AND ReceiptBill.卡号 = '') as 免单";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.卡号 = '') as 免单";
 
                 strSQLCommand += " FROM MemberInfor ";
 
@@ -782,7 +782,7 @@ namespace elvetra
                         this.myDataTable.Rows[iMem]["开户日期"] = drMember[0]["开户日期"];
                     }
 
-                    strSQLCommand = "Select 总金额,备注 From Receiptbill Where 日期=#" + this.myDataTable.Rows[iMem]["最后消费时间"].ToString() + "#";
+                    strSQLCommand = "Select 总金额,备注 From Receiptbill Where 日期=#" + Convert.ToDateTime(this.myDataTable.Rows[iMem]["最后消费时间"]).ToString("yyyy-MM-dd HH:mm:ss") + "#";
                     DataTable dtBill = this.dBo.ExecSQLQuery(strSQLCommand);
                     if (dtBill.Rows.Count > 0)
                     {
@@ -804,8 +804,8 @@ namespace elvetra
                 strSQLCommand += " FROM CardTimesHistory ";
                 strSQLCommand += " INNER JOIN ReceiptBill ON ReceiptBill.编号 = CardTimesHistory.单据号";
                 strSQLCommand += " WHERE 日期 >= #";
-                strSQLCommand += this.dt_From.Value + "# and 日期 <= #";
-                strSQLCommand += this.dt_To.Value + "#";
+                strSQLCommand += this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #";
+                strSQLCommand += this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 
                 if (this.uicb_Member.Checked == true)
                 {

@@ -598,8 +598,8 @@ namespace elvetra
             String strSQL = " SELECT 编号, 日期 ,付款 ,采购 ,经办人, 往来单位名称, 备注 FROM PaySupplierFare ";
             strSQL += "WHERE 往来单位名称 ='" + SqlText(mcc_Supplier.Text) + "'";
             strSQL += " AND 日期 >= #";
-            strSQL += Convert.ToDateTime(this.dt_From.Text).Date.ToShortDateString() + "# and 日期 <= #";
-            strSQL += Convert.ToDateTime(this.dt_To.Text).Date.ToShortDateString() + "#";
+            strSQL += Convert.ToDateTime(this.dt_From.Text).Date.ToString("yyyy-MM-dd") + "# and 日期 <= #";
+            strSQL += Convert.ToDateTime(this.dt_To.Text).Date.ToString("yyyy-MM-dd") + "#";
             this.myDataTable = dBo.ExecSQLQuery(strSQL);
             this.gridEX1.DataSource = myDataTable;
             this.myBind = this.BindingContext[myDataTable];
@@ -681,8 +681,8 @@ namespace elvetra
         {
             String strSQL = " SELECT sum(付款) as 付款 ,sum(采购) as 采购, sum(付款-采购) as 结余 , 往来单位名称 FROM PaySupplierFare ";
             strSQL += "WHERE 日期 >= #";
-            strSQL += Convert.ToDateTime(this.dt_From.Text).Date.ToShortDateString() + "# and 日期 <= #";
-            strSQL += Convert.ToDateTime(this.dt_To.Text).Date.ToShortDateString() + "#";
+            strSQL += Convert.ToDateTime(this.dt_From.Text).Date.ToString("yyyy-MM-dd") + "# and 日期 <= #";
+            strSQL += Convert.ToDateTime(this.dt_To.Text).Date.ToString("yyyy-MM-dd") + "#";
             strSQL += " Group by 往来单位名称 ";
             gridEX2.DataSource = dBo.ExecSQLQuery(strSQL);
             gridEX1.Hide();

@@ -787,7 +787,7 @@ namespace elvetra
                 strSql = "Select * Into ProductReceiptDetailBak From ProductReceiptDetail Where 1=0";
                 dBo.ExecSQLNonQuery(strSql);
             }
-            strSql = "Select * From ReceiptBill Where 日期 < #" + dt_To.Value.ToShortDateString() + "#";
+            strSql = "Select * From ReceiptBill Where 日期 < #" + dt_To.Value.ToString("yyyy-MM-dd") + "#";
             DataTable dt = dBo.ExecSQLQuery(strSql);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -810,18 +810,18 @@ namespace elvetra
                 strSql = "Select * Into LogBak From Log Where 1=0";
                 dBo.ExecSQLNonQuery(strSql);
             }
-            strSql = "Insert Into LogBak Select * From Log Where 操作时间 < #" + dt_To.Value.ToShortDateString() + "#";
+            strSql = "Insert Into LogBak Select * From Log Where 操作时间 < #" + dt_To.Value.ToString("yyyy-MM-dd") + "#";
             dBo.ExecSQLNonQuery(strSql);            
-            strSql = "Delete From Log Where 操作时间 < #" + dt_To.Value.ToShortDateString() + "#";
+            strSql = "Delete From Log Where 操作时间 < #" + dt_To.Value.ToString("yyyy-MM-dd") + "#";
             dBo.ExecSQLNonQuery(strSql);            
             if (Array.IndexOf(tableName, "EmployeeDeductBak", 0, tableName.Length) < 1)
             {
                 strSql = "Select * Into EmployeeDeductBak From EmployeeDeduct Where 1=0";
                 dBo.ExecSQLNonQuery(strSql);
             }
-            strSql = "Insert Into EmployeeDeductBak Select * From EmployeeDeduct Where 日期 < #" + dt_To.Value.ToShortDateString() + "#";
+            strSql = "Insert Into EmployeeDeductBak Select * From EmployeeDeduct Where 日期 < #" + dt_To.Value.ToString("yyyy-MM-dd") + "#";
             dBo.ExecSQLNonQuery(strSql);            
-            strSql = "Delete From EmployeeDeduct Where 日期 < #" + dt_To.Value.ToShortDateString() + "#";
+            strSql = "Delete From EmployeeDeduct Where 日期 < #" + dt_To.Value.ToString("yyyy-MM-dd") + "#";
             dBo.ExecSQLNonQuery(strSql);
         }
 

@@ -1529,8 +1529,8 @@ namespace elvetra
             if (this.chb_Date.Checked)
             {
 				strSelect += " and 开户日期 >= #";
-                strSelect += Convert.ToDateTime(this.dt_From.Text).Date.ToShortDateString() + "# and 开户日期 <= #";
-				strSelect += Convert.ToDateTime(this.dt_To.Text).Date.ToShortDateString() + "#";
+                strSelect += Convert.ToDateTime(this.dt_From.Text).Date.ToString("yyyy-MM-dd") + "# and 开户日期 <= #";
+				strSelect += Convert.ToDateTime(this.dt_To.Text).Date.ToString("yyyy-MM-dd") + "#";
 			}
             //卡级
             if (this.chb_CardClass.Checked)

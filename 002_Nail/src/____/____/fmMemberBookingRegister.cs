@@ -680,7 +680,7 @@ namespace elvetra
                     {
                         SqlText = "Select * From MemberBooking Where 顾客编号 ='";
                         SqlText = SqlText + SqlQuote(strMemberNumber) + "'";
-                        SqlText = SqlText + " And 预约时间 =#" + dt_BookingTime.Value + "#";
+                        SqlText = SqlText + " And 预约时间 =#" + dt_BookingTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                         DataTable dt = dBo.ExecSQLQuery(SqlText);
                         if (dt.Rows.Count > 0)
                         {

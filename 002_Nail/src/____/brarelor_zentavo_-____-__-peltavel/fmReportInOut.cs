@@ -296,7 +296,7 @@ namespace elvetra
 				int intRecordCount=1;
 				System.Data.DataTable ddt;
 
-				sql =  "SELECT sum(现金) as 散客消费现金 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(现金) as 散客消费现金 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 顾客编号=''";
 				sql = sql + " And 类型='消费'" ;
 				sql = sql + "  And ReceiptBill.状态='已结帐'";
@@ -314,7 +314,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(银行卡) as 散客消费银行卡 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(银行卡) as 散客消费银行卡 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 顾客编号=''";
 				sql = sql + " And 类型='消费'" ;
 				sql = sql + "  And ReceiptBill.状态='已结帐'";
@@ -333,7 +333,7 @@ namespace elvetra
 				}
 
 
-				sql =  "SELECT sum(现金) as 会员消费现金 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(现金) as 会员消费现金 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 顾客编号<>''";
 				sql = sql + " And 类型='消费'" ;
 				sql = sql + "  And ReceiptBill.状态='已结帐'";
@@ -351,7 +351,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(银行卡) as 会员消费银行卡 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(银行卡) as 会员消费银行卡 FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 顾客编号<>''";
 				sql = sql + " And 类型='消费'" ;
 				sql = sql + "  And ReceiptBill.状态='已结帐'";
@@ -369,7 +369,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(现金) as 现金小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(现金) as 现金小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 类型='发卡'" ;
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
@@ -385,7 +385,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(银行卡) as 银行卡小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(银行卡) as 银行卡小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 类型='发卡'" ;
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
@@ -401,7 +401,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(现金) as 现金小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(现金) as 现金小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 类型='充值'" ;
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
@@ -417,7 +417,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(银行卡) as 银行卡小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(银行卡) as 银行卡小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 类型='充值'" ;
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
@@ -433,7 +433,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(现金) as 现金小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(现金) as 现金小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 类型='还款'" ;
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
@@ -449,7 +449,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(银行卡) as 银行卡小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(银行卡) as 银行卡小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 类型='还款'" ;
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
@@ -466,7 +466,7 @@ namespace elvetra
 				}
 
 
-				sql =  "SELECT sum(金额) as 支出小计, 科目  FROM CompanyFare WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(金额) as 支出小计, 科目  FROM CompanyFare WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " Group By 科目";
 				ddt = dBo.ExecSQLQuery(sql);
 				for(int i=0; i<ddt.Rows.Count; i++)
@@ -483,7 +483,7 @@ namespace elvetra
 				}
 
 
-				sql =  "SELECT sum(金额) as 收入小计, 科目  FROM CompanyIncome WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(金额) as 收入小计, 科目  FROM CompanyIncome WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " Group By 科目";
 				ddt = dBo.ExecSQLQuery(sql);
 				for(int i=0; i<ddt.Rows.Count; i++)
@@ -499,7 +499,7 @@ namespace elvetra
 					intRecordCount = intRecordCount + 1;
 				}
 
-				sql =  "SELECT sum(员工借款) as 员工借款小计 FROM EmployeeLoan WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT sum(员工借款) as 员工借款小计 FROM EmployeeLoan WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
 				{
@@ -516,7 +516,7 @@ namespace elvetra
 
 				sql =  "SELECT sum(成本价*产品数量) as 成本小计 FROM ProductReceiptDetail";
 				sql = sql + " Left Join ReceiptBill On ProductReceiptDetail.单据号 = ReceiptBill.编号";
-				sql = sql + " WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql = sql + " WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				ddt = dBo.ExecSQLQuery(sql);
 				if(ddt.Rows.Count>0)
 				{
@@ -570,7 +570,7 @@ namespace elvetra
 				dt.Columns["现金收入"].DataType =  System.Type.GetType("System.Decimal");
 				dt.Columns["卡收入"].DataType =  System.Type.GetType("System.Decimal");
 
-				sql =  "SELECT ItemReceiptDetail.项目名称 as 名称, sum(ItemReceiptDetail.项目次数) as 数量, sum(ItemReceiptDetail.项目金额) as 现金收入, 0 as 卡收入 FROM ReceiptBill INNER JOIN ItemReceiptDetail ON ReceiptBill.编号 = ItemReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT ItemReceiptDetail.项目名称 as 名称, sum(ItemReceiptDetail.项目次数) as 数量, sum(ItemReceiptDetail.项目金额) as 现金收入, 0 as 卡收入 FROM ReceiptBill INNER JOIN ItemReceiptDetail ON ReceiptBill.编号 = ItemReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 现金 > 会员卡";
 				sql = sql + " Group By ItemReceiptDetail.项目名称";
 				System.Data.DataTable ddt = dBo.ExecSQLQuery(sql);
@@ -582,7 +582,7 @@ namespace elvetra
 					dt.Rows.Add(dr);
 				}
 
-				sql =  "SELECT ItemReceiptDetail.项目名称 as 名称, sum(ItemReceiptDetail.项目次数) as 数量, 0 as 现金收入, sum(ItemReceiptDetail.项目金额) as 卡收入 FROM ReceiptBill INNER JOIN ItemReceiptDetail ON ReceiptBill.编号 = ItemReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT ItemReceiptDetail.项目名称 as 名称, sum(ItemReceiptDetail.项目次数) as 数量, 0 as 现金收入, sum(ItemReceiptDetail.项目金额) as 卡收入 FROM ReceiptBill INNER JOIN ItemReceiptDetail ON ReceiptBill.编号 = ItemReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 现金 <= 会员卡";
 				sql = sql + " Group By ItemReceiptDetail.项目名称";
 				ddt = dBo.ExecSQLQuery(sql);
@@ -607,7 +607,7 @@ namespace elvetra
 
 
 
-				sql =  "SELECT ProductReceiptDetail.产品名称 as 名称, sum(ProductReceiptDetail.产品数量) as 数量, sum(ProductReceiptDetail.产品金额) as 现金收入, 0 as 卡收入 FROM ReceiptBill INNER JOIN ProductReceiptDetail ON ReceiptBill.编号 = ProductReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT ProductReceiptDetail.产品名称 as 名称, sum(ProductReceiptDetail.产品数量) as 数量, sum(ProductReceiptDetail.产品金额) as 现金收入, 0 as 卡收入 FROM ReceiptBill INNER JOIN ProductReceiptDetail ON ReceiptBill.编号 = ProductReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 现金 > 会员卡";
 				sql = sql + " Group By ProductReceiptDetail.产品名称";
 				ddt = dBo.ExecSQLQuery(sql);
@@ -619,7 +619,7 @@ namespace elvetra
 					dt.Rows.Add(dr);
 				}
 
-				sql =  "SELECT ProductReceiptDetail.产品名称 as 名称, sum(ProductReceiptDetail.产品数量) as 数量, 0 as 现金收入, sum(ProductReceiptDetail.产品金额) as 卡收入 FROM ReceiptBill INNER JOIN ProductReceiptDetail ON ReceiptBill.编号 = ProductReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT ProductReceiptDetail.产品名称 as 名称, sum(ProductReceiptDetail.产品数量) as 数量, 0 as 现金收入, sum(ProductReceiptDetail.产品金额) as 卡收入 FROM ReceiptBill INNER JOIN ProductReceiptDetail ON ReceiptBill.编号 = ProductReceiptDetail.单据号 WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 现金 <= 会员卡";
 				sql = sql + " Group By ProductReceiptDetail.产品名称";
 				ddt = dBo.ExecSQLQuery(sql);
@@ -641,7 +641,7 @@ namespace elvetra
 				}
 
 
-				sql =  "Select '发卡' as 名称, count(卡号) as 数量, sum(现金) as 现金收入, sum(会员卡) as 卡收入 From ReceiptBill Where 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "Select '发卡' as 名称, count(卡号) as 数量, sum(现金) as 现金收入, sum(会员卡) as 卡收入 From ReceiptBill Where 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 备注 = '发卡'";
 				ddt = dBo.ExecSQLQuery(sql);
 				for(int i=0; i<ddt.Rows.Count; i++)
@@ -652,7 +652,7 @@ namespace elvetra
 					dt.Rows.Add(dr);
 				}
 
-				sql =  "Select '卡充值' as 名称, count(卡号) as 数量, sum(现金) as 现金收入, sum(会员卡) as 卡收入 From ReceiptBill Where 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "Select '卡充值' as 名称, count(卡号) as 数量, sum(现金) as 现金收入, sum(会员卡) as 卡收入 From ReceiptBill Where 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " And 备注 = '充值'";
 				ddt = dBo.ExecSQLQuery(sql);
 				for(int i=0; i<ddt.Rows.Count; i++)
@@ -675,7 +675,7 @@ namespace elvetra
 			//营业收入汇总表
 			if(rb_AllCollect.Checked)
 			{
-				sql =  "SELECT format(日期, 'MM-dd') as 日期, sum(现金) as 现金小计,  sum(会员卡) as 会员卡小计, sum(银行卡) as 银行卡小计, sum(免单) as 免单小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value + "# and 日期 <= #" + dt_To.Value + "#";
+				sql =  "SELECT format(日期, 'MM-dd') as 日期, sum(现金) as 现金小计,  sum(会员卡) as 会员卡小计, sum(银行卡) as 银行卡小计, sum(免单) as 免单小计  FROM ReceiptBill WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + " Group by format(日期, 'MM-dd')";
 				myDataTable = dBo.ExecSQLQuery(sql);
 
@@ -690,7 +690,7 @@ namespace elvetra
 				sql =  "SELECT ItemReceiptDetail.*, ItemInfor.单价*ItemReceiptDetail.项目次数-ItemReceiptDetail.项目金额-ItemReceiptDetail.其他金额 as 折让金额, ItemInfor.大类, ReceiptBill.日期, ReceiptBill.顾客姓名, ReceiptBill.卡号 FROM";
 				sql = sql + " (ItemReceiptDetail LEFT JOIN ItemInfor ON ItemReceiptDetail.项目名称 = ItemInfor.名称)";
 				sql = sql + " INNER JOIN ReceiptBill ON ItemReceiptDetail.单据号 = ReceiptBill.编号" ;
-				sql = sql + " WHERE ReceiptBill.日期 >= #" + dt_From.Value + "# and ReceiptBill.日期 <= #" + dt_To.Value + "#";
+				sql = sql + " WHERE ReceiptBill.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and ReceiptBill.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + "  And ReceiptBill.状态='已结帐'";
 				myDataTable = dBo.ExecSQLQuery(sql);
 
@@ -705,7 +705,7 @@ namespace elvetra
 				sql =  "SELECT ProductReceiptDetail.*,(ProductReceiptDetail.产品数量*ProductReceiptDetail.产品单价)-ProductReceiptDetail.产品金额 as 折扣金额, (ProductReceiptDetail.产品数量*ProductReceiptDetail.成本价) as 成本金额 , ProductInfor.产品类别, ReceiptBill.日期 FROM";
 				sql = sql + " (ProductReceiptDetail LEFT JOIN ProductInfor ON ProductReceiptDetail.产品名称 = ProductInfor.产品名称)";
 				sql = sql + " INNER JOIN ReceiptBill ON ProductReceiptDetail.单据号 = ReceiptBill.编号";
-				sql = sql + " WHERE ReceiptBill.日期 >= #" + dt_From.Value + "# and ReceiptBill.日期 <= #" + dt_To.Value + "#";
+				sql = sql + " WHERE ReceiptBill.日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and ReceiptBill.日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 				sql = sql + "  And ReceiptBill.状态='已结帐'";
 				myDataTable = dBo.ExecSQLQuery(sql);
 				if(csBasicConfig.strUserPower.Substring(68, 1)=="0")

@@ -1192,7 +1192,7 @@ namespace elvetra
 			string wt ="";
 
 			wt = " SELECT * FROM EmployeeDeduct ";
-			wt = wt + " WHERE 日期 >= #" + dt[0].ToString() + "# AND 日期 <= #" + dt[1].ToString() + "#";  
+			wt = wt + " WHERE 日期 >= #" + dt[0].ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + dt[1].ToString("yyyy-MM-dd HH:mm:ss") + "#";  
 			wt = wt + " AND 员工姓名 = '"+strEmployee.Replace("'", "''")+"'";
 			wt = wt + " AND 类别 = '"+strType.Replace("'", "''")+"'";
 			gridEX1.DataSource = dBo.ExecSQLQuery(wt);
@@ -1206,7 +1206,7 @@ namespace elvetra
 			dt = getDay(strSelectMonth);
 			string wt ="";
 
-			wt = " SELECT * FROM EmployeeLoan WHERE 日期 >= #" + dt[0].ToString() + "# AND 日期 <= #" + dt[1].ToString() + "# AND 员工 ='"; 
+			wt = " SELECT * FROM EmployeeLoan WHERE 日期 >= #" + dt[0].ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + dt[1].ToString("yyyy-MM-dd HH:mm:ss") + "# AND 员工 ='"; 
             wt = wt  + strSelectEmployee.Replace("'", "''") +"'";
 			gridEX3.DataSource = dBo.ExecSQLQuery(wt);
 		}
@@ -1219,7 +1219,7 @@ namespace elvetra
 			dt = getDay(strSelectMonth);
 			string wt ="";
 
-            wt = " SELECT * FROM EmployeeFine WHERE 日期 >= #" + dt[0].ToString() + "# AND 日期 <= #" + dt[1].ToString() + "# AND 员工 ='"; 
+            wt = " SELECT * FROM EmployeeFine WHERE 日期 >= #" + dt[0].ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + dt[1].ToString("yyyy-MM-dd HH:mm:ss") + "# AND 员工 ='"; 
             wt = wt  + strSelectEmployee.Replace("'", "''") +"'";
 			gridEX4.DataSource = dBo.ExecSQLQuery(wt);
 		}
@@ -1230,7 +1230,7 @@ namespace elvetra
 			dt = getDay(strSelectMonth);
 			string wt ="";
 
-            wt = " SELECT * FROM EmployeeReward WHERE 日期 >= #" + dt[0].ToString() + "# AND 日期 <= #" + dt[1].ToString() + "# AND 员工 ='"; 
+            wt = " SELECT * FROM EmployeeReward WHERE 日期 >= #" + dt[0].ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + dt[1].ToString("yyyy-MM-dd HH:mm:ss") + "# AND 员工 ='"; 
             wt = wt  + strSelectEmployee.Replace("'", "''") +"'";
 			gridEX6.DataSource = dBo.ExecSQLQuery(wt);
 		}

@@ -235,7 +235,7 @@ namespace elvetra
             if (this.rb_AllMemberFlowAmount.Checked == true)
             {
                 strSQL = "SELECT Count(顾客编号) AS 顾客总数, DateValue(日期) as 日期  FROM ReceiptBill WHERE 日期 >= #"
-                    + this.dt_From.Value + "# AND 日期 <= #" + this.dt_To.Value + "#";
+                    + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY DateValue(日期)";
                 DataTable myDataTable = dBo.ExecSQLQuery(strSQL);
                 RptAllMemberFlow rptAllMemberFlow = new RptAllMemberFlow();
@@ -247,41 +247,41 @@ namespace elvetra
             {
                 //查询 消费总人数单元格
                 strSQL = "SELECT Count(ReceiptBill.顾客姓名) AS 总顾客数, 0 AS 会员数, 0 AS 客人数, 0 AS 男顾客数, 0  AS 女顾客数,0 AS 新会员数,0 AS 老会员数, format(ReceiptBill.日期, 'yy-MM-dd') as 日期 FROM ReceiptBill WHERE 日期 >= #"
-                     + this.dt_From.Value + "# AND 日期 <= #" + this.dt_To.Value + "#";
+                     + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY format(ReceiptBill.日期, 'yy-MM-dd') ";
                 //查询 会员数单元格
                 strSQL = strSQL + " UNION ";
                 strSQL = strSQL + "SELECT 0 AS 总顾客数, Count(ReceiptBill.顾客姓名) AS 会员数, 0 AS 客人数, 0 AS 男顾客数,  0 AS 女顾客数,0 AS 新会员数,0 AS 老会员数, format(ReceiptBill.日期, 'yy-MM-dd') as 日期 FROM ReceiptBill WHERE 顾客编号 <> ''";
-                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value + "# AND 日期 <= #" + this.dt_To.Value + "#";
+                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY format(ReceiptBill.日期, 'yy-MM-dd') ";
                 //查询 客人数单元格
                 strSQL = strSQL + " UNION ";
                 strSQL = strSQL + "SELECT 0 AS 总顾客数, 0 AS 会员数, Count(ReceiptBill.顾客姓名) AS 客人数, 0 AS 男顾客数,  0 AS 女顾客数,0 AS 新会员数,0 AS 老会员数, format(ReceiptBill.日期, 'yy-MM-dd') as 日期 FROM ReceiptBill WHERE 顾客编号 = ''";
-                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value + "# AND 日期 <= #" + this.dt_To.Value + "#";
+                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY format(ReceiptBill.日期, 'yy-MM-dd')";
                 //查询 男顾客数单元格
                 strSQL = strSQL + " UNION ";
                 strSQL = strSQL + "SELECT 0 AS 总顾客数, 0 AS 会员数, 0 AS 客人数, Count(ReceiptBill.顾客姓名) AS 男顾客数,  0 AS 女顾客数,0 AS 新会员数,0 AS 老会员数, format(ReceiptBill.日期, 'yy-MM-dd') as 日期 FROM ReceiptBill WHERE 性别 = '男'";
-                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value + "# AND 日期 <= #" + this.dt_To.Value + "#";
+                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY format(ReceiptBill.日期, 'yy-MM-dd') ";
                 //查询 女顾客数单元格
                 strSQL = strSQL + " UNION ";
                 strSQL = strSQL + "SELECT 0 AS 总顾客数, 0 AS 会员数, 0 AS 客人数, 0 AS 男顾客数,  Count(ReceiptBill.顾客姓名) AS 女顾客数,0 AS 新会员数,0 AS 老会员数, format(ReceiptBill.日期, 'yy-MM-dd') as 日期 FROM ReceiptBill WHERE 性别 = '女'";
-                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value + "# AND 日期 <= #" + this.dt_To.Value + "#";
+                strSQL = strSQL + " AND 日期 >= #" + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND 日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY format(ReceiptBill.日期, 'yy-MM-dd')";
                 //查询 新会员数单元格 
                 strSQL = strSQL + " UNION ";
                 strSQL = strSQL + "SELECT 0 AS 总顾客数, 0 AS 会员数, 0 AS 客人数, 0 AS 男顾客数, 0 AS 女顾客数,Count(ReceiptBill.顾客姓名) AS 新会员数,0 AS 老会员数, format(ReceiptBill.日期, 'yy-MM-dd') as 日期 FROM ReceiptBill";
                 strSQL = strSQL + " Inner Join ConsumptioncardInfor On ConsumptioncardInfor.卡号= ReceiptBill.卡号";
                 strSQL = strSQL + " WHERE format(ConsumptioncardInfor.办卡日期, 'yy-MM-dd')=format(ReceiptBill.日期, 'yy-MM-dd')";
-                strSQL = strSQL + " AND ReceiptBill.日期 >= #" + this.dt_From.Value + "# AND ReceiptBill.日期 <= #" + this.dt_To.Value + "#";
+                strSQL = strSQL + " AND ReceiptBill.日期 >= #" + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY format(ReceiptBill.日期, 'yy-MM-dd')";
                //查询 老会员数单元格 
                 strSQL = strSQL + " UNION ";
                 strSQL = strSQL + "SELECT 0 AS 总顾客数, 0 AS 会员数, 0 AS 客人数, 0 AS 男顾客数, 0 AS 女顾客数,0 AS 新会员数,Count(ReceiptBill.顾客姓名) AS 老会员数, format(ReceiptBill.日期, 'yy-MM-dd') as 日期 FROM ReceiptBill";
                 strSQL = strSQL + " Inner Join ConsumptioncardInfor On ConsumptioncardInfor.卡号= ReceiptBill.卡号";
                 strSQL = strSQL + " WHERE format(ConsumptioncardInfor.办卡日期, 'yy-MM-dd')<>format(ReceiptBill.日期, 'yy-MM-dd')";
-                strSQL = strSQL + " AND ReceiptBill.日期 >= #" + this.dt_From.Value + "# AND ReceiptBill.日期 <= #" + this.dt_To.Value + "#";
+                strSQL = strSQL + " AND ReceiptBill.日期 >= #" + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND ReceiptBill.日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " GROUP BY format(ReceiptBill.日期, 'yy-MM-dd') ";
 
                 DataTable myDataTable = dBo.ExecSQLQuery(strSQL);
@@ -293,7 +293,7 @@ namespace elvetra
             {
                 strSQL = " SELECT ReceiptBill.顾客姓名, count(ReceiptBill.顾客姓名) as 总数, sum(现金+银行卡+会员卡) AS 总金额 ";
                 strSQL = strSQL + " FROM ReceiptBill LEFT JOIN memberinfor ON Memberinfor.顾客编号 = ReceiptBill.顾客编号 ";
-                strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + this.dt_From.Value + "# and ReceiptBill.日期 <= #" + this.dt_To.Value + "#";
+                strSQL = strSQL + " WHERE ReceiptBill.日期 >= #" + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and ReceiptBill.日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                 strSQL = strSQL + " And ReceiptBill.备注 <> '补款'";
                 strSQL = strSQL + " GROUP BY ReceiptBill.顾客姓名 ";
                 strSQL = strSQL + " ORDER BY sum(现金+银行卡+会员卡) desc ";

@@ -367,8 +367,8 @@ namespace elvetra
 			strSQL = strSQL + @" INNER JOIN ReceiptBill ON ReceiptBill.编号 = EmployeeDeduct.编号";
 			strSQL = strSQL + @" WHERE EmployeeDeduct.日期 >= #";
 
-			strSQL = strSQL + dt_From.Value.ToString() + @"# AND EmployeeDeduct.日期 <= #";
-			strSQL = strSQL + dt_To.Value.ToString() + @"#";
+			strSQL = strSQL + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + @"# AND EmployeeDeduct.日期 <= #";
+			strSQL = strSQL + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + @"#";
 			if(rb_Select.Checked)
 				strSQL = strSQL + @" AND EmployeeInfor.员工姓名 = '" + (mcc_Employee.Text ?? "").Replace("'", "''") + @"'";
 			if(rb_WorkType.Checked)

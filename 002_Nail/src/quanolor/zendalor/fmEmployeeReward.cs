@@ -394,7 +394,7 @@ namespace elvetra
 		}
         private void dataRefresh()
         {
-            strUpdateSql = "SELECT * FROM EmployeeReward Where 日期 >=#" + dt_From.Value.ToString() + "# and 日期 <= #" + dt_To.Value.ToString() + "#";
+            strUpdateSql = "SELECT * FROM EmployeeReward Where 日期 >=#" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
 			myDataTable=dBo.ExecSQLQuery(strUpdateSql);
             gridEX1.DataSource = myDataTable;
 			myBind =this.BindingContext[myDataTable];

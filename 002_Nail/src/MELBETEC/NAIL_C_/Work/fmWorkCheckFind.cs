@@ -448,7 +448,7 @@ namespace elvetra
 		private void dataRefresh()
 		{
 			string strSql=null;
-			strSql=" SELECT * FROM WorkCheck WHERE 日期 >= #" + dt_From.Value.ToShortDateString() + "# and 日期 <= #" + dt_To.Value.ToShortDateString() + "#";
+			strSql=" SELECT * FROM WorkCheck WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd") + "#";
 			if(rb_Employee.Checked)
 				strSql=strSql + " and 员工姓名 = '" + mcc_Employee.Text.Replace("'", "''") + "'";
 
@@ -463,7 +463,7 @@ namespace elvetra
 			strSql += " sum(IIf( 状态 ='缺勤', 1, 0)) as 缺勤次数,  ";
 			strSql += " sum(IIf( 状态 like '%早退%', 1 , 0)) as 早退次数,";
 			strSql += " sum(IIf (状态 like '%迟到%' , 1 , 0) ) as 迟到次数  FROM WorkCheck ";
-			strSql += " WHERE 日期 >= #" + dt_From.Value.ToShortDateString() + "# and 日期 <= #" + dt_To.Value.ToShortDateString() + "#";
+			strSql += " WHERE 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd") + "# and 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd") + "#";
 			if(rb_Employee.Checked)
 				strSql=strSql + " and 员工姓名 = '" + mcc_Employee.Text.Replace("'", "''") + "'";
 

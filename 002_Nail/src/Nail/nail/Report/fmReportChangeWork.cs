@@ -245,7 +245,7 @@ namespace elvetra
                 strSQL += " and 收银员 = '";
                 strSQL = strSQL + cb_Operator.Text.Replace("'", "''") + "'";
             }
-            strSQL += " and 交班时间 >= #" + dt_From.Value + "# and 交班时间 <= #" + dt_To.Value + "#";
+            strSQL += " and 交班时间 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# and 交班时间 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
             DataTable dtb;
             dtb = dBo.ExecSQLQuery(strSQL);
 

@@ -573,7 +573,7 @@ namespace elvetra
             //检测该员工是否有该天的排班记录
             string qStr = " SELECT * FROM WorkCheck WHERE 员工姓名 = '";
             qStr = qStr + lb_Name.Text.Replace("'", "''") + "' and 日期 = #";
-            qStr = qStr + DateTime.Now.ToShortDateString() + "#";
+            qStr = qStr + DateTime.Now.ToString("yyyy-MM-dd") + "#";
             myDataTable = dBo.ExecSQLQuery(qStr);
 
             if(!ml.bDirectWorkCheckRegister)
@@ -613,7 +613,7 @@ namespace elvetra
                         qStr = qStr + DateTime.Now.ToShortTimeString() + "', 备注 = 备注 + '";
                         qStr = qStr + rb_Memo.Text.Replace("'", "''") + "' WHERE 员工姓名 = '";
                         qStr = qStr + lb_Name.Text.Replace("'", "''") + "' and 日期 = #";
-                        qStr = qStr + DateTime.Now.ToShortDateString() + "# And 班次='";
+                        qStr = qStr + DateTime.Now.ToString("yyyy-MM-dd") + "# And 班次='";
                         qStr = qStr + cb_WorkTime.Text.Replace("'", "''") + "'";
 
                         if (dBo.ExecSQLNonQuery(qStr) == 1)
@@ -661,7 +661,7 @@ namespace elvetra
                     qStr = qStr + DateTime.Now.ToShortTimeString() + "', 备注 = 备注 + '";
                     qStr = qStr + rb_Memo.Text.Replace("'", "''") + "' WHERE 员工姓名 = '";
                     qStr = qStr + lb_Name.Text.Replace("'", "''") + "' and 日期 = #";
-                    qStr = qStr + DateTime.Now.ToShortDateString() + "# And 班次='";
+                    qStr = qStr + DateTime.Now.ToString("yyyy-MM-dd") + "# And 班次='";
                     qStr = qStr + cb_WorkTime.Text.Replace("'", "''") + "'";
                 }
 

@@ -324,8 +324,8 @@ namespace elvetra
             if (cbb_Date.Checked)
             {
                 sqlString += " AND 日期 >= #";
-                sqlString += System.Convert.ToDateTime(dt_DateFrom.Text).Date.ToShortDateString() + "# and 日期 <= #";
-                sqlString += System.Convert.ToDateTime(dt_DateTo.Text).Date.ToShortDateString() + "#";
+                sqlString += System.Convert.ToDateTime(dt_DateFrom.Text).Date.ToString("yyyy-MM-dd") + "# and 日期 <= #";
+                sqlString += System.Convert.ToDateTime(dt_DateTo.Text).Date.ToString("yyyy-MM-dd") + "#";
             }
             myDataTable = dBo.ExecSQLQuery(sqlString);
             gridEX1.DataSource = myDataTable;

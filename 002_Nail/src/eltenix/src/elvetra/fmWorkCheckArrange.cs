@@ -529,7 +529,7 @@ namespace elvetra
 
 			string strJudge = " SELECT 员工姓名 FROM WorkCheck WHERE 员工姓名 = '";
 			strJudge = strJudge + employeeName.Replace("'", "''") + "' and 日期 = #";
-			strJudge = strJudge + whichDay.ToShortDateString() + "# and ";
+			strJudge = strJudge + whichDay.ToString("yyyy-MM-dd") + "# and ";
 			strJudge += " 班次 = '";
 			strJudge = strJudge + workTime.Replace("'", "''")  + "'";
 
@@ -551,8 +551,8 @@ namespace elvetra
 			//从开始日期到截止日期,指定的员工显示排班结果
 			int i;
 			strCom = " SELECT * FROM WorkCheck WHERE 日期 >= #";
-			strCom =  strCom + this.dt_From.Value.ToShortDateString() + "# and 日期 <= #";
-			strCom = strCom + this.dt_To.Value.ToShortDateString() + "#";
+			strCom =  strCom + this.dt_From.Value.ToString("yyyy-MM-dd") + "# and 日期 <= #";
+			strCom = strCom + this.dt_To.Value.ToString("yyyy-MM-dd") + "#";
 			strCom += " AND 员工姓名 in ( '";
 			for(i = 0;i<lsbEmployee.SelectedItems.Count;i++)
 				strCom = strCom + this.lsbEmployee.SelectedItems[i].Text.Replace("'", "''") + "' , '";

@@ -299,8 +299,8 @@ namespace elvetra {
             myDataTable.Clear();
             dtEmployeeScore.Clear();
             string sqlStr = "SELECT 员工姓名,顾客满意度,count(顾客满意度) as 次数 from EmployeeAbility ";
-            sqlStr += " Where 日期 >= #" + dt_From.Value + "#";
-            sqlStr += " AND 日期 <= #" + dt_To.Value + "#";
+            sqlStr += " Where 日期 >= #" + dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
+            sqlStr += " AND 日期 <= #" + dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
             sqlStr += " group by 员工姓名,顾客满意度";
             myDataTable = dBo.ExecSQLQuery(sqlStr);
             gridEX1.DataSource = myDataTable;

@@ -742,7 +742,7 @@ namespace elvetra
         {
             this.fMoney = 0.0;
             this.strDeductSql = " SELECT EmployeeDeduct.* FROM EmployeeDeduct ";
-            this.strDeductSql = (this.strDeductSql + " WHERE EmployeeDeduct.日期 >= #") + this.dt_From.Value.ToString() + "# AND EmployeeDeduct.日期 <= #" + this.dt_To.Value.ToString() + "#";
+            this.strDeductSql = (this.strDeductSql + " WHERE EmployeeDeduct.日期 >= #") + this.dt_From.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# AND EmployeeDeduct.日期 <= #" + this.dt_To.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
             if (this.chb_Employee.Checked)
             {
                 this.strDeductSql = this.strDeductSql + " AND 员工姓名 = '";
