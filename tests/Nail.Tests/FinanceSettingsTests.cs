@@ -106,9 +106,12 @@ namespace elvetra.Tests
 			Find<UIRadioButton>(find, "rb_Income").Checked = true;
 			Click(find, "btn_Find");
 			Assert.Equal(300f, Convert.ToSingle(Grid(find).Rows.Cast<DataRow>().Single()["金额"]));
+			// the radio switched back without a new find: the row shown is still the one deleted
+			Find<UIRadioButton>(find, "rb_Out").Checked = true;
 			Click(find, "btnDelete");
 			Assert.True(Dialogs.Said("是否删除，是选确定，否选取消？"));
 			Assert.Empty(Query("SELECT * FROM CompanyIncome").Rows);
+			Assert.Single(Query("SELECT * FROM CompanyFare").Rows);
 		}
 
 		[Fact]
@@ -317,6 +320,8 @@ namespace elvetra.Tests
 			Assert.True(File.Exists(Path.Combine(Application.StartupPath, "rec.dll")));
 			foreach (string table in tables)
 				Assert.Empty(Query("SELECT * FROM " + table).Rows);
+			// a second clear, with nothing left to keep, leaves the kept rows alone
+			Click(manage, "btnClear");
 
 			Click(manage, "btnRestore");
 			foreach (string table in tables)

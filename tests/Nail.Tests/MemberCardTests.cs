@@ -106,6 +106,13 @@ namespace elvetra.Tests
 			main.openCardFill();
 			var f = Shown<fmCardFill>();
 			Assert.Empty(Dialogs.Messages);
+			// the card number cleared after a card was read: nothing is taken
+			Swipe(f, "00000001");
+			Swipe(f, "");
+			Find<NumericEditBox>(f, "tb_Money").Text = "500";
+			Click(f, "btnSave");
+			Assert.True(Dialogs.Said("卡号不正确！"));
+			Assert.Empty(Rows("SELECT * FROM ReceiptBill WHERE 类型 = '充值'").Rows);
 			Swipe(f, "00000001");
 			Find<NumericEditBox>(f, "tb_Money").Text = "500";
 			Find<MultiColumnCombo>(f, "mcc_Employee1").Text = "王芳";
@@ -121,6 +128,34 @@ namespace elvetra.Tests
 			Assert.Equal("充值", receipt["类型"]);
 			Assert.Equal(500.0, Convert.ToDouble(receipt["现金"]));
 			Assert.Single(Rows("SELECT * FROM EmployeeDeduct WHERE 编号 = '" + fill["单号"] + "'").Rows);
+		}
+
+		[Fact]
+		public void AWaiverIsTakenOffOnceWhenPartIsPaidByBankCard()
+		{
+			main.openCardRegister("M001");
+			var r = Shown<fmCardRegister>();
+			Choose(r, "mcc_CardClass", "金卡");
+			Swipe(r, "00000001");
+			Find<NumericEditBox>(r, "tb_ExtraMoney").Text = "100";
+			Find<NumericEditBox>(r, "tb_BankMoney").Text = "300";
+			Dialogs.Reset();
+			Click(r, "btnSave");
+			GivenCard("00000002", 1000);
+			main.openCardFill();
+			var f = Shown<fmCardFill>();
+			Swipe(f, "00000002");
+			Find<NumericEditBox>(f, "tb_Money").Text = "500";
+			Find<NumericEditBox>(f, "tb_ExtraMoney").Text = "50";
+			Find<NumericEditBox>(f, "tb_BankMoney").Text = "200";
+			Dialogs.Reset();
+			Click(f, "btnSave");
+
+			string[] paid = { "免单", "现金", "银行卡", "欠款" };
+			DataRow issued = Rows("SELECT * FROM ReceiptBill WHERE 卡号 = '00000001'").Rows[0];
+			Assert.Equal(new[] { 100.0, 600.0, 300.0, 0.0 }, paid.Select(c => Convert.ToDouble(issued[c])));
+			DataRow filled = Rows("SELECT * FROM ReceiptBill WHERE 类型 = '充值'").Rows[0];
+			Assert.Equal(new[] { 50.0, 250.0, 200.0, 0.0 }, paid.Select(c => Convert.ToDouble(filled[c])));
 		}
 
 		[Fact]

@@ -317,6 +317,7 @@ namespace elvetra.Tests
 				"INSERT INTO ProductInfor (产品编号, 产品名称, 产品系列, 产品类别) VALUES ('P2', '乙', '系列A', '护肤')",
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P1', 10, 100)",
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('分店', 'P1', 5, 50)",
+				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('仓库', 'P1', 0, 0)",
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P2', 0, 0)",
 				"INSERT INTO StockLeft (仓库, 产品编号, 数量, 金额) VALUES ('总店', 'P9', 3, 30)");
 			var f = Open<fmReportStock>(Login(), "库存总量分析");
@@ -326,6 +327,28 @@ namespace elvetra.Tests
 				DataTable shown = Shown(f);
 				Assert.Equal(new object[] { "P1" }, Column(shown, "产品编号"));
 				Assert.Equal(new[] { 15.0, 150.0, 10.0 }, new[] { "数量", "库存金额", "库存价" }.Select(c => Convert.ToDouble(shown.Rows[0][c])).ToArray());
+				// only the products with no stock in all: not P1, empty in one warehouse only
+				Find<CheckBox>(f, "cb_DispNull").Checked = true;
+				Make(f);
+				Assert.Equal(new object[] { "P2" }, Column(Shown(f), "产品编号"));
+			}
+			finally { CloseAll(); }
+		}
+
+		[Fact]
+		public void InOutSummaryCountsAnItemPaidInCashAndByCardOnce()
+		{
+			DateTime now = DateTime.Now;
+			Sql(Receipt("B1", now, "", "", 50, 50, 0, 0), Receipt("B2", now, "M1", "C1", 50, 0, 50, 0),
+				"INSERT INTO ItemReceiptDetail (单据号, 项目名称, 项目次数, 项目金额) VALUES ('B1', '洗剪吹', 1, 50)",
+				"INSERT INTO ItemReceiptDetail (单据号, 项目名称, 项目次数, 项目金额) VALUES ('B2', '洗剪吹', 2, 50)");
+			var f = Open<fmReportInOut>(Login(), "收支汇总表");
+			try
+			{
+				Find<RadioButton>(f, "rb_SingleCollect").Checked = true;
+				Make(f);
+				DataRow item = Shown(f).Rows.Cast<DataRow>().Single(r => r["名称"].Equals("洗剪吹"));
+				Assert.Equal(new[] { 3.0, 50.0, 50.0 }, new[] { "数量", "现金收入", "卡收入" }.Select(c => Convert.ToDouble(item[c])).ToArray());
 			}
 			finally { CloseAll(); }
 		}

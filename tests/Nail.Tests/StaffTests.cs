@@ -204,6 +204,9 @@ namespace elvetra.Tests
 			Dialogs.Reset();
 			Click(modify, "btnSave");
 			Assert.True(Dialogs.Said("请选择员工！"));
+			Dialogs.Reset();
+			Click(modify, "btn_Loan");
+			Assert.True(Dialogs.Said("请选择员工！"));
 			Raise(Find<Control>(modify, "gridEX5"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 			Find<TextBox>(modify, "tb_Prize").Text = "300";
 			Assert.Equal("2368", Find<TextBox>(modify, "tb_SalaryPay").Text);
