@@ -394,7 +394,7 @@ namespace elvetra
 						+ dt_Time.Value + "','"
 						+ "在岗','"
 						+ SqlText(tb_SubCompany.Text) + "',"					
-						+ tb_StartMoney.Text + ", '"					
+						+ System.Convert.ToDecimal(tb_StartMoney.Value).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", '"					
 						+ SqlText(tb_Memo.Text) + "')";
 					if(dBo.ExecSQLNonQuery(str)> -2)
 					{					
@@ -438,7 +438,7 @@ namespace elvetra
 				str=" SELECT sum(现金) as 本期实收现金 FROM ReceiptBill Where 日期 >= #" 
 					+ myDataTable.Rows[0]["接班时间"].ToString()
 					+ "# And 日期 <= #" 
-					+ dt_Time.Value + "# And 状态 = '已结帐' And 操作员 ='" + SqlText(csBasicConfig.strUserName) + "'";
+					+ dt_Time.Value.ToString("yyyy-MM-dd HH:mm:ss") + "# And 状态 = '已结帐' And 操作员 ='" + SqlText(csBasicConfig.strUserName) + "'";
 				myDataTable = dBo.ExecSQLQuery(str);
 				if(myDataTable.Rows[0]["本期实收现金"].ToString().Length > 0)
 				{

@@ -39,6 +39,7 @@ namespace elvetra
         private Janus.Windows.GridEX.EditControls.EditBox tb_RoomNumber;
         private System.Windows.Forms.Label label9;
         private string strMemberNumber;
+        private bool formLoaded = false;
         System.Data.DataTable myDataTable = new DataTable();
         private csDataBaseOperator dBo = new csDataBaseOperator();
         private csMakeLog ml = new csMakeLog();
@@ -598,6 +599,8 @@ namespace elvetra
 
         private void fmMemberBookingRegister_Load(object sender, System.EventArgs e)
         {
+            if (formLoaded) return;
+            formLoaded = true;
             this.Text = csBasicConfig.fmMemberBookingRegister_Text;
             dt_Time.Value = System.DateTime.Now;
             ml.userEnter(csBasicConfig.fmMemberBookingRegister_Text);
@@ -677,7 +680,7 @@ namespace elvetra
                     {
                         SqlText = "Select * From MemberBooking Where 顾客编号 ='";
                         SqlText = SqlText + SqlQuote(strMemberNumber) + "'";
-                        SqlText = SqlText + " And 预约时间 =#" + dt_BookingTime.Value + "#";
+                        SqlText = SqlText + " And 预约时间 =#" + dt_BookingTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "#";
                         DataTable dt = dBo.ExecSQLQuery(SqlText);
                         if (dt.Rows.Count > 0)
                         {
@@ -725,7 +728,7 @@ namespace elvetra
         }
         private void mcc_MemberInfor_ValueChanged(object sender, System.EventArgs e)
         {
-            DataRow[] dr = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + mcc_MemberInfor.Value.ToString() + "'");
+            DataRow[] dr = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + Convert.ToString(mcc_MemberInfor.Value) + "'");
             if (dr.Length > 0)
             {
                 tb_MemberName.Text = dr[0]["顾客姓名"].ToString();
@@ -753,7 +756,7 @@ namespace elvetra
 
         private void mcc_ServiceItem_ValueChanged(object sender, System.EventArgs e)
         {
-            DataRow[] dr = csBasicConfig.dtItemInfor.Select("编号 ='" + mcc_ServiceItem.Value.ToString() + "'");
+            DataRow[] dr = csBasicConfig.dtItemInfor.Select("编号 ='" + Convert.ToString(mcc_ServiceItem.Value) + "'");
             if (dr.Length > 0)
             {
                 tb_ServiceName.Text = dr[0]["名称"].ToString();

@@ -1210,6 +1210,7 @@ namespace elvetra
 			if(myDataTable.Rows.Count>0)
 			{
 				tb_MemberName.Text = myDataTable.Rows[0]["顾客姓名"].ToString();
+				strMemberNumber = myDataTable.Rows[0]["顾客编号"].ToString();
 				dt_Date.Text = myDataTable.Rows[0]["日期"].ToString();
 				mcc_Beautician.Text = myDataTable.Rows[0]["卷发员"].ToString();
 				mcc_Assitant.Text = myDataTable.Rows[0]["中和员"].ToString();
@@ -1362,7 +1363,7 @@ namespace elvetra
 		////Value变化
 		private void mcc_MemberInfor_ValueChanged(object sender, System.EventArgs e)
 		{
-			DataRow[] drTmp = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + quoteSql(mcc_MemberInfor.Value.ToString()) + "'");
+			DataRow[] drTmp = csBasicConfig.dtMemberInfor.Select("顾客编号 ='" + quoteSql(Convert.ToString(mcc_MemberInfor.Value)) + "'");
 			if(drTmp.Length > 0)
 			{
 				tb_MemberName.Text = drTmp[0]["顾客姓名"].ToString();

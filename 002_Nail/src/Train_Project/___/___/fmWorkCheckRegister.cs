@@ -573,7 +573,7 @@ namespace elvetra
             //检测该员工是否有该天的排班记录
             string qStr = " SELECT * FROM WorkCheck WHERE 员工姓名 = '";
             qStr = qStr + lb_Name.Text.Replace("'", "''") + "' and 日期 = #";
-            qStr = qStr + DateTime.Now.ToShortDateString() + "#";
+            qStr = qStr + DateTime.Now.ToString("yyyy-MM-dd") + "#";
             myDataTable = dBo.ExecSQLQuery(qStr);
 
             if(!ml.bDirectWorkCheckRegister)
@@ -613,7 +613,7 @@ namespace elvetra
                         qStr = qStr + DateTime.Now.ToShortTimeString() + "', 备注 = 备注 + '";
                         qStr = qStr + rb_Memo.Text.Replace("'", "''") + "' WHERE 员工姓名 = '";
                         qStr = qStr + lb_Name.Text.Replace("'", "''") + "' and 日期 = #";
-                        qStr = qStr + DateTime.Now.ToShortDateString() + "# And 班次='";
+                        qStr = qStr + DateTime.Now.ToString("yyyy-MM-dd") + "# And 班次='";
                         qStr = qStr + cb_WorkTime.Text.Replace("'", "''") + "'";
 
                         if (dBo.ExecSQLNonQuery(qStr) == 1)
@@ -661,7 +661,7 @@ namespace elvetra
                     qStr = qStr + DateTime.Now.ToShortTimeString() + "', 备注 = 备注 + '";
                     qStr = qStr + rb_Memo.Text.Replace("'", "''") + "' WHERE 员工姓名 = '";
                     qStr = qStr + lb_Name.Text.Replace("'", "''") + "' and 日期 = #";
-                    qStr = qStr + DateTime.Now.ToShortDateString() + "# And 班次='";
+                    qStr = qStr + DateTime.Now.ToString("yyyy-MM-dd") + "# And 班次='";
                     qStr = qStr + cb_WorkTime.Text.Replace("'", "''") + "'";
                 }
 
@@ -697,7 +697,7 @@ namespace elvetra
                     arraySize = photoData.GetUpperBound(0);
                     MemoryStream strmImage = new MemoryStream(photoData, true);
                     strmImage.Write(photoData, 0, arraySize);
-                    Bitmap imgPhoto = new Bitmap(strmImage);
+                    Bitmap imgPhoto = new Bitmap(Image.FromStream(strmImage));
                     strmImage.Close();
                     if (imgPhoto.Width > pictureBox1.Size.Width && imgPhoto.Height > pictureBox1.Size.Height)
                     {
@@ -783,6 +783,8 @@ namespace elvetra
         private void mcc_Employee_ValueChanged(object sender, EventArgs e)
         {
             //查询是否有这个员工记录
+            if (mcc_Employee.Value == null)
+                return;
             DataRow[] drArrayTmp = (csBasicConfig.dtEmployeeInfor).Select("员工编号 = '" + mcc_Employee.Value.ToString() + "'");
             //如果这个员工已经登记过了
             if (drArrayTmp.Length > 0)
