@@ -349,7 +349,7 @@ namespace elvetra
             this.Controls.Add(this.uiGroupBox1);
             this.Name = "fmStockChangeDetail";
             this.Text = "fmStockChangeDetail";
-            this.Load += new System.EventHandler(this.fmStockInforFind_Load);
+            this.Load += new System.EventHandler(this.fmStockChangeDetail_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataset11)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
             this.uiGroupBox1.ResumeLayout(false);
@@ -580,7 +580,7 @@ namespace elvetra
             myBind = this.BindingContext[this.dtBasicTable];
             this.myBind.Position = 0;
         }
-        private void fmStockInforFind_Load(object sender, System.EventArgs e)
+        private void fmStockChangeDetail_Load(object sender, System.EventArgs e)
         {
             this.Text = csBasicConfig.fmStockChangeDetail_Text;
             ml.userEnter(csBasicConfig.fmStockChangeDetail_Text);

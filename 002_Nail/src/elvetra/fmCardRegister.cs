@@ -1236,7 +1236,7 @@ namespace elvetra
 			this.Controls.Add(this.uiGroupBox1);
 			this.Name = "fmCardRegister";
 			this.Text = ".";
-			this.Load += new System.EventHandler(this.fmConsumptionCardRegister_Load);
+			this.Load += new System.EventHandler(this.fmCardRegister_Load);
 			((System.ComponentModel.ISupportInitialize)(this.uiTab2)).EndInit();
 			this.uiTab2.ResumeLayout(false);
 			this.uitp_Check.ResumeLayout(false);
@@ -1260,7 +1260,7 @@ namespace elvetra
             this.Close();
 		}
 		
-		private void fmConsumptionCardRegister_Load(object sender, System.EventArgs e)
+		private void fmCardRegister_Load(object sender, System.EventArgs e)
         {
             this.Text = csBasicConfig.fmCardRegister_Text;
             ml.userEnter(csBasicConfig.fmCardRegister_Text);

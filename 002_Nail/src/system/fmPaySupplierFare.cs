@@ -544,7 +544,7 @@ namespace elvetra
             this.Controls.Add(this.uiGroupBox1);
             this.Name = "fmPaySupplierFare";
             this.Text = "fmPaySupplierFare";
-            this.Load += new System.EventHandler(this.fmPaySupplierFareSetting_Load);
+            this.Load += new System.EventHandler(this.fmPaySupplierFare_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridEX1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
             this.uiGroupBox1.ResumeLayout(false);
@@ -570,7 +570,7 @@ namespace elvetra
         }
 
         #region 初始设置
-        private void fmPaySupplierFareSetting_Load(object sender, System.EventArgs e)
+        private void fmPaySupplierFare_Load(object sender, System.EventArgs e)
         {
             this.Text = csBasicConfig.fmPaySupplierFare_Text;
 

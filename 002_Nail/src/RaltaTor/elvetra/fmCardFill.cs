@@ -1337,7 +1337,7 @@ namespace elvetra
             this.Controls.Add(this.uiGroupBox1);
             this.Name = "fmCardFill";
             this.Text = "fmConsumptionCardRegister";
-            this.Load += new System.EventHandler(this.fmConsumptionCardRegister_Load);
+            this.Load += new System.EventHandler(this.fmCardFill_Load);
             ((System.ComponentModel.ISupportInitialize)(this.uiTab2)).EndInit();
             this.uiTab2.ResumeLayout(false);
             this.uitp_Check.ResumeLayout(false);
@@ -1374,7 +1374,7 @@ namespace elvetra
 			this.Close();
 		}
 
-		private void fmConsumptionCardRegister_Load(object sender, System.EventArgs e)
+		private void fmCardFill_Load(object sender, System.EventArgs e)
 		{
             this.Text = csBasicConfig.fmCardFill_Text;
 			ml.userEnter(csBasicConfig.fmCardFill_Text);

@@ -502,7 +502,7 @@ namespace elvetra
             this.Controls.Add(this.uiGroupBox1);
             this.Name = "fmCompanyFare";
             this.Text = "fmCompanyFare";
-            this.Load += new System.EventHandler(this.fmCompanyFareSetting_Load);
+            this.Load += new System.EventHandler(this.fmCompanyFare_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridEX1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
             this.uiGroupBox1.ResumeLayout(false);
@@ -601,7 +601,7 @@ namespace elvetra
 		}
 		#endregion
 
-		private void fmCompanyFareSetting_Load(object sender, System.EventArgs e)
+		private void fmCompanyFare_Load(object sender, System.EventArgs e)
 		{
 			this.Text =csBasicConfig.fmCompanyFare_Text;
 			ml.userEnter(csBasicConfig.fmCompanyFare_Text);

@@ -360,7 +360,7 @@ namespace elvetra
             this.Controls.Add(this.uiGroupBox1);
             this.Name = "fmInOutFind";
             this.Text = "fmInOutFind";
-            this.Load += new System.EventHandler(this.fmInOutFindSetting_Load);
+            this.Load += new System.EventHandler(this.fmInOutFind_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridEX1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
             this.uiGroupBox1.ResumeLayout(false);
@@ -425,7 +425,7 @@ namespace elvetra
         }
 
         //窗口Load事件
-        private void fmInOutFindSetting_Load(object sender, EventArgs e)
+        private void fmInOutFind_Load(object sender, EventArgs e)
         {
             this.Text = csBasicConfig.fmInOutFind_Text;
             ml.userEnter(csBasicConfig.fmInOutFind_Text);

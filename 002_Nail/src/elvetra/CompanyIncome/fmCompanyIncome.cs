@@ -486,7 +486,7 @@ namespace elvetra
 			this.Controls.Add(this.uiGroupBox1);
 			this.Name = "fmCompanyIncome";
 			this.Text = "fmCompanyIncome";
-			this.Load += new System.EventHandler(this.fmCompanyIncomeSetting_Load);
+			this.Load += new System.EventHandler(this.fmCompanyIncome_Load);
 			((System.ComponentModel.ISupportInitialize)(this.gridEX1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
 			this.uiGroupBox1.ResumeLayout(false);
@@ -574,7 +574,7 @@ namespace elvetra
 			this.Close();
 		}
 			
-		private void fmCompanyIncomeSetting_Load(object sender, EventArgs e)
+		private void fmCompanyIncome_Load(object sender, EventArgs e)
 		{			
 			this.Text=csBasicConfig.fmCompanyIncome_Text;
 			this.ml.userEnter(csBasicConfig.fmCompanyIncome_Text);	

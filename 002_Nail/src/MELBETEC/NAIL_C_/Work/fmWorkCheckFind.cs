@@ -427,7 +427,7 @@ namespace elvetra
             this.Controls.Add(this.uiGroupBox1);
             this.Name = "fmWorkCheckFind";
             this.Text = "fmIncomeFind";
-            this.Load += new System.EventHandler(this.fmSalaryFind_Load);
+            this.Load += new System.EventHandler(this.fmWorkCheckFind_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridEX1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataset11)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
@@ -492,7 +492,7 @@ namespace elvetra
 		/// <summary>窗体装载事件
 		/// 
 		/// </summary>
-		private void fmSalaryFind_Load(object sender, System.EventArgs e)
+		private void fmWorkCheckFind_Load(object sender, System.EventArgs e)
 		{
 			this.Text = csBasicConfig.fmWorkCheckFind_Text;
 			//写操作日志

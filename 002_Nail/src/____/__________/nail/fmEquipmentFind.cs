@@ -304,7 +304,7 @@ namespace elvetra
             Controls.Add(uiGroupBox1);
             Name = "fmEquipmentFind";
             Text = "fmEquipmentFind";
-            Load += fmEquipmentFindSetting_Load;
+            Load += fmEquipmentFind_Load;
             ((System.ComponentModel.ISupportInitialize)(gridEX1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(uiGroupBox1)).EndInit();
             uiGroupBox1.ResumeLayout(false);
@@ -340,7 +340,7 @@ namespace elvetra
             Close();
         }
 
-        private void fmEquipmentFindSetting_Load(object sender, EventArgs e)
+        private void fmEquipmentFind_Load(object sender, EventArgs e)
         {
             this.Text = csBasicConfig.fmEquipmentFind_Text;
             ml.userEnter(csBasicConfig.fmEquipmentFind_Text);

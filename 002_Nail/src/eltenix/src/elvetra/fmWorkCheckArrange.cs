@@ -445,7 +445,7 @@ namespace elvetra
             this.Controls.Add(this.uiGroupBox4);
             this.Name = "fmWorkCheckArrange";
             this.Text = "fmWorkCheckRegister";
-            this.Load += new System.EventHandler(this.fmWorkCheckRegister_Load);
+            this.Load += new System.EventHandler(this.fmWorkCheckArrange_Load);
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
             this.uiGroupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox2)).EndInit();
@@ -468,7 +468,7 @@ namespace elvetra
 			ml.userOut(csBasicConfig.fmWorkCheckArrange_Text);
 			this.Close();
 		}
-		private void fmWorkCheckRegister_Load(object sender, System.EventArgs e)
+		private void fmWorkCheckArrange_Load(object sender, System.EventArgs e)
 		{
 			this.Text = csBasicConfig.fmWorkCheckArrange_Text;
 			ml.userEnter(csBasicConfig.fmWorkCheckArrange_Text);

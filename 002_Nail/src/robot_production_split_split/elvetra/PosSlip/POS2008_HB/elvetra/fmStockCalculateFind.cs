@@ -318,7 +318,7 @@ namespace elvetra
 			this.Controls.Add(this.uiGroupBox1);
 			this.Name = "fmStockCalculateFind";
 			this.Text = "fmStockCalculateFind";
-			this.Load += new System.EventHandler(this.fmStockInforFind_Load);
+			this.Load += new System.EventHandler(this.fmStockCalculateFind_Load);
 			((System.ComponentModel.ISupportInitialize)(this.dataset11)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
 			this.uiGroupBox1.ResumeLayout(false);
@@ -368,7 +368,7 @@ namespace elvetra
 			myBind.Position=0;
 		}
 
-		private void fmStockInforFind_Load(object sender, System.EventArgs e)
+		private void fmStockCalculateFind_Load(object sender, System.EventArgs e)
 		{
 			this.Text=csBasicConfig.fmStockCalculateFind_Text;
 			ml.userEnter(csBasicConfig.fmStockCalculateFind_Text);
