@@ -1243,81 +1243,81 @@ namespace elvetra
 		{
 			try
 			{
-			if (this.tb_SalaryBasic.Text == "")
-			{
-				fSalaryBasic = 0; 
-			}
-			else
-			{
-				fSalaryBasic = Convert.ToSingle(this.tb_SalaryBasic.Text);
-			}
-			if (this.tb_Reward.Text == "")
-			{
-				fReward = 0; 
-			}
-			else
-			{
-				fReward = Convert.ToSingle(this.tb_Reward.Text);
-			}
-			if (this.tb_Prize.Text == "")
-			{
-				fPrize = 0; 
-			}
-			else
-			{
-				fPrize = Convert.ToSingle(this.tb_Prize.Text);
-			}
-			if (this.tb_SaleDeduct.Text == "")
-			{
-				fSaleDeduct = 0; 
-			}
-			else
-			{
-				fSaleDeduct = Convert.ToSingle(this.tb_SaleDeduct.Text);
-			}
-			if (this.tb_ServiceDeduct.Text == "")
-			{
-				fServiceDeduct = 0; 
-			}
-			else
-			{
-				fServiceDeduct = Convert.ToSingle(this.tb_ServiceDeduct.Text);
-			}
-			if (this.tb_Subtract.Text == "")
-			{
-				fSubtract = 0; 
-			}
-			else
-			{
-				fSubtract = Convert.ToSingle(this.tb_Subtract.Text);
-			}
-			if (this.tb_Loan.Text == "")
-			{
-				fLoan = 0; 
-			}
-			else
-			{
-				fLoan = Convert.ToSingle(this.tb_Loan.Text);
-			}
-			if (this.tb_Add.Text == "")
-			{
-				fAdd = 0; 
-			}
-			else
-			{
-				fAdd = Convert.ToSingle(this.tb_Add.Text);
-			}
-			if (this.tb_CardSaleDeduct.Text == "")
-			{
-				fCardSaleDeduct = 0; 
-			}
-			else
-			{
-				fCardSaleDeduct= Convert.ToSingle(this.tb_CardSaleDeduct.Text);
-			}
+				if (this.tb_SalaryBasic.Text == "")
+				{
+					fSalaryBasic = 0; 
+				}
+				else
+				{
+					fSalaryBasic = Convert.ToSingle(this.tb_SalaryBasic.Text);
+				}
+				if (this.tb_Reward.Text == "")
+				{
+					fReward = 0; 
+				}
+				else
+				{
+					fReward = Convert.ToSingle(this.tb_Reward.Text);
+				}
+				if (this.tb_Prize.Text == "")
+				{
+					fPrize = 0; 
+				}
+				else
+				{
+					fPrize = Convert.ToSingle(this.tb_Prize.Text);
+				}
+				if (this.tb_SaleDeduct.Text == "")
+				{
+					fSaleDeduct = 0; 
+				}
+				else
+				{
+					fSaleDeduct = Convert.ToSingle(this.tb_SaleDeduct.Text);
+				}
+				if (this.tb_ServiceDeduct.Text == "")
+				{
+					fServiceDeduct = 0; 
+				}
+				else
+				{
+					fServiceDeduct = Convert.ToSingle(this.tb_ServiceDeduct.Text);
+				}
+				if (this.tb_Subtract.Text == "")
+				{
+					fSubtract = 0; 
+				}
+				else
+				{
+					fSubtract = Convert.ToSingle(this.tb_Subtract.Text);
+				}
+				if (this.tb_Loan.Text == "")
+				{
+					fLoan = 0; 
+				}
+				else
+				{
+					fLoan = Convert.ToSingle(this.tb_Loan.Text);
+				}
+				if (this.tb_Add.Text == "")
+				{
+					fAdd = 0; 
+				}
+				else
+				{
+					fAdd = Convert.ToSingle(this.tb_Add.Text);
+				}
+				if (this.tb_CardSaleDeduct.Text == "")
+				{
+					fCardSaleDeduct = 0; 
+				}
+				else
+				{
+					fCardSaleDeduct= Convert.ToSingle(this.tb_CardSaleDeduct.Text);
+				}
 			
-			this.tb_SalaryPay.Text = (fSalaryBasic + fPrize + fSaleDeduct + fServiceDeduct + fAdd + fReward
-				- fSubtract - fLoan + fCardSaleDeduct ).ToString();
+				this.tb_SalaryPay.Text = (fSalaryBasic + fPrize + fSaleDeduct + fServiceDeduct + fAdd + fReward
+					- fSubtract - fLoan + fCardSaleDeduct ).ToString();
 			}
 			catch (FormatException)
 			{
