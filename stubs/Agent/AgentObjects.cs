@@ -1,5 +1,5 @@
 // Stand-in for the parts of the Microsoft Agent 2.0 type library interop (AgentObjects, from
-// AgentCtl.dll) that 001_AgentInterop lacks: the ten event delegates _AgentEvents_SinkHelper names,
+// AgentCtl.dll) that AgentObjects/ lacks: the ten event delegates _AgentEvents_SinkHelper names,
 // and the character interfaces fmAgent uses (IAgentCtlCharacterEx, IAgentCtlCharacters).
 // There is no Agent server here: AxAgentObjects.AxAgent keeps the loaded characters in memory.
 namespace AgentObjects
