@@ -1388,6 +1388,23 @@ namespace elvetra
 				sqlStr += quoteSql(rb02.Text) + "','";
 				sqlStr += quoteSql(rb03.Text) + "','";
 				sqlStr += quoteSql(rb04.Text) + "')";
+				////打开的记录：改写原记录
+				if(autoNumber != "")
+				{
+					sqlStr = " UPDATE DyeHairRecord SET 顾客编号 = '" + quoteSql(strMemberNumber) + "', 顾客姓名 = '" + quoteSql(tb_MemberName.Text);
+					sqlStr += "', 涂放员 = '" + quoteSql(mcc_Beautician.Text) + "', 接待员 = '" + quoteSql(mcc_Operator.Text) + "', 日期 = '" + quoteSql(dt_Date.Text);
+					sqlStr += "', 头发色度 = '" + quoteSql(tb01.Text) + "', 头发色调 = '" + quoteSql(tb02.Text) + "', 自然发色 = '" + quoteSql(tb03.Text);
+					sqlStr += "', 白发成份 = '" + quoteSql(tb04.Text) + "', 发茎及发梢颜色 = '" + quoteSql(tb05.Text) + "', 颜色分析其他 = '" + quoteSql(tb06.Text);
+					sqlStr += "', 半永久 = '" + cb07.Checked + "', 氧化性半永久 = '" + cb08.Checked + "', 普通 = '" + cb09.Checked + "', 染浅 = '" + cb10.Checked;
+					sqlStr += "', 条染 = '" + cb11.Checked + "', 去色 = '" + cb12.Checked + "', 产品种类其他 = '" + quoteSql(tb13.Text) + "', 发根补染 = '" + cb14.Checked;
+					sqlStr += "', 一次涂放 = '" + cb15.Checked + "', 分段涂放 = '" + cb16.Checked + "', 染发技巧其他 = '" + quoteSql(tb17.Text);
+					sqlStr += "', Climazon = " + numberSql(tb18) + ", 不加热 = " + numberSql(tb19) + ", 颜色一 = '" + quoteSql(tb20.Text);
+					sqlStr += "', 颜色二 = '" + quoteSql(tb21.Text) + "', 颜色三 = '" + quoteSql(tb22.Text) + "', 份量一 = " + numberSql(tb23) + ", 份量二 = " + numberSql(tb24);
+					sqlStr += ", 份量三 = " + numberSql(tb25) + ", 双氧油百分比 = " + numberSql(tb26) + ", 双氧油份量 = " + numberSql(tb27) + ", 双氧水百分比 = " + numberSql(tb28);
+					sqlStr += ", 双氧水份量 = " + numberSql(tb29) + ", 丝采乳剂百分比 = " + numberSql(tb30) + ", 丝采乳剂份量 = " + numberSql(tb31);
+					sqlStr += ", 颜色均衡 = '" + quoteSql(rb01.Text) + "', 染后护理 = '" + quoteSql(rb02.Text) + "', 家用产品建议 = '" + quoteSql(rb03.Text) + "', 备注 = '" + quoteSql(rb04.Text);
+					sqlStr += "' WHERE 编号 = " + System.Convert.ToInt64(autoNumber).ToString(System.Globalization.CultureInfo.InvariantCulture);
+				}
 				dBo.ExecSQLNonQuery(sqlStr);
 				MyMessageBox msgInform;
 				msgInform = new MyMessageBox ("您输入的数据已经保存");

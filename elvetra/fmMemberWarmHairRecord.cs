@@ -1308,6 +1308,22 @@ namespace elvetra
 				sqlStr += quoteSql(rb05.Text) + "','";
 				sqlStr += quoteSql(rb07.Text) + "','";
 				sqlStr += quoteSql(dt_Date.Text) + "')";
+				////打开的记录：改写原记录
+				if(autoNumber != "")
+				{
+					sqlStr = " UPDATE WarmHairRecord SET 顾客编号 = '" + quoteSql(strMemberNumber) + "', 顾客姓名 = '" + quoteSql(tb_MemberName.Text);
+					sqlStr += "', 卷发员 = '" + quoteSql(mcc_Beautician.Text) + "', 中和员 = '" + quoteSql(mcc_Assitant.Text) + "', 接待员 = '" + quoteSql(mcc_Operator.Text);
+					sqlStr += "', 吹风饰发 = '" + cb01.Checked + "', 自然干 = '" + cb02.Checked + "', 曲卷持久 = '" + cb03.Checked + "', 柔和大波浪 = '" + cb04.Checked;
+					sqlStr += "', 希望效果其他 = '" + quoteSql(tb05.Text) + "', 中等至粗 = '" + cb06.Checked + "', 幼细 = '" + cb07.Checked + "', 普通自然 = '" + cb08.Checked;
+					sqlStr += "', 普通染过 = '" + cb09.Checked + "', 染过去色过 = '" + cb10.Checked + "', 条染过 = '" + cb11.Checked + "', 头发状况其他 = '" + quoteSql(tb12.Text);
+					sqlStr += "', 短过十 = '" + cb13.Checked + "', 十到二十 = '" + cb14.Checked + "', 长过二十 = '" + cb15.Checked + "', 柔 = '" + cb16.Checked;
+					sqlStr += "', 中等 = '" + cb17.Checked + "', 强 = '" + cb18.Checked + "', 烫发效果其他 = '" + quoteSql(tb19.Text) + "', 烫前处理 = '" + quoteSql(rb01.Text);
+					sqlStr += "', 烫发剂 = '" + quoteSql(rb04.Text) + "', 卷发技巧 = '" + quoteSql(rb02.Text) + "', Climazon = " + numberSql(tb20);
+					sqlStr += ", 用塑胶帽时间 = " + numberSql(tb21) + ", 不用塑胶帽时间 = " + numberSql(tb22) + ", 总停放时间 = " + numberSql(tb23);
+					sqlStr += ", 中和定型产品 = '" + quoteSql(rb06.Text) + "', 中和定型时间 = " + numberSql(tb24) + ", 烫后护理 = '" + quoteSql(rb03.Text);
+					sqlStr += "', 家用产品建议 = '" + quoteSql(rb05.Text) + "', 备注 = '" + quoteSql(rb07.Text) + "', 日期 = '" + quoteSql(dt_Date.Text);
+					sqlStr += "' WHERE 编号 = " + System.Convert.ToInt64(autoNumber).ToString(System.Globalization.CultureInfo.InvariantCulture);
+				}
 				dBo.ExecSQLNonQuery(sqlStr);
 				MyMessageBox msgInform;
 				msgInform = new MyMessageBox ("您输入的数据已经保存");

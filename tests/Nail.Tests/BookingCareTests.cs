@@ -241,6 +241,10 @@ namespace elvetra.Tests
 				Assert.True(Find<CheckBox>(shown, "cb05").Checked);
 				Assert.Equal("自然卷", Find<TextBox>(shown, "tb05").Text);
 				Assert.Equal("15", Find<TextBox>(shown, "tb20").Text);
+				// saving the opened record changes it: no second row
+				Find<TextBox>(shown, "tb05").Text = "大波浪";
+				Save(shown);
+				Assert.Equal("大波浪", Rows("SELECT * FROM WarmHairRecord").Rows.Cast<DataRow>().Single()["希望效果其他"]);
 			}
 			finally { CloseAll(); }
 		}
@@ -280,6 +284,9 @@ namespace elvetra.Tests
 				Assert.Equal("挑染", Find<TextBox>(shown, "tb17").Text);
 				Assert.Equal("30", Find<TextBox>(shown, "tb23").Text);
 				Assert.Equal("护色洗发水", Find<TextBox>(shown, "rb02").Text);
+				Find<TextBox>(shown, "tb01").Text = "6度";
+				Save(shown);
+				Assert.Equal("6度", Rows("SELECT * FROM DyeHairRecord").Rows.Cast<DataRow>().Single()["头发色度"]);
 			}
 			finally { CloseAll(); }
 		}
