@@ -458,7 +458,7 @@ namespace elvetra
 		/// <returns>1成功，0失败</returns>
 		public int GetInStock(DataTable dt, string strStock, bool bBillMoney)
 		{
-			return changeStock(dt, strStock, bBillMoney, 1);
+			return changeStock(dt, strStock, bBillMoney, 1, null);
 		}
 
 		/// <summary>
@@ -469,7 +469,7 @@ namespace elvetra
 		/// <returns>1成功，0失败</returns>
 		public int GetOutStock(DataTable dt, string strStock)
 		{
-			return changeStock(dt, strStock, false, -1);
+			return changeStock(dt, strStock, false, -1, null);
 		}
 
 		/// <summary>
@@ -481,10 +481,26 @@ namespace elvetra
 		/// <returns>1成功，0失败</returns>
 		public int GetOutStock(DataTable dt, string strStock, bool bBillMoney)
 		{
-			return changeStock(dt, strStock, bBillMoney, -1);
+			return changeStock(dt, strStock, bBillMoney, -1, null);
 		}
 
-		private int changeStock(DataTable dt, string strStock, bool bBillMoney, int iSign)
+		/// <summary>
+		/// 产品入库，库存语句加入 alSql，由调用者与单据在同一事务中执行
+		/// </summary>
+		public int GetInStock(DataTable dt, string strStock, bool bBillMoney, ArrayList alSql)
+		{
+			return changeStock(dt, strStock, bBillMoney, 1, alSql);
+		}
+
+		/// <summary>
+		/// 产品出库，库存语句加入 alSql，由调用者与单据在同一事务中执行
+		/// </summary>
+		public int GetOutStock(DataTable dt, string strStock, bool bBillMoney, ArrayList alSql)
+		{
+			return changeStock(dt, strStock, bBillMoney, -1, alSql);
+		}
+
+		private int changeStock(DataTable dt, string strStock, bool bBillMoney, int iSign, ArrayList alBatch)
 		{
 			//同一产品合并
 			ArrayList alProduct = new ArrayList();
@@ -526,6 +542,11 @@ namespace elvetra
 				else
 					alSql.Add("INSERT INTO StockLeft ( 仓库, 产品编号, 数量, 金额, 单价) VALUES ( '" + sqlText(strStock) + "','" + sqlText(strNo) + "',"
 						+ sqlNumber(dCount) + "," + sqlNumber(dMoney) + "," + sqlNumber(dPrice) + ")");
+			}
+			if (alBatch != null)
+			{
+				alBatch.AddRange(alSql);
+				return 1;
 			}
 			return dBo.TransExecute(alSql);
 		}

@@ -812,10 +812,11 @@ namespace elvetra
                                 dt_1.Rows[i]["库存金额"] = 0 - ml.stringToSingle(dt_1.Rows[i]["库存金额"].ToString());
                                 dt_1.Rows[i]["销售金额"] = 0 - ml.stringToSingle(dt_1.Rows[i]["销售金额"].ToString());
                             }
+                            ArrayList al = new ArrayList();
                             if (tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["单据类型"].ToString() == "采购单")
                             {
                                 if (b)
-                                    this.ml.GetInStock(dt_1, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString(), true);
+                                    this.ml.GetInStock(dt_1, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString(), true, al);
                                 else
                                 {
                                     MyMessageBox fm = new MyMessageBox("库存不足", "库存不足，请检查库存！");
@@ -826,7 +827,7 @@ namespace elvetra
                             if (tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["单据类型"].ToString() == "客户退货单")
                             {
                                 if (b)
-                                    this.ml.GetInStock(dt_1, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString(), false);
+                                    this.ml.GetInStock(dt_1, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString(), false, al);
                                 else
                                 {
                                     MyMessageBox fm = new MyMessageBox("库存不足", "库存不足，请检查库存！");
@@ -839,8 +840,8 @@ namespace elvetra
                                 if (b)
                                 {
                                     for (int i = 0; i < dt_2.Rows.Count; i++) dt_2.Rows[i]["金额"] = dt_2.Rows[i]["库存金额"].ToString();
-                                    ml.GetInStock(dt_2, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString(), true);
-                                    ml.GetOutStock(dt_2, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["往来单位"].ToString(), true);
+                                    ml.GetInStock(dt_2, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString(), true, al);
+                                    ml.GetOutStock(dt_2, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["往来单位"].ToString(), true, al);
                                 }
                                 else
                                 {
@@ -852,8 +853,7 @@ namespace elvetra
                             if (tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["单据类型"].ToString() == "出库单"
                                 || tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["单据类型"].ToString() == "内耗单"
                                 || tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["单据类型"].ToString() == "退货供应商单")
-                                ml.GetOutStock(dt_1, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString());
-                            ArrayList al = new ArrayList();
+                                ml.GetOutStock(dt_1, tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["存放仓库"].ToString(), false, al);
                             strSQL = " INSERT INTO ProductBill ( 单据号, 单据类型, 往来单位, 经办人, 存放仓库, 日期, 状态, 支付方式, 总金额, 备注) VALUES\t( '";
                             strSQL += "HC" + quoteText(tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["单据号"].ToString()) + "','";
                             strSQL += quoteText(tmpDataSet.Tables["ProductBill"].Rows[myBind.Position]["单据类型"].ToString()) + "','";
@@ -902,6 +902,11 @@ namespace elvetra
                                 MyMessageBox fm = new MyMessageBox("单据红冲", "单据红冲成功！");
                                 fm.ShowDialog();
                                 this.dataRefresh();
+                            }
+                            else
+                            {
+                                MyMessageBox fm = new MyMessageBox("单据红冲", "单据红冲失败！");
+                                fm.ShowDialog();
                             }
                         }
                     }
