@@ -1245,11 +1245,15 @@ namespace Janus.Windows.TimeLine
 					}
 				}
 			}
-			dragOffset = (startPt.X - (int)draggedItem.fullBounds.X) / intervalWidth;
 			if (draggedItems.Count == 0)
 			{
 				return;
 			}
+			if (draggedItem == null)
+			{
+				draggedItem = (TimeLineItem)draggedItems[0];
+			}
+			dragOffset = (startPt.X - (int)draggedItem.fullBounds.X) / intervalWidth;
 			bool allowDrop = false;
 			((Control)this).AllowDrop = true;
 			isBeeingDragged = true;
