@@ -119,10 +119,11 @@ namespace elvetra
 		}
 
 
-        public fmMemberAllInforBrowse(string mNumber, int which)
+        public fmMemberAllInforBrowse(fmMain f, string mNumber, int which)
         {
             InitializeComponent();
 
+            mainForm = f;
             strMemberNumber = mNumber;
             //灌入相关记录
             fillBr();
