@@ -651,20 +651,21 @@ namespace elvetra
 			int iRows = 0;
 			for(int i=0;i<this.gridEX1.SelectedItems.Count;i++)
 			{
-				iRows = this.gridEX1.SelectedItems[i].GetRow().RowIndex;
+				Janus.Windows.GridEX.GridEXRow row = this.gridEX1.SelectedItems[i].GetRow();
+				iRows = row.RowIndex;
 				if (iRows >= 0)
 				{
 					string sSmsContent = "";
-					sSmsContent = this.dtTable.Rows[iRows]["内容"].ToString();
-					if (this.dtTable.Rows[iRows]["类别"].ToString() == "顾客生日提醒") 
+					sSmsContent = row.Cells["内容"].Value.ToString();
+					if (row.Cells["类别"].Value.ToString() == "顾客生日提醒") 
 						sSmsContent = this.ml.sMemberBirthMindContent;
-					if (this.dtTable.Rows[iRows]["类别"].ToString() == "次卡提醒") 
+					if (row.Cells["类别"].Value.ToString() == "次卡提醒") 
 						sSmsContent = this.ml.sCardTimesMindContent;
-					if (this.dtTable.Rows[iRows]["类别"].ToString() == "储值卡提醒") 
+					if (row.Cells["类别"].Value.ToString() == "储值卡提醒") 
 						sSmsContent = this.ml.sCardMoneyMindContent;
-					if (this.dtTable.Rows[iRows]["类别"].ToString() == "顾客消费提醒") 
+					if (row.Cells["类别"].Value.ToString() == "顾客消费提醒") 
 						sSmsContent = this.ml.sMemberReceiptMindContent;
-					this.formMain.addToSmsTable(this.dtTable.Rows[iRows]["姓名"].ToString(), this.dtTable.Rows[iRows]["号码"].ToString(), sSmsContent);
+					this.formMain.addToSmsTable(row.Cells["姓名"].Value.ToString(), row.Cells["号码"].Value.ToString(), sSmsContent);
 				}
 			}
 		}
