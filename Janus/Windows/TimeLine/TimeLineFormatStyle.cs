@@ -416,9 +416,10 @@ namespace Janus.Windows.TimeLine
                 if ((value < 0f) || (value > 2f))
                     throw new ArgumentOutOfRangeException();
 
+                float oldScale = _scale;
                 _scale = value;
                 if (_font != null)
-                    ScaleFont(_font);
+                    ScaleFont(_font, oldScale);
 			}
 		}
 
@@ -656,14 +657,17 @@ namespace Janus.Windows.TimeLine
         }
 
         /// <summary>
-        /// Applies the scaleFactor to the font.
+        /// Applies the scaleFactor to the font, which is scaled by oldScale.
         /// </summary>
-        private void ScaleFont(Font font)
+        private void ScaleFont(Font font, float oldScale)
         {
-            if (Scale == 1f)
+            if (Scale == oldScale)
                 _font = font;
             else
-                _font = new Font(font.FontFamily, font.Size * Scale);
+            {
+                _font = new Font(font.FontFamily, font.Size * Scale / oldScale, font.Style, font.Unit);
+                font.Dispose();
+            }
         }
 
         internal Font GetFormattableFont(Font font)
